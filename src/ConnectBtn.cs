@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class ConnectBtn : MonoBehaviour 
+{
+    public UIButton connectBtn;
+
+    public UILabel state_UILabel;
+
+    /// <summary>
+    /// Shown only while playing offline. During a reconnect the button is disabled and reads
+    /// "Connecting...". Call this again whenever netData changes, since nothing here refreshes it.
+    /// </summary>
+    public void UpdateUI()
+    {
+        NetData netData = GameData.Instance().netData;
+
+        if (netData.playOnOffline)
+        {
+            Util3D.SetItemVisible(this,true);
+
+            if (netData.isBackConnecting)
+            {
+                connectBtn.isEnabled = false;
+                state_UILabel.text = "Connecting...";
+            }
+            else
+            {
+                connectBtn.isEnabled = true;
+                state_UILabel.text = "Connect";
+            }
+        }
+        else
+        {
+            Util3D.SetItemVisible(this,false);
+        }
+    }
+
+    public void OnConnect()
+    {
+        AudioManager.PlaySound_Btn();
+
+        GameMgr.Instance().M_MenuSceneCtr.OffLine_Reconnect();
+    }
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no state or behaviour; only the empty constructor exists.
+/// </summary>
+public class LoginManager
+{
+	public LoginManager ()
+	{
+	}
+}
