@@ -1,0 +1,148 @@
+using pb = global::Google.ProtocolBuffers;
+namespace com.zenradex.proto {
+  public sealed class CCFriendAddRequestsResultResponse : pb::GeneratedMessageLite<CCFriendAddRequestsResultResponse, CCFriendAddRequestsResultResponse.Builder> {
+    private CCFriendAddRequestsResultResponse() { }
+    private static readonly CCFriendAddRequestsResultResponse defaultInstance = new CCFriendAddRequestsResultResponse();
+    public static CCFriendAddRequestsResultResponse DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    private bool hasType;
+    private int type_;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+    
+    private bool hasItem;
+    private global::com.zenradex.proto.CCPlayerSimpleInfoItem item_;
+    public bool HasItem {
+      get { return hasItem; }
+    }
+    public global::com.zenradex.proto.CCPlayerSimpleInfoItem Item {
+      get { return item_ ?? global::com.zenradex.proto.CCPlayerSimpleInfoItem.DefaultInstance; }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (hasType) {
+        output.WriteInt32(1, "type", Type);
+      }
+      if (hasItem) {
+        output.WriteMessage(2, "item", Item);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasType) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+        }
+        if (hasItem) {
+          size += pb::CodedOutputStream.ComputeMessageSize(2, Item);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static CCFriendAddRequestsResultResponse ParseFrom(byte[] data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    
+    public sealed class Builder : pb::GeneratedBuilderLite<CCFriendAddRequestsResultResponse, Builder> {
+      private bool resultIsReadOnly;
+      private CCFriendAddRequestsResultResponse result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      
+      private CCFriendAddRequestsResultResponse PrepareBuilder() {
+        if (resultIsReadOnly) {
+          CCFriendAddRequestsResultResponse original = result;
+          result = new CCFriendAddRequestsResultResponse();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override CCFriendAddRequestsResultResponse BuildPartial() {
+        resultIsReadOnly = true;
+        return result;
+      }
+      
+      public override Builder MergeFrom(CCFriendAddRequestsResultResponse other) {
+        if (other == global::com.zenradex.proto.CCFriendAddRequestsResultResponse.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasType) {
+          SetType(other.Type);
+        }
+        if (other.HasItem) {
+          SetItem(result.hasItem ? result.item_.ToBuilder().MergeFrom(other.Item).BuildPartial() : other.Item);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 18: {
+              global::com.zenradex.proto.CCPlayerSimpleInfoItem.Builder subBuilder = global::com.zenradex.proto.CCPlayerSimpleInfoItem.CreateBuilder();
+              if (result.hasItem) {
+                subBuilder.MergeFrom(result.Item);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetItem(subBuilder.BuildPartial());
+              break;
+            }
+          }
+        }
+        return this;
+      }
+      
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      
+      public Builder SetItem(global::com.zenradex.proto.CCPlayerSimpleInfoItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasItem = true;
+        result.item_ = value;
+        return this;
+      }
+    }
+  }
+}

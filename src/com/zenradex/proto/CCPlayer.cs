@@ -1,0 +1,122 @@
+using pb = global::Google.ProtocolBuffers;
+namespace com.zenradex.proto {
+  public sealed class CCPlayer : pb::GeneratedMessageLite<CCPlayer, CCPlayer.Builder> {
+    private CCPlayer() { }
+    private static readonly CCPlayer defaultInstance = new CCPlayer();
+    public static CCPlayer DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    private bool hasAssetData;
+    private global::com.zenradex.proto.CCAssetData assetData_;
+    public bool HasAssetData {
+      get { return hasAssetData; }
+    }
+    public global::com.zenradex.proto.CCAssetData AssetData {
+      get { return assetData_ ?? global::com.zenradex.proto.CCAssetData.DefaultInstance; }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (hasAssetData) {
+        output.WriteMessage(1, "asset_data", AssetData);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasAssetData) {
+          size += pb::CodedOutputStream.ComputeMessageSize(1, AssetData);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(CCPlayer prototype) {
+      return new Builder(prototype);
+    }
+    
+    public sealed class Builder : pb::GeneratedBuilderLite<CCPlayer, Builder> {
+      private bool resultIsReadOnly;
+      private CCPlayer result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(CCPlayer cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private CCPlayer PrepareBuilder() {
+        if (resultIsReadOnly) {
+          CCPlayer original = result;
+          result = new CCPlayer();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override CCPlayer BuildPartial() {
+        resultIsReadOnly = true;
+        return result;
+      }
+      
+      public override Builder MergeFrom(CCPlayer other) {
+        if (other == global::com.zenradex.proto.CCPlayer.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasAssetData) {
+          SetAssetData(result.hasAssetData ? result.assetData_.ToBuilder().MergeFrom(other.AssetData).BuildPartial() : other.AssetData);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              global::com.zenradex.proto.CCAssetData.Builder subBuilder = global::com.zenradex.proto.CCAssetData.CreateBuilder();
+              if (result.hasAssetData) {
+                subBuilder.MergeFrom(result.AssetData);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetAssetData(subBuilder.BuildPartial());
+              break;
+            }
+          }
+        }
+        return this;
+      }
+      
+      public Builder SetAssetData(global::com.zenradex.proto.CCAssetData value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAssetData = true;
+        result.assetData_ = value;
+        return this;
+      }
+    }
+  }
+}
