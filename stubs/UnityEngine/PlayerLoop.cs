@@ -8,6 +8,7 @@
 //   PlayerLoop.Reset()           destroys every object and clears all engine state (time, queues,
 //                                coroutines, invokes, PlayerPrefs in memory, quit flag, loaded level);
 //                                for tests, between runs.
+//   PlayerLoop.GetRootObjects()  the scene's live root objects, oldest first (for a host's listing).
 //   PlayerLoop.lastException     last exception thrown by a script message, coroutine, invoke or hook
 //                                (it is logged and the loop goes on, as in Unity).
 //
@@ -101,6 +102,11 @@ namespace UnityEngine
                     Messages.Send(mb, "Start");
                 }
             }
+        }
+
+        public static GameObject[] GetRootObjects()
+        {
+            return s_GameObjects.FindAll(go => go && go.transform.parent == null).ToArray();
         }
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeatRate)

@@ -23,7 +23,8 @@ namespace UnityEngine
 
         public static void Register(string scene, params Type[] rootComponents)
         {
-            foreach (Type t in rootComponents) Roots(scene).Add(new Root { type = t, tag = "Untagged" });
+            List<Root> roots = Roots(scene);
+            foreach (Type t in rootComponents) roots.Add(new Root { type = t, tag = "Untagged" });
         }
 
         public static void RegisterTagged(string scene, string tag, Type rootComponent)
