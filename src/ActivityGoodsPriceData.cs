@@ -1,7 +1,6 @@
 using System;
 using PeldeRia.ConfigData;
 using PeldeRia.GameItem;
-using SGF.UI;
 using VALVIVIO.ResourceManager;
 
 public class ActivityGoodsPriceData : ConfigDataEx<ActivityGoodsPriceData>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using PeldeRia;
-using Plugins.Http;
 using System;
 using VALVIVIO.ResourceManager;
 

@@ -1,6 +1,5 @@
 using PeldeRia.ConfigData;
 using PeldeRia.GameItem;
-using SGF.UI;
 using VALVIVIO.ResourceManager;
 
 public class EventDailyTaskData : PeldeRia.ConfigData.ConfigDataEx<EventDailyTaskData>

@@ -1,6 +1,5 @@
 using PeldeRia.ConfigData;
 using PeldeRia.GameItem;
-using SGF.UI;
 using System.Collections.Generic;
 using VALVIVIO.ResourceManager;
 

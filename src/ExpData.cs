@@ -37,9 +37,9 @@ public class ExpData : ConfigData
             }
             else
             {
-                source = TxtReadUtil.ReadFromFileInResourcesBySplit(ConfigData.InternalPath, TxtReadUtil.SPS);
+                source = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
                 this.IsExternalValid = true;
-                AssetUpdateManager.Instance.CopyInternalToExternal(ConfigData.InternalPath, this.ExternalPath);
+                AssetUpdateManager.Instance.CopyInternalToExternal(InternalPath, this.ExternalPath);
             }
             ExpData.copyCnt++;
             if (source == null || source.Length == 0)
@@ -69,7 +69,7 @@ public class ExpData : ConfigData
         {
             Debug.LogWarning(ex);
             // On failure, when TRY_LOD is set, the load is retried from the bundled file.
-            if (ConfigData.TRY_LOD)
+            if (TRY_LOD)
             {
                 this.IsExternalValid = false;
                 this.LoadData();

@@ -32,7 +32,7 @@ public class OtherData
     /// </summary>
     public long limtedTime_ReStartTime = -1;
 
-    [System.Obsolete("FreeSlot is obsolete, use AssetData.FreeSpinTimes instead.", true)]
+    [System.Obsolete("FreeSlot is obsolete, use AssetData.FreeSpinTimes instead.", false)]
     public bool freeSlot;
 
     public int spinBet;

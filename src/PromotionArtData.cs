@@ -47,9 +47,9 @@ public class PromotionArtData : ConfigData
             }
             else
             {
-                source = TxtReadUtil.ReadFromFileInResourcesBySplit(ConfigData.InternalPath, TxtReadUtil.SPS);
+                source = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
                 this.IsExternalValid = true;
-                AssetUpdateManager.Instance.CopyInternalToExternal(ConfigData.InternalPath, this.ExternalPath);
+                AssetUpdateManager.Instance.CopyInternalToExternal(InternalPath, this.ExternalPath);
             }
             if (source == null || source.Length == 0)
             {
@@ -78,7 +78,7 @@ public class PromotionArtData : ConfigData
             // Counted before the retry so that repeated failures reach the limit above.
             this.loadFailTimes++;
             Debug.LogWarning(ex);
-            if (ConfigData.TRY_LOD)
+            if (TRY_LOD)
             {
                 this.IsExternalValid = false;
                 this.LoadData();

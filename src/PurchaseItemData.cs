@@ -39,9 +39,9 @@ public class PurchaseItemData : ConfigData
             }
             else
             {
-                source = TxtReadUtil.ReadFromFileInResourcesBySplit(ConfigData.InternalPath, TxtReadUtil.SPS);
+                source = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
                 this.IsExternalValid = true;
-                AssetUpdateManager.Instance.CopyInternalToExternal(ConfigData.InternalPath, this.ExternalPath);
+                AssetUpdateManager.Instance.CopyInternalToExternal(InternalPath, this.ExternalPath);
             }
             if (source == null || source.Length == 0)
             {
@@ -67,7 +67,7 @@ public class PurchaseItemData : ConfigData
         {
             Debug.LogWarning(ex);
             // When TRY_LOD is set, the load is retried from the bundled file.
-            if (ConfigData.TRY_LOD)
+            if (TRY_LOD)
             {
                 this.IsExternalValid = false;
                 this.LoadData();

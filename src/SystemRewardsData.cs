@@ -61,9 +61,9 @@ public class SystemRewardsData : ConfigData
             }
             else
             {
-                array = TxtReadUtil.ReadFromFileInResourcesBySplit(ConfigData.InternalPath, TxtReadUtil.SPS);
+                array = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
                 this.IsExternalValid = true;
-                AssetUpdateManager.Instance.CopyInternalToExternal(ConfigData.InternalPath, this.ExternalPath);
+                AssetUpdateManager.Instance.CopyInternalToExternal(InternalPath, this.ExternalPath);
             }
             if (array == null || array.Length == 0)
             {
@@ -91,7 +91,7 @@ public class SystemRewardsData : ConfigData
         {
             Debug.LogWarning(ex);
             // When TRY_LOD is set, the load is retried from the bundled file.
-            if (ConfigData.TRY_LOD)
+            if (TRY_LOD)
             {
                 this.IsExternalValid = false;
                 this.LoadData();

@@ -91,9 +91,9 @@ public class TableData : ConfigData
             }
             else
             {
-                array = TxtReadUtil.ReadFromFileInResourcesBySplit(ConfigData.InternalPath, TxtReadUtil.SPS);
+                array = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
                 this.IsExternalValid = true;
-                AssetUpdateManager.Instance.CopyInternalToExternal(ConfigData.InternalPath, this.ExternalPath);
+                AssetUpdateManager.Instance.CopyInternalToExternal(InternalPath, this.ExternalPath);
             }
             if (array == null || array.Length == 0)
             {
@@ -120,7 +120,7 @@ public class TableData : ConfigData
         catch (Exception ex)
         {
             Debug.LogWarning(ex);
-            if (ConfigData.TRY_LOD)
+            if (TRY_LOD)
             {
                 this.IsExternalValid = false;
                 this.LoadData();

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using VALVIVIO.ResourceManager;
-using VALVIVIO.ResourceManager.Data;
 
 namespace PeldeRia.ConfigData
 {
