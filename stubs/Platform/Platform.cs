@@ -1,0 +1,100 @@
+// Stand-in for the phone's native bridge (Android/iOS plugin) behind the class Platform: billing,
+// video ads, ad views, Facebook sign-in, toasts, rating, store links, cross-promotion, analytics.
+// No phone here: billing answers not paid, no video ad is available, Facebook reports not signed
+// in, ad views show nothing; toasts, analytics, rating and store links are written to standard
+// output. Only a test's own call changes an answer (billingPaid, videoAvailable).
+using System;
+
+public class Platform
+{
+    /// <summary>Test switch: what the store answers to Billing. Not paid unless a test sets it.</summary>
+    public static bool billingPaid = false;
+
+    /// <summary>Test switch: whether a rewarded video ad is ready. None unless a test sets it.</summary>
+    public static bool videoAvailable = false;
+
+    /// <summary>The store's answer to Billing(sku): the sku and whether it was paid.</summary>
+    public static event Action<string, bool> onBillingOver;
+
+    /// <summary>Other games of the maker offered in the menu (cross-promotion).</summary>
+    public static string[] PUSHGAME_PACKAGE_NAMES = { "com.example.pushgame" };
+
+    public static void ToastShort(string msg)
+    {
+        Console.WriteLine("[Toast] " + msg);
+    }
+
+    public static bool isVideoAvailable()
+    {
+        return videoAvailable;
+    }
+
+    /// <summary>
+    /// Facebook sign-in (login true) or account link (login false). Nobody signs in here, so the
+    /// callback, which takes the user id and token of a signed-in user, is never called.
+    /// </summary>
+    public static void FacebookLink(bool login, Action<string, string> callback)
+    {
+        Console.WriteLine("[Platform] FacebookLink: not signed in");
+    }
+
+    public static void ShowFeatureView()
+    {
+    }
+
+    public static void HideFeatureView()
+    {
+    }
+
+    public static void ShowFullScreenExitSmall()
+    {
+    }
+
+    public static void HideFullScreenSmall()
+    {
+    }
+
+    /// <summary>True when the promoted game should be offered: no store on this machine, so no.</summary>
+    public static bool IsNeedPushGame(string packageName)
+    {
+        return false;
+    }
+
+    /// <summary>Store product id of a purchase pack.</summary>
+    public static string GetSku(int packId)
+    {
+        return "sku_" + packId;
+    }
+
+    /// <summary>Asks the store to charge the sku; the answer comes through onBillingOver.</summary>
+    public static void Billing(string sku)
+    {
+        Console.WriteLine("[Platform] Billing " + sku + ": " + (billingPaid ? "paid" : "not paid"));
+        if (onBillingOver != null)
+        {
+            onBillingOver(sku, billingPaid);
+        }
+    }
+
+    public static void Rating()
+    {
+        Console.WriteLine("[Platform] Rating: store page opened");
+    }
+
+    public static void FlurryLog_HalloweenBuy199() { Log("HalloweenBuy199"); }
+    public static void FlurryLog_HalloweenBuy799() { Log("HalloweenBuy799"); }
+    public static void FlurryLog_SpinFreeShow() { Log("SpinFreeShow"); }
+    public static void FlurryLog_SpinFreePlay() { Log("SpinFreePlay"); }
+    public static void FlurryLog_SpinFreeCollect() { Log("SpinFreeCollect"); }
+    public static void FlurryLog_SpinFreeBoosterShow() { Log("SpinFreeBoosterShow"); }
+    public static void FlurryLog_SpinFreeClose(bool collected) { Log("SpinFreeClose " + collected); }
+    public static void FlurryLog_SpinFreeGetBonus(int id) { Log("SpinFreeGetBonus " + id); }
+    public static void FlurryLog_SpinPayShow() { Log("SpinPayShow"); }
+    public static void FlurryLog_SpinPayClose() { Log("SpinPayClose"); }
+    public static void FlurryLog_SpinPayGetBonus(int id) { Log("SpinPayGetBonus " + id); }
+
+    static void Log(string line)
+    {
+        Console.WriteLine("[Analytics] " + line);
+    }
+}
