@@ -148,36 +148,25 @@ public class DoTweenAnimationPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// The panel's alpha: its UIWidget's, else its UIPanel's (one is added if it has neither).
+    /// The panel's alpha: its widget's or panel's (a UIPanel is added if it has neither).
     /// </summary>
     float GetAlpha()
     {
-        UIWidget widget = GetComponent<UIWidget>();
-        if (widget != null)
-        {
-            return widget.alpha;
-        }
-        return GetPanel().alpha;
+        return GetRect().alpha;
     }
 
     void SetAlpha(float alpha)
     {
-        UIWidget widget = GetComponent<UIWidget>();
-        if (widget != null)
-        {
-            widget.alpha = alpha;
-            return;
-        }
-        GetPanel().alpha = alpha;
+        GetRect().alpha = alpha;
     }
 
-    UIPanel GetPanel()
+    UIRect GetRect()
     {
-        UIPanel panel = GetComponent<UIPanel>();
-        if (panel == null)
+        UIRect rect = GetComponent<UIRect>();
+        if (rect == null)
         {
-            panel = gameObject.AddComponent<UIPanel>();
+            rect = gameObject.AddComponent<UIPanel>();
         }
-        return panel;
+        return rect;
     }
 }
