@@ -4,8 +4,8 @@ using System;
 
 public class BetterList<T>
 {
-    public T[] buffer = new T[0];
-    public int size;
+    internal T[] buffer = new T[0];
+    internal int size;
 
     public void Add(T item)
     {
