@@ -2,9 +2,10 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using RenvoRa;
 
-public class NetConnect
+public class NetConnect : TcpCallBack
 {
 
     /// <summary>
@@ -19,6 +20,7 @@ public class NetConnect
 
     TcpClient client;
     TcpThreadSending sending_thread;
+    TcpThreadReceiving receiving_thread;
     bool connect_status = false;
 
     TcpCallBack call_back_listener;
@@ -31,7 +33,7 @@ public class NetConnect
     /// <summary>
     /// Replies waiting to be handled, dequeued in arrival order by On_Message.
     /// </summary>
-    Queue<TResponseMessage> response_stack = new Queue<TResponseMessage>();
+    ConcurrentQueue<TResponseMessage> response_stack = new ConcurrentQueue<TResponseMessage>();
 
     /// <summary>
     /// The api number of the expected reply, set to the request's api plus 100; -1 when unset.
@@ -68,6 +70,11 @@ public class NetConnect
                     sending_thread.quit();
                 }
                 sending_thread = new TcpThreadSending(this);
+                if (receiving_thread != null)
+                {
+                    receiving_thread.Quit();
+                }
+                receiving_thread = new TcpThreadReceiving(this, client.GetStream(), client, this);
             }
             Debug.Log("=== tcpclient connect status !!!" + connect_status);
             return connect_status;
@@ -111,6 +118,11 @@ public class NetConnect
             sending_thread.quit();
         }
         sending_thread = null;
+        if (receiving_thread != null)
+        {
+            receiving_thread.Quit();
+        }
+        receiving_thread = null;
         try
         {
             if (client != null) client.Close();
@@ -131,8 +143,28 @@ public class NetConnect
 
     public TResponseMessage On_Message()
     {
-        // Throws InvalidOperationException when no reply is queued.
-        return response_stack.Dequeue();
+        // Null when no reply is queued.
+        TResponseMessage msg;
+        response_stack.TryDequeue(out msg);
+        return msg;
+    }
+
+    /// <summary>
+    /// The receiving thread hands each frame here; it waits in the queue for On_Message.
+    /// </summary>
+    public void onMessageReceived(int api, byte[] data)
+    {
+        response_stack.Enqueue(new TResponseMessage(api, data));
+    }
+
+    /// <summary>
+    /// The stream ended: as send does without a client, the connection is closed with notice and
+    /// a reply with api -1 is queued.
+    /// </summary>
+    public void onConnectionLost()
+    {
+        Close_Connection(false);
+        response_stack.Enqueue(new TResponseMessage(ApiCode.API_LOST_CONNECTION, null));
     }
 
     public TcpClient getTcpClient()
@@ -192,7 +224,7 @@ public class NetConnect
         send(msg);
     }
 
-    public Queue<TRequestMessage> request_queue = new Queue<TRequestMessage>();
+    public ConcurrentQueue<TRequestMessage> request_queue = new ConcurrentQueue<TRequestMessage>();
 
     public void send(TRequestMessage request)
     {

@@ -26,6 +26,8 @@ public class TcpThreadReceiving
         this.tcpClient = tcpClient;
         this.callback = callback;
         thread = new Thread(new ThreadStart(run));
+        thread.IsBackground = true;
+        thread.Start();
     }
 
     public void Quit()

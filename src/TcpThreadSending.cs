@@ -23,6 +23,8 @@ public class TcpThreadSending
     {
         this.communication = communication;
         thread = new Thread(new ThreadStart(run));
+        thread.IsBackground = true;
+        thread.Start();
     }
 
     public void run()
@@ -43,9 +45,13 @@ public class TcpThreadSending
                     running = false;
                 }
 
-                // Peek leaves the request in the queue; Peek throws on an empty queue, which the
-                // outer catch turns into the end of the thread.
-                TRequestMessage msg = com.request_queue.Peek();
+                // Takes the next request off the queue, waiting while it is empty.
+                TRequestMessage msg;
+                if (!com.request_queue.TryDequeue(out msg))
+                {
+                    Thread.Sleep(5);
+                    continue;
+                }
 
                 if (msg.call_back_listener != null)
                 {

@@ -8,7 +8,8 @@ namespace RenvoRa
     /// </summary>
     public class TcpClient
     {
-        private const int port = 5678;
+        // Tests point the client at another port.
+        public static int port = 5678;
 
         private const int HEAD_SIZE = 4;
 
@@ -60,8 +61,18 @@ namespace RenvoRa
             m_TcpClient.Close();
         }
 
+        /// <summary>
+        /// Writes the length of the bytes (HEAD_SIZE bytes), then the bytes.
+        /// </summary>
         public void Send(byte[] bytes)
         {
+            m_NetworkStream.Write(NetUtils.intToByteArray(bytes.Length), 0, HEAD_SIZE);
+            m_NetworkStream.Write(bytes, 0, bytes.Length);
+        }
+
+        public NetworkStream GetStream()
+        {
+            return m_NetworkStream;
         }
     }
 }

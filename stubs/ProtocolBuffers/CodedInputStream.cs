@@ -127,6 +127,13 @@ namespace Google.ProtocolBuffers
             limit = oldLimit;
         }
 
+        public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list)
+        {
+            string value = null;
+            ReadString(ref value);
+            list.Add(value);
+        }
+
         public bool SkipField()
         {
             switch (WireFormat.GetTagWireType(lastTag))

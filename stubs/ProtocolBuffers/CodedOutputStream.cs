@@ -94,6 +94,14 @@ namespace Google.ProtocolBuffers
             }
         }
 
+        public void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list)
+        {
+            foreach (string value in list)
+            {
+                WriteString(fieldNumber, fieldName, value);
+            }
+        }
+
         // Each size below includes the field's tag.
         public static int ComputeInt32Size(int fieldNumber, int value)
         {

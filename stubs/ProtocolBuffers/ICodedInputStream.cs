@@ -26,6 +26,10 @@ namespace Google.ProtocolBuffers
         /// </summary>
         void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
         /// <summary>
+        /// Reads one element per call.
+        /// </summary>
+        void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list);
+        /// <summary>
         /// Skips the field whose tag was read last; false for an end-group tag.
         /// </summary>
         bool SkipField();

@@ -14,5 +14,6 @@ namespace Google.ProtocolBuffers
         void WriteMessage(int fieldNumber, string fieldName, IMessageLite value);
         void WriteMessageArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : IMessageLite;
         void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
+        void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
     }
 }
