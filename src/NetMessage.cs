@@ -1,0 +1,8 @@
+/// <summary>
+/// A message that came in: its api and body.
+/// </summary>
+public class NetMessage
+{
+    public int api;
+    public byte[] content;
+}

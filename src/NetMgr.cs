@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Google.ProtocolBuffers;
+using com.zenradex.proto;
+
+/// <summary>
+/// The game's network API over NetManager. Connect, then Login; while connected a heartbeat goes
+/// out every Var.TIME_HEAR_BEAT_SOCKET ms. Each request method sends its message. Each frame the
+/// replies that came in are handed out on the main thread, by api: to the request that waits for
+/// it (Send with a handler), and to the handlers listed in InitHandlers.
+/// </summary>
+public class NetMgr : MonoBehaviour, TcpCallBack
+{
+    static NetMgr g_Instance;
+
+    public static NetMgr Instance()
+    {
+        if (!g_Instance)
+        {
+            g_Instance = new GameObject("NetMgr").AddComponent<NetMgr>();
+            DontDestroyOnLoad(g_Instance.gameObject);
+        }
+        return g_Instance;
+    }
+
+    /// <summary>
+    /// Raised by a successful BUY_ITEM reply with the item's type and id.
+    /// </summary>
+    public event Action<int, int> onPurchased;
+
+    NetQualityMgrByHeartbeat m_NetQualityMgr = new NetQualityMgrByHeartbeat();
+    public NetQualityMgrByHeartbeat M_NetQualityMgr
+    {
+        get { return m_NetQualityMgr; }
+    }
+
+    long transaction_id = 0;
+    float beatTime = 0;
+
+    /// <summary>
+    /// Requests whose reply a handler waits for, oldest first.
+    /// </summary>
+    List<TRequestMessage> waiting = new List<TRequestMessage>();
+
+    void Awake()
+    {
+        InitHandlers();
+    }
+
+    /// <summary>
+    /// Reply (or push) api -> decode -> handler. A screen adds its line here.
+    /// </summary>
+    void InitHandlers()
+    {
+        On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
+        On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
+        On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
+    }
+
+    public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
+    {
+        NetManager.getInstance().addRecvMsgListener(new ReplyListener<T>(api, parse, handler));
+    }
+
+    static byte[] Raw(byte[] data)
+    {
+        return data;
+    }
+
+    /// <summary>
+    /// The reply api of a request, as ApiCode pairs them: +100 below 30, +270 for 30 to 39, +300
+    /// from 40.
+    /// </summary>
+    public static int ReplyApi(int api)
+    {
+        if (api < 30) return api + 100;
+        if (api < 40) return api + 270;
+        return api + 300;
+    }
+
+    //========================
+
+    public bool Connect()
+    {
+        if (IsConnected())
+        {
+            return true;
+        }
+        NetManager net = NetManager.getInstance();
+        net.setCallBackListener(this);
+        bool ok = net.Connect();
+        if (ok)
+        {
+            beatTime = Time.realtimeSinceStartup;
+            m_NetQualityMgr.Reset();
+        }
+        return ok;
+    }
+
+    public bool IsConnected()
+    {
+        return NetManager.getInstance().getStatus();
+    }
+
+    /// <summary>
+    /// Logs in with the guest or Facebook player info. On success the info takes the id and token
+    /// the server gives; callBack gets the reply either way.
+    /// </summary>
+    public void Login(PlayerBasicInfo info, Action<CCLoginResponse> callBack)
+    {
+        CCLoginRequest.Builder builder = CCLoginRequest.CreateBuilder().SetId(info.Id ?? "").SetToken(info.Token ?? "");
+        FacebookPlayerInfo facebook = info as FacebookPlayerInfo;
+        if (facebook != null)
+        {
+            builder.SetFacebookId(facebook.FacebookId ?? "").SetFacebookToken(facebook.FacebookToken ?? "");
+        }
+        Send<CCLoginResponse>(ApiCode.API_LOGIN_REQUEST, builder.Build(), CCLoginResponse.ParseFrom, delegate(CCLoginResponse res)
+        {
+            if (res.Result == 0)
+            {
+                info.Update(res.Id, res.Token);
+            }
+            if (callBack != null) callBack(res);
+        });
+    }
+
+    /// <summary>
+    /// Sends a request (body null for none); a listener, if given, waits for its reply.
+    /// </summary>
+    public void Send(int api, IMessageLite body, SocketCallBack listener = null)
+    {
+        TRequestMessage msg = new TRequestMessage();
+        msg.api = api;
+        msg.transaction_id = ++transaction_id;
+        msg.request = body == null ? new byte[0] : body.ToByteArray();
+        msg.call_back_listener = listener;
+        if (listener != null)
+        {
+            waiting.Add(msg);
+        }
+        NetManager.getInstance().send(msg);
+    }
+
+    /// <summary>
+    /// Sends a request; its reply (ReplyApi) is decoded with parse and handed to handler.
+    /// </summary>
+    public void Send<T>(int api, IMessageLite body, Func<byte[], T> parse, Action<T> handler)
+    {
+        Send(api, body, new ReplyListener<T>(ReplyApi(api), parse, handler));
+    }
+
+    //========================
+
+    void Update()
+    {
+        TResponseMessage msg;
+        while ((msg = NetManager.getInstance().On_Message()) != null)
+        {
+            onMessageReceived(msg.api, msg.content);
+        }
+
+        if (Time.realtimeSinceStartup - beatTime >= Var.TIME_HEAR_BEAT_SOCKET / 1000f)
+        {
+            HeartBeat();
+        }
+    }
+
+    /// <summary>
+    /// A beat that cannot go out counts as unanswered.
+    /// </summary>
+    void HeartBeat()
+    {
+        beatTime = Time.realtimeSinceStartup;
+        m_NetQualityMgr.OnHeartbeatSent();
+        if (IsConnected())
+        {
+            Send(ApiCode.API_HEART_BEAT_REQUEST, null);
+        }
+    }
+
+    /// <summary>
+    /// Hands a reply out on the main thread: first to the oldest request waiting for its api,
+    /// then to the listeners of InitHandlers.
+    /// </summary>
+    public void onMessageReceived(int api, byte[] data)
+    {
+        TResponseMessage resp = new TResponseMessage(api, data);
+        bool handled = false;
+        for (int i = 0; i < waiting.Count; i++)
+        {
+            if (waiting[i].call_back_listener.accept(api))
+            {
+                TRequestMessage req = waiting[i];
+                waiting.RemoveAt(i);
+                req.callBack(resp);
+                handled = true;
+                break;
+            }
+        }
+        foreach (SocketCallBack listener in new List<SocketCallBack>(NetManager.getInstance().getRecvListeners().Keys))
+        {
+            if (listener.accept(api))
+            {
+                listener.socketCallBack(null, resp);
+                handled = true;
+            }
+        }
+        if (!handled)
+        {
+            Debug.LogWarning("[NetMgr] no handler for api " + api);
+        }
+    }
+
+    /// <summary>
+    /// Called by NetConnect when it closes with notice, on the thread that found the loss; the api
+    /// -1 reply that follows is handled on the main thread.
+    /// </summary>
+    public void onConnectionLost()
+    {
+        Debug.LogWarning("[NetMgr] connection lost");
+    }
+
+    void OnResponse_LostConnection(byte[] data)
+    {
+        // No reply will come for what was waiting.
+        waiting.Clear();
+    }
+
+    void OnResponse_BuyItem(CCBuyItemResponse res)
+    {
+        if (res.Result != 0)
+        {
+            return;
+        }
+        if (onPurchased != null) onPurchased(res.Item.Type, res.Item.Id);
+        if (GlobalEvent.onPurchased != null) GlobalEvent.onPurchased(res.Item.Type, res.Item.Id);
+    }
+
+    void OnDestroy()
+    {
+        if (g_Instance == this)
+        {
+            NetManager.dispose();
+        }
+    }
+
+    //======================== requests
+
+    public void SpinRequest(int type, int version)
+    {
+        Send(ApiCode.API_SPIN_REQUEST, CCSpinRequest.CreateBuilder().SetType(type).SetVersion(version).Build());
+    }
+
+    public void SpinGetBonusRequest(int type)
+    {
+        Send(ApiCode.API_SPIN_GET_BONUS_REQUEST, CCSpinGetBonusRequest.CreateBuilder().SetType(type).Build());
+    }
+
+    public void ChangeSpinBetRequest(int type, int boostCount)
+    {
+        Send(ApiCode.API_SPIN_CHANGE_BET_REQUEST, CCSpinChangeBetRequest.CreateBuilder().SetType(type).SetBoostCount(boostCount).Build());
+    }
+
+    public void GetTaskReward(int id, int num, int nextState, int type)
+    {
+        Send(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build());
+    }
+
+    public void BuyItem(int type, uint id, int num, string orderId, string productId, string token, string signature)
+    {
+        Send(ApiCode.API_BUY_ITEM_REQUEST, CCBuyItemRequest.CreateBuilder().SetType(type).SetId((int)id).SetNum(num)
+            .SetOrderId(orderId).SetProductId(productId).SetToken(token).SetSignature(signature).Build());
+    }
+
+    public void GetPromotionReqeust()
+    {
+        Send(ApiCode.API_PROMOTION_REQUEST, null);
+    }
+
+    public void GetHamperRequest(int type = 0, int activityId = 0)
+    {
+        Send(ApiCode.API_GET_HAMPER_REQUEST, CCGetHamperRequest.CreateBuilder().SetType(type).SetActivityId(activityId).Build());
+    }
+
+    public void HandleHamperRequest(int type, int activityId = 0, int index = -1)
+    {
+        Send(ApiCode.API_HANDLE_HAMPER_REQUEST, CCHandleHamperRequest.CreateBuilder().SetType(type).SetActivityId(activityId).SetIndex(index).Build());
+    }
+
+    public void HandleActivityExchangeRequest(int activityId, int exchangeId)
+    {
+        Send(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST, CCHandleActivityExchangeRequest.CreateBuilder().SetActivityId(activityId).SetExchangeId(exchangeId).Build());
+    }
+
+    public void ActivityGoodsDealRequest(int activityId, ActivityGoodsDealItem[] items)
+    {
+        CCActivityGoodsDealRequest.Builder builder = CCActivityGoodsDealRequest.CreateBuilder().SetActivityId(activityId);
+        for (int i = 0; i < items.Length; i++)
+        {
+            builder.AddPriceIds(items[i].priceId).AddNums(items[i].num);
+        }
+        Send(ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST, builder.Build());
+    }
+
+    public void HandleActivityContentRequest(int opeType, int activityType, List<int> ids, List<int> counts)
+    {
+        CCHandleActivityContentRequest.Builder builder = CCHandleActivityContentRequest.CreateBuilder().SetOpeType(opeType).SetActivityType(activityType);
+        for (int i = 0; ids != null && i < ids.Count; i++)
+        {
+            builder.AddIds(ids[i]);
+        }
+        for (int i = 0; counts != null && i < counts.Count; i++)
+        {
+            builder.AddCounts(counts[i]);
+        }
+        Send(ApiCode.API_HANDLE_ACTIVITY_CONTENT_REQUEST, builder.Build());
+    }
+
+    public void HandleFriendsRequest(int type, List<string> userIds)
+    {
+        CCHandleFriendsRequest.Builder builder = CCHandleFriendsRequest.CreateBuilder().SetType(type);
+        for (int i = 0; i < userIds.Count; i++)
+        {
+            builder.AddUserIds(userIds[i]);
+        }
+        Send(ApiCode.API_HANDLE_FRIENDS_REQUEST, builder.Build());
+    }
+
+    public void FriendMatchRequest_Request(string userId, int modeId)
+    {
+        Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetUserId(userId).SetModeId(modeId).Build());
+    }
+
+    public void ChatRequest(int id, int packId)
+    {
+        Send(ApiCode.API_CHAT_REQUEST, CCChatRequest.CreateBuilder().SetId(id).SetPackId(packId).Build());
+    }
+
+    public void GetVideoDataRequest()
+    {
+        Send(ApiCode.API_GET_VIDEODATA_REQEUST, null);
+    }
+
+    public void VipDataTransferedShownRequest()
+    {
+        Send(ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, null);
+    }
+
+    public void Leave(Leave_IsPlaying isPlaying)
+    {
+        Send(ApiCode.API_LEAVE_ROOM_REQUEST, CCLeaveRoomRequest.CreateBuilder().SetIsPlaying(isPlaying == Leave_IsPlaying.Yes).Build());
+    }
+}
