@@ -51,12 +51,18 @@ public class TcpThreadReceiving
                 int idr = 0;
                 // Read may return fewer bytes than asked, so it loops until 4 bytes are in or the
                 // stream ends.
-                while ((rc = bufferedReader.Read(lc, idr, 4 - idr)) > 0)
+                while (idr < 4 && (rc = bufferedReader.Read(lc, idr, 4 - idr)) > 0)
                 {
                     idr += rc;
                 }
                 if (quit)
                 {
+                    break;
+                }
+                // The stream ended: the connection is lost.
+                if (idr < 4)
+                {
+                    callback.onConnectionLost();
                     break;
                 }
                 int totalLength = NetUtils.byteArrayToInt(lc);
@@ -74,7 +80,7 @@ public class TcpThreadReceiving
                 rc = -1;
                 idr = 0;
                 //api
-                while ((rc = bufferedReader.Read(lc, idr, 4 - idr)) > 0)
+                while (idr < 4 && (rc = bufferedReader.Read(lc, idr, 4 - idr)) > 0)
                 {
                     idr += rc;
                 }
@@ -98,7 +104,7 @@ public class TcpThreadReceiving
                     rc = -1;
                     idr = 0;
                     //data
-                    while ((rc = bufferedReader.Read(chunk, 0, Math.Min(chunk.Length, totalLength - idr))) > 0)
+                    while (idr < totalLength && (rc = bufferedReader.Read(chunk, 0, Math.Min(chunk.Length, totalLength - idr))) > 0)
                     {
                         if (quit)
                         {

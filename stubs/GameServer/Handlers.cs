@@ -1,0 +1,268 @@
+// Stand-in for the game server: one handler per request api. Each reads its request, works on the
+// player's state (and the game's tables) and returns its reply, or null for a request that has none.
+// A later issue adds its api to the table and its handler below.
+using System;
+using System.Collections.Generic;
+using com.zenradex.proto;
+
+public static partial class GameServer
+{
+    static readonly Dictionary<int, Func<byte[], Reply>> handlers = new Dictionary<int, Func<byte[], Reply>>
+    {
+        { ApiCode.API_LOGIN_REQUEST, Login },
+        { ApiCode.API_HEART_BEAT_REQUEST, HeartBeat },
+        { ApiCode.API_SPIN_REQUEST, Spin },
+        { ApiCode.API_SPIN_GET_BONUS_REQUEST, SpinGetBonus },
+        { ApiCode.API_SPIN_CHANGE_BET_REQUEST, ChangeSpinBet },
+        { ApiCode.API_GET_TASK_REWARD_REQEUST, GetTaskReward },
+        { ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST, HandleActivityExchange },
+        { ApiCode.API_GET_HAMPER_REQUEST, GetHamper },
+        { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
+        { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
+        { ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, VipTransferShown },
+    };
+
+    /// <summary>
+    /// The player's own id and token, or a guest with no id yet, get the player's id and token; a
+    /// Facebook id is linked to the player. Result 1: wrong token; 2: no such player.
+    /// </summary>
+    static Reply Login(byte[] body)
+    {
+        CCLoginRequest req = CCLoginRequest.ParseFrom(body);
+        bool facebook = req.FacebookId != "" && req.FacebookId != Var.INVALID_FACEBOOK_ID;
+        int result = 0;
+        if (req.Id == player.id)
+        {
+            if (req.Token != player.token) result = 1;
+        }
+        else if (!(facebook && req.FacebookId == player.facebookId) && req.Id != "" && req.Id != Var.INVALID_UID)
+        {
+            result = 2;
+        }
+        CCLoginResponse.Builder res = CCLoginResponse.CreateBuilder().SetResult(result);
+        if (result == 0)
+        {
+            if (facebook) player.facebookId = req.FacebookId;
+            res.SetId(player.id).SetToken(player.token);
+        }
+        return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
+    }
+
+    static Reply HeartBeat(byte[] body)
+    {
+        return Answer(ApiCode.API_HEART_BEAT_RESPONSE, null);
+    }
+
+    /// <summary>
+    /// Type 1 spends a free spin on the Spin table, type 2 spinCostGems gems on SpinPay; the slot
+    /// is drawn by the table's m_Probability and its prize waits for SpinGetBonus. Result 6: a prize
+    /// is still waiting or the type is unknown; 7: no free spin or too few gems.
+    /// </summary>
+    static Reply Spin(byte[] body)
+    {
+        CCSpinRequest req = CCSpinRequest.ParseFrom(body);
+        CCSpinResponse.Builder res = CCSpinResponse.CreateBuilder().SetType(req.Type);
+        if (player.spinSlot >= 0 || (req.Type != 1 && req.Type != 2))
+        {
+            return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(6).Build());
+        }
+        if (req.Type == 1 ? player.freeSpins <= 0 : player.gems < player.spinCostGems)
+        {
+            return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(7).Build());
+        }
+        if (req.Type == 1) player.freeSpins--;
+        else player.gems -= player.spinCostGems;
+
+        player.spinTable = req.Type == 1 ? "Spin" : "SpinPay";
+        List<Dictionary<string, string>> slots = Table.Load(player.spinTable);
+        float[] weights = new float[slots.Count];
+        for (int i = 0; i < slots.Count; i++) weights[i] = Table.Float(slots[i], "m_Probability");
+        player.spinSlot = Draw(weights);
+        player.spinBet = 100;
+        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(player.spinSlot).Build());
+    }
+
+    /// <summary>
+    /// Adds the waiting prize times the bet. Result 6: no prize waits.
+    /// </summary>
+    static Reply SpinGetBonus(byte[] body)
+    {
+        if (player.spinSlot < 0)
+        {
+            return Answer(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.CreateBuilder().SetResult(6).Build());
+        }
+        Dictionary<string, string> slot = Table.Load(player.spinTable)[player.spinSlot];
+        int type = Table.Int(slot, "m_Type");
+        int id = Table.Int(slot, "m_SubId");
+        int num = Table.Int(slot, "m_Num") * player.spinBet / 100;
+        player.Add(type, id, num);
+        player.spinSlot = -1;
+        CCItem item = CCItem.CreateBuilder().SetType(type).SetId(id).SetNum(num).Build();
+        return Answer(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.CreateBuilder().SetResult(0).SetItem(item).Build());
+    }
+
+    /// <summary>
+    /// Boost step boost_count of the ChangeBet table: pays its price and draws the waiting prize's
+    /// new bet (in hundredths) by m_BetPro1..5. Result 6: no prize waits or no such step; 7: too
+    /// little to pay.
+    /// </summary>
+    static Reply ChangeSpinBet(byte[] body)
+    {
+        CCSpinChangeBetRequest req = CCSpinChangeBetRequest.ParseFrom(body);
+        CCSpinChangeBetResponse.Builder res = CCSpinChangeBetResponse.CreateBuilder();
+        Dictionary<string, string> step = Table.Find("ChangeBet", "m_Id", req.BoostCount.ToString());
+        if (player.spinSlot < 0 || step == null)
+        {
+            return Answer(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, res.SetResult(6).Build());
+        }
+        int priceType = Table.Int(step, "m_PriceType");
+        int price = Table.Int(step, "m_PriceNum");
+        if (player.Count(priceType, 0) < price)
+        {
+            return Answer(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, res.SetResult(7).Build());
+        }
+        player.Add(priceType, 0, -price);
+        float[] weights = new float[5];
+        for (int i = 0; i < 5; i++) weights[i] = Table.Float(step, "m_BetPro" + (i + 1));
+        player.spinBet = (int)Math.Round(Table.Float(step, "m_Bet" + (Draw(weights) + 1)) * 100);
+        return Answer(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, res.SetResult(0).SetBet(player.spinBet).Build());
+    }
+
+    /// <summary>
+    /// The Achievement table's reward, once per reward state. Result 5: no such achievement; 7: its
+    /// target is not reached; 4: that state's reward was taken.
+    /// </summary>
+    static Reply GetTaskReward(byte[] body)
+    {
+        CCGetTaskRewardRequest req = CCGetTaskRewardRequest.ParseFrom(body);
+        CCGetTaskRewardResponse.Builder res = CCGetTaskRewardResponse.CreateBuilder();
+        Dictionary<string, string> ach = Table.Find("Achievement", "m_Id", req.Id.ToString());
+        int state;
+        player.taskStates.TryGetValue(req.Id.ToString(), out state);
+        int result = ach == null ? 5 : req.Num < Table.Int(ach, "m_TargetNum") ? 7 : state >= req.NextState ? 4 : 0;
+        if (result != 0)
+        {
+            return Answer(ApiCode.API_GET_TASK_REWARD_RESPONSE, res.SetResult(result).Build());
+        }
+        int type = Table.Int(ach, "m_RewardType");
+        int num = Table.Int(ach, "m_RewardNum");
+        player.taskStates[req.Id.ToString()] = req.NextState;
+        player.Add(type, 0, num);
+        return Answer(ApiCode.API_GET_TASK_REWARD_RESPONSE, res.SetResult(0).SetRewardType(type).SetRewardNum(num).Build());
+    }
+
+    /// <summary>
+    /// A row of the ActivityExchangeConfig table of that activity: takes its cost ("type%id%num")
+    /// and gives its items, up to m_TopLimit times. Refused, the reply carries no items.
+    /// </summary>
+    static Reply HandleActivityExchange(byte[] body)
+    {
+        CCHandleActivityExchangeRequest req = CCHandleActivityExchangeRequest.ParseFrom(body);
+        CCHandleActivityExchangeResponse.Builder res = CCHandleActivityExchangeResponse.CreateBuilder();
+        Dictionary<string, string> row = Table.Find("ActivityExchangeConfig", "m_Id", req.ExchangeId.ToString());
+        int times;
+        player.exchangeTimes.TryGetValue(req.ExchangeId.ToString(), out times);
+        if (row != null && Table.Int(row, "m_ActivityId") == req.ActivityId && times < Table.Int(row, "m_TopLimit"))
+        {
+            int[] cost = Array.ConvertAll(row["m_CostItem"].Split('%'), int.Parse);
+            if (player.Count(cost[0], cost[1]) >= cost[2])
+            {
+                int[] gain = Array.ConvertAll(row["m_ExchangeItems"].Split('%'), int.Parse);
+                player.Add(cost[0], cost[1], -cost[2]);
+                player.Add(gain[0], gain[1], gain[2]);
+                player.exchangeTimes[req.ExchangeId.ToString()] = ++times;
+                res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).Build());
+            }
+        }
+        res.SetExchangeDataItem(CCActivityExchangeDataItem.CreateBuilder().SetId(req.ExchangeId).SetExhangeTimes(times).Build());
+        return Answer(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// Type 1: the hamper's state is current.
+    /// </summary>
+    static Reply GetHamper(byte[] body)
+    {
+        return Answer(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.CreateBuilder().SetType(1).Build());
+    }
+
+    /// <summary>
+    /// Type 0 opens a card not yet opened, drawn at random, for openCost gems and gives its item;
+    /// 1 turns all cards back; 2 cancels. An open with no card left or too few gems is answered as
+    /// a cancel.
+    /// </summary>
+    static Reply HandleHamper(byte[] body)
+    {
+        CCHandleHamperRequest req = CCHandleHamperRequest.ParseFrom(body);
+        Player.Hamper hamper = player.hamper;
+        int type = req.Type;
+        CCHandleHamperResponse.Builder res = CCHandleHamperResponse.CreateBuilder();
+        if (type == 0)
+        {
+            List<int> closed = new List<int>();
+            for (int i = 0; i < hamper.cards.Count; i++) if (!hamper.opened.Contains(i)) closed.Add(i);
+            if (closed.Count == 0 || player.gems < hamper.openCost)
+            {
+                type = 2;
+            }
+            else
+            {
+                int index = closed[random.Next(closed.Count)];
+                Player.HamperCard card = hamper.cards[index];
+                hamper.opened.Add(index);
+                player.gems -= hamper.openCost;
+                player.Add(card.type, card.id, card.num);
+                CCItemEx item = CCItemEx.CreateBuilder().SetType(card.type).SetId(card.id).SetNum(card.num).Build();
+                res.SetItem(CCHamperItem.CreateBuilder().SetItemLevel(card.level).SetItem(item).Build());
+            }
+        }
+        else if (type == 1)
+        {
+            hamper.opened.Clear();
+        }
+        return Answer(ApiCode.API_HANDLE_HAMPER_RESPONSE, res.SetType(type).Build());
+    }
+
+    /// <summary>
+    /// Type 1 removes the friends named; the reply lists the friends left. Result 6: another type.
+    /// </summary>
+    static Reply HandleFriends(byte[] body)
+    {
+        CCHandleFriendsRequest req = CCHandleFriendsRequest.ParseFrom(body);
+        CCHandleFriendsResponse.Builder res = CCHandleFriendsResponse.CreateBuilder().SetResult(req.Type == 1 ? 0 : 6);
+        if (req.Type == 1)
+        {
+            player.friends.RemoveAll(delegate(Player.Friend f) { return req.UserIdsList.Contains(f.id); });
+        }
+        foreach (Player.Friend f in player.friends)
+        {
+            res.AddItems(CCPlayerSimpleInfoItem.CreateBuilder().SetId(f.id).SetName(f.name).SetLv(f.lv).Build());
+        }
+        return Answer(ApiCode.API_HANDLE_FRIENDS_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// The VIP transfer result was shown; this request has no reply.
+    /// </summary>
+    static Reply VipTransferShown(byte[] body)
+    {
+        player.vipTransferShown = true;
+        return null;
+    }
+
+    /// <summary>
+    /// An index drawn with the given weights.
+    /// </summary>
+    static int Draw(float[] weights)
+    {
+        float total = 0;
+        foreach (float w in weights) total += w;
+        double r = random.NextDouble() * total;
+        for (int i = 0; i < weights.Length; i++)
+        {
+            r -= weights[i];
+            if (r < 0) return i;
+        }
+        return weights.Length - 1;
+    }
+}

@@ -1,0 +1,88 @@
+// Stand-in for the game server: the one player's state, read from player.json at Start and kept in
+// memory for the run (nothing is written back).
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+
+public class Player
+{
+    public string id;
+    public string token;
+    public string facebookId;
+    public string name;
+    public int level;
+    public int exp;
+    public long coins;
+    public long gems;
+    public int freeSpins;
+    public int spinCostGems;
+    public bool vipTransferShown;
+    /// <summary>
+    /// Other items by "type:id" (letters and the like), their counts.
+    /// </summary>
+    public Dictionary<string, long> items = new Dictionary<string, long>();
+    /// <summary>
+    /// Achievement id -> the reward state reached.
+    /// </summary>
+    public Dictionary<string, int> taskStates = new Dictionary<string, int>();
+    /// <summary>
+    /// Activity exchange id -> times exchanged.
+    /// </summary>
+    public Dictionary<string, int> exchangeTimes = new Dictionary<string, int>();
+    public List<Friend> friends = new List<Friend>();
+    public Hamper hamper = new Hamper();
+
+    // The spin whose prize waits to be collected: its slot (-1 for none), table and bet in hundredths.
+    public int spinSlot = -1;
+    public string spinTable;
+    public int spinBet = 100;
+
+    public class Friend
+    {
+        public string id;
+        public string name;
+        public int lv;
+    }
+
+    public class Hamper
+    {
+        public int openCost;
+        public List<HamperCard> cards = new List<HamperCard>();
+        public List<int> opened = new List<int>();
+    }
+
+    public class HamperCard
+    {
+        public int level;
+        public int type;
+        public int id;
+        public int num;
+    }
+
+    public static Player Load(string path)
+    {
+        JsonSerializerOptions options = new JsonSerializerOptions();
+        options.IncludeFields = true;
+        options.PropertyNameCaseInsensitive = true;
+        return JsonSerializer.Deserialize<Player>(File.ReadAllText(path), options);
+    }
+
+    /// <summary>
+    /// Item type 0 is coins, 1 is gems; any other goes to items.
+    /// </summary>
+    public long Count(int type, int id)
+    {
+        if (type == 0) return coins;
+        if (type == 1) return gems;
+        long num;
+        items.TryGetValue(type + ":" + id, out num);
+        return num;
+    }
+
+    public void Add(int type, int id, long num)
+    {
+        if (type == 0) coins += num;
+        else if (type == 1) gems += num;
+        else items[type + ":" + id] = Count(type, id) + num;
+    }
+}
