@@ -1,8 +1,6 @@
 /// <summary>
-/// A message that came in: its api and body.
+/// A message that came in, as an INetMessageCallback is handed it.
 /// </summary>
 public class NetMessage
 {
-    public int api;
-    public byte[] content;
 }

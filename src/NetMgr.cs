@@ -267,9 +267,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build());
     }
 
-    public void BuyItem(int type, uint id, int num, string orderId, string productId, string token, string signature)
+    public void BuyItem(int id, uint type, int num, string orderId, string productId, string token, string signature)
     {
-        Send(ApiCode.API_BUY_ITEM_REQUEST, CCBuyItemRequest.CreateBuilder().SetType(type).SetId((int)id).SetNum(num)
+        Send(ApiCode.API_BUY_ITEM_REQUEST, CCBuyItemRequest.CreateBuilder().SetId(id).SetType((int)type).SetNum(num)
             .SetOrderId(orderId).SetProductId(productId).SetToken(token).SetSignature(signature).Build());
     }
 

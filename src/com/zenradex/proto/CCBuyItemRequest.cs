@@ -7,15 +7,6 @@ namespace com.zenradex.proto {
       get { return defaultInstance; }
     }
     
-    private bool hasType;
-    private int type_;
-    public bool HasType {
-      get { return hasType; }
-    }
-    public int Type {
-      get { return type_; }
-    }
-    
     private bool hasId;
     private int id_;
     public bool HasId {
@@ -23,6 +14,15 @@ namespace com.zenradex.proto {
     }
     public int Id {
       get { return id_; }
+    }
+    
+    private bool hasType;
+    private int type_;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
     }
     
     private bool hasNum;
@@ -71,11 +71,11 @@ namespace com.zenradex.proto {
     }
     
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (hasType) {
-        output.WriteInt32(1, "type", Type);
-      }
       if (hasId) {
-        output.WriteInt32(2, "id", Id);
+        output.WriteInt32(1, "id", Id);
+      }
+      if (hasType) {
+        output.WriteInt32(2, "type", Type);
       }
       if (hasNum) {
         output.WriteInt32(3, "num", Num);
@@ -101,11 +101,11 @@ namespace com.zenradex.proto {
         if (size != -1) return size;
         
         size = 0;
-        if (hasType) {
-          size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
-        }
         if (hasId) {
-          size += pb::CodedOutputStream.ComputeInt32Size(2, Id);
+          size += pb::CodedOutputStream.ComputeInt32Size(1, Id);
+        }
+        if (hasType) {
+          size += pb::CodedOutputStream.ComputeInt32Size(2, Type);
         }
         if (hasNum) {
           size += pb::CodedOutputStream.ComputeInt32Size(3, Num);
@@ -161,11 +161,11 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCBuyItemRequest other) {
         if (other == global::com.zenradex.proto.CCBuyItemRequest.DefaultInstance) return this;
         PrepareBuilder();
-        if (other.HasType) {
-          SetType(other.Type);
-        }
         if (other.HasId) {
           SetId(other.Id);
+        }
+        if (other.HasType) {
+          SetType(other.Type);
         }
         if (other.HasNum) {
           SetNum(other.Num);
@@ -202,11 +202,11 @@ namespace com.zenradex.proto {
               break;
             }
             case 8: {
-              result.hasType = input.ReadInt32(ref result.type_);
+              result.hasId = input.ReadInt32(ref result.id_);
               break;
             }
             case 16: {
-              result.hasId = input.ReadInt32(ref result.id_);
+              result.hasType = input.ReadInt32(ref result.type_);
               break;
             }
             case 24: {
@@ -234,17 +234,17 @@ namespace com.zenradex.proto {
         return this;
       }
       
-      public Builder SetType(int value) {
-        PrepareBuilder();
-        result.hasType = true;
-        result.type_ = value;
-        return this;
-      }
-      
       public Builder SetId(int value) {
         PrepareBuilder();
         result.hasId = true;
         result.id_ = value;
+        return this;
+      }
+      
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
         return this;
       }
       
