@@ -1,13 +1,13 @@
 using UnityEngine;
 using System.Collections;
 
-public class GameMgrTest : MonoBehaviour
+public class GameMgr : MonoBehaviour
 {
 	public const string LOADING_SCENE_NAME = "t2";
 	public const string PLAY_SCENE_NAME = "t3";
 	public const string MENU_SCENE_NAME = "t3";
 
-    static GameMgrTest g_Instance;
+    static GameMgr g_Instance;
 
 	bool loading = false;
 	int count = 0;
@@ -15,7 +15,7 @@ public class GameMgrTest : MonoBehaviour
 
 	private LoadingSceneController m_LoadingSceenCtr = null;
 
-    public static GameMgrTest Instance()
+    public static GameMgr Instance()
     {
         return g_Instance;
     }
@@ -57,6 +57,15 @@ public class GameMgrTest : MonoBehaviour
 		// 初始化targetFrameRate (期望帧率)，如果不预先设定，则设置手机屏幕的刷新频率 (现在手机大约有60多HZ，所以，现在手机上帧率会保持60帧)
 		Application.targetFrameRate = targetFrameRate;
         
+		InitModules();
+	}
+
+	/// <summary>
+	/// 创建业务模块（ModuleManager 按类名创建，之后用 GetModule 取）。每个模块在这里加一行：
+	/// ServiceModule&lt;ModuleManager&gt;.Instance.CreateModule(ModuleDef.XxxModule);
+	/// </summary>
+	void InitModules()
+	{
 	}
 
 	//	当应用程序重新开始时。
@@ -97,6 +106,78 @@ public class GameMgrTest : MonoBehaviour
 	{
 	}
  
+
+	#region 场景控制器
+
+	private MenuSceneCtr m_MenuSceneCtr = null;
+	private PlaySceneCtr m_PlaySceneCtr = null;
+
+	/// <summary>
+	/// 当前场景控制器（菜单或游戏），由场景控制器进入时设置
+	/// </summary>
+	public SceneCtr M_CurSceneCtr { get; set; }
+
+	public MenuSceneCtr M_MenuSceneCtr
+	{
+		get
+		{
+			if( null == m_MenuSceneCtr )
+			{
+				m_MenuSceneCtr = FindObjectOfType( typeof(MenuSceneCtr) ) as MenuSceneCtr;
+			}
+			return m_MenuSceneCtr;
+		}
+	}
+
+	public PlaySceneCtr M_PlaySceneCtr
+	{
+		get
+		{
+			if( null == m_PlaySceneCtr )
+			{
+				m_PlaySceneCtr = FindObjectOfType( typeof(PlaySceneCtr) ) as PlaySceneCtr;
+			}
+			return m_PlaySceneCtr;
+		}
+	}
+
+	public bool IsInPlay()
+	{
+		return M_CurSceneCtr is PlaySceneCtr;
+	}
+
+	public bool IsInMenu()
+	{
+		return M_CurSceneCtr is MenuSceneCtr;
+	}
+
+	#endregion
+
+	/// <summary>
+	/// UI 事件开关（连接等待时关闭）
+	/// </summary>
+	public bool M_UIEventEnable { get; set; } = true;
+
+	public bool IsTutorialing()
+	{
+		return !GameData.Instance().settingData.isTutorialOver;
+	}
+
+	public void PauseGame()
+	{
+		Time.timeScale = 0;
+	}
+
+	public void ResumeGame()
+	{
+		Time.timeScale = 1;
+	}
+
+	public void Exit()
+	{
+		GameData.Instance().Save();
+		Application.Quit();
+	}
 
 	IEnumerator Start2LoadingScene()
 	{       

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// 菜单面板：顶栏等
+/// </summary>
+public class MenuPanelCtr : MonoBehaviour
+{
+    public TopGroupCtr topGroupCtr;
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+
+/// <summary>
+/// 菜单场景控制器：进入时成为当前场景，显示菜单；离线时重连。
+/// </summary>
+public class MenuSceneCtr : SceneCtr
+{
+    /// <summary>
+    /// 回到菜单时显示主面板
+    /// </summary>
+    public bool M_EnterShowBasePanel { get; set; }
+
+    public MenuPanelCtr MPanelCtr
+    {
+        get
+        {
+            return UIMgr2D.Instance().menuPanelCtr;
+        }
+    }
+
+    void Start()
+    {
+        GameMgr.Instance().M_CurSceneCtr = this;
+        UIMgr2D.Instance().UpdateUI_Out();
+    }
+
+    /// <summary>
+    /// 关闭面板栈里所有的面板
+    /// </summary>
+    public void HideAllUI()
+    {
+        for (int i = m_Panels.Count - 1; i >= 0; i--)
+        {
+            m_Panels[i].ForceHide();
+        }
+        m_Panels.Clear();
+    }
+
+    /// <summary>
+    /// 离线游戏中重新连接、登录；连接按钮在连接时显示 "Connecting..."，成功后隐藏
+    /// </summary>
+    public void OffLine_Reconnect()
+    {
+        NetData netData = GameData.Instance().netData;
+        netData.isBackConnecting = true;
+        UIMgr2D.Instance().UpdateUI_Out();
+
+        new LoginManager().Login(delegate(bool success)
+        {
+            netData.isBackConnecting = false;
+            UIMgr2D.Instance().UpdateUI_Out();
+        });
+    }
+
+    public void OnOffLine_Reconnect()
+    {
+        OffLine_Reconnect();
+    }
+}
