@@ -3,8 +3,8 @@ using com.zenradex.proto;
 
 /// <summary>
 /// Connects and logs in the current account (guest or Facebook) through NetMgr. On success the
-/// account and the player take the server's id and token, the game is online and
-/// GlobalEvent.onLoginSuccess is raised; on failure the game plays offline.
+/// account and the player take the server's id and token, the player its name, level and coins,
+/// the game is online and GlobalEvent.onLoginSuccess is raised; on failure the game plays offline.
 /// </summary>
 public class LoginManager
 {
@@ -29,6 +29,9 @@ public class LoginManager
 				if (gameData.IsUsingFacebookPlayer) {
 					gameData.playerData.faceBookId = gameData.FacebookPlayer.FacebookId;
 				}
+				gameData.playerData.name = res.Player.Name;
+				gameData.playerData.lv = res.Player.Lv;
+				gameData.playerData.coin = res.Player.Coin;
 				gameData.Save ();
 			}
 			LoginOver (res.Result == 0, callBack);

@@ -15,6 +15,7 @@ public class PlayerData : RWData
     /// </summary>
     public int lv;
     public int gem;
+    public long coin;
     public int cue_id;
     public int table_id;
     public int league_lv;

@@ -21,7 +21,7 @@ public class TopGroupCtr : DoTweenAnimationPanel
         PlayerData playerData = GameData.Instance().playerData;
         name_UILabel.text = playerData.name;
         lv_UILabel.text = "Lv." + playerData.lv;
-        coin_UILabel.text = playerData.gem.ToString();
+        coin_UILabel.text = playerData.coin.ToString();
         connectBtn.UpdateUI();
     }
 }

@@ -23,8 +23,9 @@ public static partial class GameServer
     };
 
     /// <summary>
-    /// The player's own id and token, or a guest with no id yet, get the player's id and token; a
-    /// Facebook id is linked to the player. Result 1: wrong token; 2: no such player.
+    /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
+    /// level and coins; a Facebook id is linked to the player. Result 1: wrong token; 2: no such
+    /// player.
     /// </summary>
     static Reply Login(byte[] body)
     {
@@ -43,7 +44,8 @@ public static partial class GameServer
         if (result == 0)
         {
             if (facebook) player.facebookId = req.FacebookId;
-            res.SetId(player.id).SetToken(player.token);
+            res.SetId(player.id).SetToken(player.token)
+                .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }

@@ -34,6 +34,15 @@ namespace com.zenradex.proto {
       get { return token_; }
     }
     
+    private bool hasPlayer;
+    private global::com.zenradex.proto.CCPlayer player_;
+    public bool HasPlayer {
+      get { return hasPlayer; }
+    }
+    public global::com.zenradex.proto.CCPlayer Player {
+      get { return player_ ?? global::com.zenradex.proto.CCPlayer.DefaultInstance; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasResult) {
         output.WriteInt32(1, "result", Result);
@@ -43,6 +52,9 @@ namespace com.zenradex.proto {
       }
       if (hasToken) {
         output.WriteString(3, "token", Token);
+      }
+      if (hasPlayer) {
+        output.WriteMessage(4, "player", Player);
       }
     }
     
@@ -61,6 +73,9 @@ namespace com.zenradex.proto {
         }
         if (hasToken) {
           size += pb::CodedOutputStream.ComputeStringSize(3, Token);
+        }
+        if (hasPlayer) {
+          size += pb::CodedOutputStream.ComputeMessageSize(4, Player);
         }
         memoizedSerializedSize = size;
         return size;
@@ -110,6 +125,9 @@ namespace com.zenradex.proto {
         if (other.HasToken) {
           SetToken(other.Token);
         }
+        if (other.HasPlayer) {
+          SetPlayer(result.hasPlayer ? result.player_.ToBuilder().MergeFrom(other.Player).BuildPartial() : other.Player);
+        }
         return this;
       }
       
@@ -141,6 +159,15 @@ namespace com.zenradex.proto {
               result.hasToken = input.ReadString(ref result.token_);
               break;
             }
+            case 34: {
+              global::com.zenradex.proto.CCPlayer.Builder subBuilder = global::com.zenradex.proto.CCPlayer.CreateBuilder();
+              if (result.hasPlayer) {
+                subBuilder.MergeFrom(result.Player);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetPlayer(subBuilder.BuildPartial());
+              break;
+            }
           }
         }
         return this;
@@ -166,6 +193,14 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasToken = true;
         result.token_ = value;
+        return this;
+      }
+      
+      public Builder SetPlayer(global::com.zenradex.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = value;
         return this;
       }
     }

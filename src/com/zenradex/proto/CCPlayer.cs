@@ -16,9 +16,45 @@ namespace com.zenradex.proto {
       get { return assetData_ ?? global::com.zenradex.proto.CCAssetData.DefaultInstance; }
     }
     
+    private bool hasName;
+    private string name_ = "";
+    public bool HasName {
+      get { return hasName; }
+    }
+    public string Name {
+      get { return name_; }
+    }
+    
+    private bool hasLv;
+    private int lv_;
+    public bool HasLv {
+      get { return hasLv; }
+    }
+    public int Lv {
+      get { return lv_; }
+    }
+    
+    private bool hasCoin;
+    private long coin_;
+    public bool HasCoin {
+      get { return hasCoin; }
+    }
+    public long Coin {
+      get { return coin_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasAssetData) {
         output.WriteMessage(1, "asset_data", AssetData);
+      }
+      if (hasName) {
+        output.WriteString(2, "name", Name);
+      }
+      if (hasLv) {
+        output.WriteInt32(3, "lv", Lv);
+      }
+      if (hasCoin) {
+        output.WriteInt64(4, "coin", Coin);
       }
     }
     
@@ -31,6 +67,15 @@ namespace com.zenradex.proto {
         size = 0;
         if (hasAssetData) {
           size += pb::CodedOutputStream.ComputeMessageSize(1, AssetData);
+        }
+        if (hasName) {
+          size += pb::CodedOutputStream.ComputeStringSize(2, Name);
+        }
+        if (hasLv) {
+          size += pb::CodedOutputStream.ComputeInt32Size(3, Lv);
+        }
+        if (hasCoin) {
+          size += pb::CodedOutputStream.ComputeInt64Size(4, Coin);
         }
         memoizedSerializedSize = size;
         return size;
@@ -77,6 +122,15 @@ namespace com.zenradex.proto {
         if (other.HasAssetData) {
           SetAssetData(result.hasAssetData ? result.assetData_.ToBuilder().MergeFrom(other.AssetData).BuildPartial() : other.AssetData);
         }
+        if (other.HasName) {
+          SetName(other.Name);
+        }
+        if (other.HasLv) {
+          SetLv(other.Lv);
+        }
+        if (other.HasCoin) {
+          SetCoin(other.Coin);
+        }
         return this;
       }
       
@@ -105,6 +159,18 @@ namespace com.zenradex.proto {
               SetAssetData(subBuilder.BuildPartial());
               break;
             }
+            case 18: {
+              result.hasName = input.ReadString(ref result.name_);
+              break;
+            }
+            case 24: {
+              result.hasLv = input.ReadInt32(ref result.lv_);
+              break;
+            }
+            case 32: {
+              result.hasCoin = input.ReadInt64(ref result.coin_);
+              break;
+            }
           }
         }
         return this;
@@ -115,6 +181,28 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasAssetData = true;
         result.assetData_ = value;
+        return this;
+      }
+      
+      public Builder SetName(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasName = true;
+        result.name_ = value;
+        return this;
+      }
+      
+      public Builder SetLv(int value) {
+        PrepareBuilder();
+        result.hasLv = true;
+        result.lv_ = value;
+        return this;
+      }
+      
+      public Builder SetCoin(long value) {
+        PrepareBuilder();
+        result.hasCoin = true;
+        result.coin_ = value;
         return this;
       }
     }
