@@ -1,6 +1,10 @@
 // Stand-in for UnityEngine.AssetBundle (Unity 4): a downloaded bundle of assets. No bundle format is
-// read: its assets are blank placeholder prefabs, one per name, its main asset one named after it.
+// read: its assets are blank placeholder prefabs, one per name, its main asset one named after it;
+// an asset of another type (Texture, ...) is a blank object of that type. CreateFromFile opens a bundle
+// file on disk (null when there is none).
+using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -13,6 +17,12 @@ namespace UnityEngine
             this.name = name;
         }
 
+        public static AssetBundle CreateFromFile(string path)
+        {
+            if (!File.Exists(path)) return null;
+            return new AssetBundle(Path.GetFileNameWithoutExtension(path));
+        }
+
         public Object mainAsset { get { return Load(name); } }
 
         public Object Load(string name)
@@ -23,6 +33,21 @@ namespace UnityEngine
             {
                 asset = Resources.Placeholder(name);
                 m_Assets[name] = asset;
+            }
+            return asset;
+        }
+
+        public Object Load(string name, Type type)
+        {
+            if (type == typeof(Object) || type == typeof(GameObject)) return Load(name);
+            if (m_Destroyed) return null;
+            string key = type.FullName + ":" + name;
+            Object asset;
+            if (!m_Assets.TryGetValue(key, out asset))
+            {
+                asset = (Object)Activator.CreateInstance(type, true);
+                asset.name = name;
+                m_Assets[key] = asset;
             }
             return asset;
         }
