@@ -27,4 +27,12 @@ public class UIMgr2D : MonoBehaviour
     {
         menuPanelCtr.topGroupCtr.UpdateUI();
     }
+
+    /// <summary>
+    /// 球杆表中是否有这根球杆
+    /// </summary>
+    public bool ExistCue(int cueId)
+    {
+        return CueData.GetDataById(cueId) != null;
+    }
 }
