@@ -1,6 +1,6 @@
 using UnityEngineInternalExport;
 using UnityEngine;
-using VSRule;
+using static VSRule;
 
 public class SpecStat
 {
