@@ -56,6 +56,7 @@ public class GameMgr : MonoBehaviour
 	{
 		// 初始化targetFrameRate (期望帧率)，如果不预先设定，则设置手机屏幕的刷新频率 (现在手机大约有60多HZ，所以，现在手机上帧率会保持60帧)
 		Application.targetFrameRate = targetFrameRate;
+		ResourceMgr.Instance().M_ObjResourceMgr.Load();
         
 		InitModules();
 	}

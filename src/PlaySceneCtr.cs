@@ -5,4 +5,5 @@ using UnityEngine;
 /// </summary>
 public class PlaySceneCtr : SceneCtr
 {
+    public PoolCtr poolCtr;
 }

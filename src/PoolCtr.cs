@@ -13,6 +13,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
     const float AI_THINK_TIME = 1.5f;
 
     public PotEffectMgr PotEffectMgr;
+    public CueCtr cueCtr;
     public WaitingOppoTipCtr waitingOppoTipCtr;
 
     //	the cue that strikes: its Force and Spin scale the shot (Var.GetCueForce / GetCueSpin)
