@@ -6,9 +6,117 @@ using UnityEngine;
 public class DlgPanelCtr : MonoBehaviour
 {
     public NetWaiting NetWaiting;
+    public OperationResponseDlgCtr operationResponseDlgCtr;
+    public RewardDlgCtr rewardDlgCtr;
+    public PackRewardDlgCtr PackRewardDlgCtr;
+    public CueDlgCtr CueDlgCtr;
+    public TipDlgCtr tipDlgCtr;
+    public VipInheritDlgCtr VipInheritDlgCtr;
+    public VipLevelUpDlgCtr VipLevelUpDlgCtr;
+    /// <summary>
+    /// 金币商店（id 0）和金条商店（id 1）
+    /// </summary>
+    public PurchaseDlgCtr coinDlgCtr;
+    public PurchaseDlgCtr gemDlgCtr;
+    public FreeBonusDlgCtr freeBonusDlgCtr;
 
     void Awake()
     {
         Util3D.SetItemVisible(NetWaiting, false);
+
+        // 两个商店是同一个窗体的两份（场景里各有一个）
+        if (gemDlgCtr == coinDlgCtr)
+        {
+            gemDlgCtr = ((GameObject)Instantiate(coinDlgCtr.gameObject)).GetComponent<PurchaseDlgCtr>();
+            gemDlgCtr.name = "gemDlgCtr";
+            gemDlgCtr.transform.parent = transform;
+        }
+        gemDlgCtr.id = 1;
+        BindButtons();
+        DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
+            VipInheritDlgCtr, VipLevelUpDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr };
+        for (int i = 0; i < dlgs.Length; i++)
+        {
+            Util3D.SetItemVisible(dlgs[i], false);
+        }
+    }
+
+    /// <summary>
+    /// 场景里对话框按钮的 onClick（没有场景，在这里挂上）
+    /// </summary>
+    void BindButtons()
+    {
+        Bind(operationResponseDlgCtr.okBtn.transform, operationResponseDlgCtr.OnDone);
+        Bind(rewardDlgCtr.transform.Find("closeBtn"), rewardDlgCtr.OnClose);
+        Bind(PackRewardDlgCtr.transform.Find("okBtn"), PackRewardDlgCtr.OnOK);
+        Bind(CueDlgCtr.transform.Find("closeBtn"), CueDlgCtr.OnClose);
+        Bind(tipDlgCtr.transform.Find("closeBtn"), tipDlgCtr.OnClose);
+        Bind(coinDlgCtr.transform.Find("closeBtn"), coinDlgCtr.OnClose);
+        Bind(coinDlgCtr.videoBtn.transform, coinDlgCtr.OnVideo);
+        Bind(gemDlgCtr.transform.Find("closeBtn"), gemDlgCtr.OnClose);
+        Bind(gemDlgCtr.videoBtn.transform, gemDlgCtr.OnVideo);
+        Bind(freeBonusDlgCtr.transform.Find("closeBtn"), freeBonusDlgCtr.OnClose);
+    }
+
+    /// <summary>
+    /// 按钮上有文字（Label 子节点）
+    /// </summary>
+    static void Bind(Transform button, EventDelegate.Callback onClick)
+    {
+        button.Find("Label").GetComponent<UILabel>();
+        EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);
+    }
+
+    public void ShowCoinDlg()
+    {
+        ShowPurchaseDlg(coinDlgCtr);
+    }
+
+    public void ShowGemDlg()
+    {
+        ShowPurchaseDlg(gemDlgCtr);
+    }
+
+    void ShowPurchaseDlg(PurchaseDlgCtr dlg)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(dlg);
+        dlg.ShowIn(0.3f);
+    }
+
+    public bool IsShowingCoinGem()
+    {
+        return coinDlgCtr.gameObject.activeSelf || gemDlgCtr.gameObject.activeSelf;
+    }
+
+    /// <summary>
+    /// type 见 Var.OPERATION_*（0 购买，3 领奖，4 转盘...）
+    /// </summary>
+    public void ShowOperationgResponseDlg(int type, bool scaleShake = false)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(operationResponseDlgCtr);
+        operationResponseDlgCtr.ShowIn(0.3f, type, scaleShake);
+    }
+
+    /// <summary>
+    /// type 为 CCGetRewardRequest.Type（每小时奖励、视频奖励）
+    /// </summary>
+    public void ShowFreeBonusDlg(int type)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(freeBonusDlgCtr);
+        freeBonusDlgCtr.ShowIn(0.3f, type);
+    }
+
+    public void ShowCueDlg(int cueId)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(CueDlgCtr);
+        CueDlgCtr.ShowIn(cueId);
+    }
+
+    /// <summary>
+    /// 买了宝箱后打开开箱的窗体；这个窗体不在 src 里
+    /// </summary>
+    public void ShowBuyCueBoxDlg()
+    {
+        Debug.LogWarning("[DlgPanelCtr] no cue box dialog");
     }
 }

@@ -20,6 +20,11 @@ public class DoTweenAnimationPanel : MonoBehaviour
 
     protected bool m_IsVisible;
     protected bool m_Showing;
+    public bool M_Showing
+    {
+        get { return m_Showing; }
+        set { m_Showing = value; }
+    }
 
     /// <summary>
     /// 显示时的位置（MoveIn 移到这里）

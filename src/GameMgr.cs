@@ -1,5 +1,7 @@
 using UnityEngine;
 using System.Collections;
+using PeldeRia.VALVIVIO.Framework;
+using com.zenradex.proto;
 
 public class GameMgr : MonoBehaviour
 {
@@ -59,6 +61,18 @@ public class GameMgr : MonoBehaviour
 		ResourceMgr.Instance().M_ObjResourceMgr.Load();
         
 		InitModules();
+
+		Platform.onBillingOver += OnBillingOver;
+		Platform.onVideoOver += OnVideoOver;
+	}
+
+	void OnDestroy()
+	{
+		if (g_Instance == this)
+		{
+			Platform.onBillingOver -= OnBillingOver;
+			Platform.onVideoOver -= OnVideoOver;
+		}
 	}
 
 	/// <summary>
@@ -67,6 +81,7 @@ public class GameMgr : MonoBehaviour
 	/// </summary>
 	void InitModules()
 	{
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.VipModule);
 	}
 
 	//	当应用程序重新开始时。
@@ -162,6 +177,40 @@ public class GameMgr : MonoBehaviour
 	public bool IsTutorialing()
 	{
 		return !GameData.Instance().settingData.isTutorialOver;
+	}
+
+	/// <summary>
+	/// 商店的计费结果
+	/// </summary>
+	void OnBillingOver(string sku, bool paid)
+	{
+		DealMgr.Instance().OnBillingOver(sku, paid);
+	}
+
+	/// <summary>
+	/// 看视频领奖励：没有视频时提示，有视频时播放
+	/// </summary>
+	public void PlayVideo(bool isVideoAvailable)
+	{
+		if (!isVideoAvailable)
+		{
+			UIAPI.ShowMsgBox(Dsp.AD_GET_VIDEO_FAILED_TITLE, Dsp.AD_GET_VIDEO_FAILED_DSP, "OK", null);
+			return;
+		}
+		Platform.PlayVideo();
+	}
+
+	/// <summary>
+	/// 看完视频：向服务器领视频奖励，免费奖励窗体显示结果
+	/// </summary>
+	void OnVideoOver(bool watched)
+	{
+		if (!watched)
+		{
+			return;
+		}
+		UIMgr2D.Instance().dlgPanelCtr.ShowFreeBonusDlg(CCGetRewardRequest.Type.VIDEO);
+		NetMgr.Instance().GetRewardRequest(CCGetRewardRequest.Type.VIDEO);
 	}
 
 	public void PauseGame()

@@ -32,6 +32,9 @@ public class LoginManager
 				gameData.playerData.name = res.Player.Name;
 				gameData.playerData.lv = res.Player.Lv;
 				gameData.playerData.coin = res.Player.Coin;
+				if (GlobalEvent.onUpdateVipData != null) {
+					GlobalEvent.onUpdateVipData ();
+				}
 				gameData.Save ();
 			}
 			LoginOver (res.Result == 0, callBack);

@@ -56,6 +56,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
         On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
         On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
+        On<CCPlayer>(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.ParseFrom, OnResponse_PlayerData);
+        On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res) { UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res); });
+        On<CCGetTaskRewardResponse>(ApiCode.API_GET_TASK_REWARD_RESPONSE, CCGetTaskRewardResponse.ParseFrom, delegate(CCGetTaskRewardResponse res) { OperationDlg().OnResponse_GetReward(res); });
+        On<CCGetRewardResponse>(ApiCode.API_GET_REWARD_RESPONSE, CCGetRewardResponse.ParseFrom, OnResponse_GetReward);
+        On<CCOpenBoxResponse>(ApiCode.API_OPEN_BOX_RESPONSE, CCOpenBoxResponse.ParseFrom, delegate(CCOpenBoxResponse res) { OperationDlg().OnResponse_OpenBox(res); });
+        On<CCComposeCueResponse>(ApiCode.API_COMPOSE_CUE_RESPONSE, CCComposeCueResponse.ParseFrom, delegate(CCComposeCueResponse res) { OperationDlg().OnResponse_ComposeCue(res); });
+        On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res) { OperationDlg().OnResponse_CueCharge(res); });
+        On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
+        On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
+        On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
     }
 
     public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
@@ -227,14 +237,46 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         waiting.Clear();
     }
 
+    static OperationResponseDlgCtr OperationDlg()
+    {
+        return UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr;
+    }
+
+    /// <summary>
+    /// The player's coins and gems, sent by the server when they change.
+    /// </summary>
+    void OnResponse_PlayerData(CCPlayer player)
+    {
+        PlayerData playerData = GameData.Instance().playerData;
+        if (player.HasCoin) playerData.coin = player.Coin;
+        if (player.HasGem) playerData.gem = player.Gem;
+        if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
+    }
+
+    /// <summary>
+    /// A purchase's result shows in the operation dialog (opened again if it was closed); a bought
+    /// promotion leaves the promotion panel.
+    /// </summary>
     void OnResponse_BuyItem(CCBuyItemResponse res)
     {
+        OperationDlg().OnResponse_BuyItem(res, true);
+        UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.ResponseBuying(res);
         if (res.Result != 0)
         {
             return;
         }
         if (onPurchased != null) onPurchased(res.Item.Type, res.Item.Id);
         if (GlobalEvent.onPurchased != null) GlobalEvent.onPurchased(res.Item.Type, res.Item.Id);
+    }
+
+    /// <summary>
+    /// The hourly or video reward shows in the free bonus dialog, or in the operation dialog when
+    /// that one waits for it.
+    /// </summary>
+    void OnResponse_GetReward(CCGetRewardResponse res)
+    {
+        UIMgr2D.Instance().dlgPanelCtr.freeBonusDlgCtr.OnResponse_GetFreeReward(res);
+        OperationDlg().OnResponse_GetFreeReward(res);
     }
 
     void OnDestroy()
@@ -335,6 +377,11 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     public void ChatRequest(int id, int packId)
     {
         Send(ApiCode.API_CHAT_REQUEST, CCChatRequest.CreateBuilder().SetId(id).SetPackId(packId).Build());
+    }
+
+    public void GetRewardRequest(int type)
+    {
+        Send(ApiCode.API_GET_REWARD_REQUEST, CCGetRewardRequest.CreateBuilder().SetRewardType(type).Build());
     }
 
     public void GetVideoDataRequest()

@@ -6,4 +6,5 @@ using UnityEngine;
 public class PlaySceneCtr : SceneCtr
 {
     public PoolCtr poolCtr;
+    public BoxAnimationCtr boxAnimationCtr;
 }

@@ -10,6 +10,7 @@ public class TopGroupCtr : DoTweenAnimationPanel
     public UILabel coin_UILabel;
 
     public ConnectBtn connectBtn;
+    public PromotBtn PromotBtn;
 
     void Awake()
     {

@@ -9,6 +9,15 @@ public class UIMgr2D : MonoBehaviour
 
     public DlgPanelCtr dlgPanelCtr;
     public MenuPanelCtr menuPanelCtr;
+    public EffectPanelCtr effectPanelCtr;
+    public ShopPanelCtr shopPanelCtr;
+    public VipView VipView;
+    public VipPrivilegeView VipPrivilegeView;
+
+    public UIAtlas SlotAtlas;
+    public UIAtlas itemsAltas;
+    public UIAtlas menuAtlas;
+    public UIAtlas EventAtlas;
 
     public static UIMgr2D Instance()
     {
@@ -24,6 +33,14 @@ public class UIMgr2D : MonoBehaviour
     /// 刷新菜单外的玩家信息（名字、等级、金币）
     /// </summary>
     public void UpdateUI_Out()
+    {
+        menuPanelCtr.topGroupCtr.UpdateUI();
+    }
+
+    /// <summary>
+    /// 数据同步后刷新菜单（顶栏）
+    /// </summary>
+    public void UpdateUI_Menu()
     {
         menuPanelCtr.topGroupCtr.UpdateUI();
     }

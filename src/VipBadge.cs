@@ -9,6 +9,20 @@ public class VipBadge : MonoBehaviour
     public UISprite vipSprite;
     public UILabel vipRatioLabel;
 
+    /// <summary>
+    /// 徽章显示的加成（VipBonus 表的 id）
+    /// </summary>
+    public enum VipBadgeType
+    {
+        hour = 2,
+        hour_video = 3,
+    }
+
+    public void UpdateUi(VipBadgeType type)
+    {
+        UpdateUi((int)type);
+    }
+
     public void UpdateUi(int type)
     {
         if (_vipModel == null)

@@ -21,7 +21,7 @@ static class Program
         SceneTable.Register(StartScene, typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));
         // the menu and the play scene are one scene (GameMgr.MENU_SCENE_NAME == PLAY_SCENE_NAME)
-        SceneTable.Register(GameMgr.MENU_SCENE_NAME, typeof(UIMgr2D), typeof(MenuSceneCtr), typeof(PlaySceneCtr));
+        SceneTable.Register(GameMgr.MENU_SCENE_NAME, typeof(UIMgr2D), typeof(MenuSceneCtr), typeof(PlaySceneCtr), typeof(PromotionPanelCtr));
         Application.LoadLevel(StartScene);
         PlayerLoop.RunFrame();
 

@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Google.ProtocolBuffers;
+using com.zenradex.proto;
 
 public static partial class GameServer
 {
@@ -95,8 +96,7 @@ public static partial class GameServer
                 byte[] body = new byte[frame.Length - 12];
                 Array.Copy(frame, 12, body, 0, body.Length);
 
-                Reply reply = Handle(api, body);
-                if (reply != null)
+                foreach (Reply reply in Handle(api, body))
                 {
                     byte[] bytes = new byte[8 + reply.body.Length];
                     Array.Copy(NetUtils.intToByteArray(4 + reply.body.Length), 0, bytes, 0, 4);
@@ -117,19 +117,31 @@ public static partial class GameServer
         client.Close();
     }
 
-    static Reply Handle(int api, byte[] body)
+    /// <summary>
+    /// The handler's reply; before it, the player's coins and gems (api 300) when the request
+    /// changed them or logged in.
+    /// </summary>
+    static List<Reply> Handle(int api, byte[] body)
     {
+        List<Reply> replies = new List<Reply>();
         Func<byte[], Reply> handler;
         if (!handlers.TryGetValue(api, out handler))
         {
             Console.WriteLine("[GameServer] no handler for api " + api);
-            return null;
+            return replies;
         }
         lock (player)
         {
+            long coins = player.coins;
+            long gems = player.gems;
             Reply reply = handler(body);
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
-            return reply;
+            if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems)
+            {
+                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).Build()));
+            }
+            if (reply != null) replies.Add(reply);
+            return replies;
         }
     }
 

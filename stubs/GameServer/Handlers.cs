@@ -20,6 +20,9 @@ public static partial class GameServer
         { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
         { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
         { ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, VipTransferShown },
+        { ApiCode.API_BUY_ITEM_REQUEST, BuyItem },
+        { ApiCode.API_PROMOTION_REQUEST, Promotions },
+        { ApiCode.API_GET_REWARD_REQUEST, GetReward },
     };
 
     /// <summary>
@@ -250,6 +253,83 @@ public static partial class GameServer
     {
         player.vipTransferShown = true;
         return null;
+    }
+
+    /// <summary>
+    /// Bought through the store: a pack of the purchaseItem table (its m_Type 0 coins or 1 gems,
+    /// m_Num of them, by req.Id), or a promotion offer (type 200, by its sku) with its items.
+    /// Result 6: no such pack or offer.
+    /// </summary>
+    static Reply BuyItem(byte[] body)
+    {
+        CCBuyItemRequest req = CCBuyItemRequest.ParseFrom(body);
+        CCBuyItemResponse.Builder res = CCBuyItemResponse.CreateBuilder().SetProductId(req.ProductId);
+        if (req.Type == Var.ITEM_TYPE_PROMOTION)
+        {
+            Player.PromotionObject offer = null;
+            foreach (Player.Promotion p in player.promotions)
+            {
+                foreach (Player.PromotionObject o in p.objects) if (o.billPrice == req.ProductId) offer = o;
+            }
+            if (offer == null)
+            {
+                return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(6).Build());
+            }
+            foreach (Player.Item i in offer.items)
+            {
+                player.Add(i.type, i.id, i.num);
+                res.AddItems(CCItem.CreateBuilder().SetType(i.type).SetId(i.id).SetNum(i.num).SetPreNum(i.num).Build());
+            }
+            CCItem promotion = CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_PROMOTION).SetId(offer.objectId).SetNum(1).Build();
+            return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(0).SetItem(promotion).Build());
+        }
+        Dictionary<string, string> pack = Table.Find("purchaseItem", "m_Id", req.Id.ToString());
+        if (pack == null || Table.Int(pack, "m_Type") != req.Type)
+        {
+            return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(6).Build());
+        }
+        int id = Table.Int(pack, "m_SubId");
+        int num = Table.Int(pack, "m_Num") * Math.Max(req.Num, 1);
+        player.Add(req.Type, id, num);
+        CCItem item = CCItem.CreateBuilder().SetType(req.Type).SetId(id).SetNum(num).SetPreNum(num).Build();
+        return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(0).SetItem(item).Build());
+    }
+
+    /// <summary>
+    /// The promotions on offer, with the time each has left.
+    /// </summary>
+    static Reply Promotions(byte[] body)
+    {
+        CCPromotionResponse.Builder res = CCPromotionResponse.CreateBuilder().SetResult(0);
+        foreach (Player.Promotion p in player.promotions)
+        {
+            CCPromotionSubItem.Builder sub = CCPromotionSubItem.CreateBuilder().SetSubId(p.subId).SetLeftTime(p.leftTime)
+                .SetResourceUrl(p.resourceUrl).SetMd5(p.md5).SetResourceName(p.resourceName);
+            foreach (Player.PromotionObject o in p.objects)
+            {
+                sub.AddObjects(CCPromotionObject.CreateBuilder().SetObjectId(o.objectId).SetPrice(o.price).SetBillPrice(o.billPrice).Build());
+            }
+            res.AddItems(CCPromotionItem.CreateBuilder().SetId(p.id).SetType(p.type).AddSubItems(sub.Build()).Build());
+        }
+        return Answer(ApiCode.API_PROMOTION_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// Reward type 2 (a video watched): the next of the player's video rewards. Result 6: another
+    /// type, or no video reward left.
+    /// </summary>
+    static Reply GetReward(byte[] body)
+    {
+        CCGetRewardRequest req = CCGetRewardRequest.ParseFrom(body);
+        CCGetRewardResponse.Builder res = CCGetRewardResponse.CreateBuilder().SetType(req.RewardType);
+        if (req.RewardType != CCGetRewardRequest.Type.VIDEO || player.videoNth >= player.videoRewards.Count)
+        {
+            return Answer(ApiCode.API_GET_REWARD_RESPONSE, res.SetResult(6).Build());
+        }
+        Player.Item reward = player.videoRewards[player.videoNth++];
+        player.Add(reward.type, reward.id, reward.num);
+        CCItem item = CCItem.CreateBuilder().SetType(reward.type).SetId(reward.id).SetNum(reward.num).SetPreNum(reward.num).Build();
+        return Answer(ApiCode.API_GET_REWARD_RESPONSE, res.SetResult(0).SetItem(item).Build());
     }
 
     /// <summary>

@@ -31,6 +31,15 @@ public class Player
     public Dictionary<string, int> exchangeTimes = new Dictionary<string, int>();
     public List<Friend> friends = new List<Friend>();
     public Hamper hamper = new Hamper();
+    /// <summary>
+    /// The promotions on offer (none unless player.json lists some).
+    /// </summary>
+    public List<Promotion> promotions = new List<Promotion>();
+    /// <summary>
+    /// The rewards of the videos watched, in turn; videoNth is the next one.
+    /// </summary>
+    public List<Item> videoRewards = new List<Item>();
+    public int videoNth;
 
     // The spin whose prize waits to be collected: its slot (-1 for none), table and bet in hundredths.
     public int spinSlot = -1;
@@ -57,6 +66,36 @@ public class Player
         public int type;
         public int id;
         public int num;
+    }
+
+    public class Item
+    {
+        public int type;
+        public int id;
+        public int num;
+    }
+
+    public class Promotion
+    {
+        public int id;
+        public int subId;
+        public int type;
+        public long leftTime;
+        public string resourceUrl;
+        public string md5;
+        public string resourceName;
+        public List<PromotionObject> objects = new List<PromotionObject>();
+    }
+
+    /// <summary>
+    /// One offer of a promotion: its store sku (billPrice), price and the items it gives.
+    /// </summary>
+    public class PromotionObject
+    {
+        public int objectId;
+        public int price;
+        public string billPrice;
+        public List<Item> items = new List<Item>();
     }
 
     public static Player Load(string path)

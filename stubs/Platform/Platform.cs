@@ -29,6 +29,19 @@ public class Platform
         return videoAvailable;
     }
 
+    /// <summary>Whether the video ad shown by PlayVideo was watched to the end.</summary>
+    public static event Action<bool> onVideoOver;
+
+    /// <summary>Shows a rewarded video ad; it is watched to the end when one is available.</summary>
+    public static void PlayVideo()
+    {
+        Console.WriteLine("[Platform] PlayVideo: " + (videoAvailable ? "watched" : "no video"));
+        if (onVideoOver != null)
+        {
+            onVideoOver(videoAvailable);
+        }
+    }
+
     /// <summary>
     /// Facebook sign-in (login true) or account link (login false). Nobody signs in here, so the
     /// callback, which takes the user id and token of a signed-in user, is never called.

@@ -27,7 +27,7 @@ public static class GameStart
         SceneTable.Clear();
         SceneTable.Register("start", typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));
-        SceneTable.Register(GameMgr.MENU_SCENE_NAME, typeof(UIMgr2D), typeof(MenuSceneCtr), typeof(PlaySceneCtr));
+        SceneTable.Register(GameMgr.MENU_SCENE_NAME, typeof(UIMgr2D), typeof(MenuSceneCtr), typeof(PlaySceneCtr), typeof(PromotionPanelCtr));
         Application.LoadLevel("start");
         // LoadFinished: the progress bar gives way to the login buttons
         RunUntil(() => LoadingPanel() != null && !LoadingPanel().progress_Slider.gameObject.activeSelf);

@@ -12,12 +12,33 @@ namespace com.zenradex.proto {
       public const int VIDEO = 2;
     }
     
-    public override void WriteTo(pb::ICodedOutputStream output) {
+    private bool hasRewardType;
+    private int rewardType_;
+    public bool HasRewardType {
+      get { return hasRewardType; }
+    }
+    public int RewardType {
+      get { return rewardType_; }
     }
     
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (hasRewardType) {
+        output.WriteInt32(1, "reward_type", RewardType);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
     public override int SerializedSize {
       get {
-        return 0;
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasRewardType) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, RewardType);
+        }
+        memoizedSerializedSize = size;
+        return size;
       }
     }
     
@@ -55,6 +76,9 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCGetRewardRequest other) {
         if (other == global::com.zenradex.proto.CCGetRewardRequest.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasRewardType) {
+          SetRewardType(other.RewardType);
+        }
         return this;
       }
       
@@ -74,8 +98,19 @@ namespace com.zenradex.proto {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasRewardType = input.ReadInt32(ref result.rewardType_);
+              break;
+            }
           }
         }
+        return this;
+      }
+      
+      public Builder SetRewardType(int value) {
+        PrepareBuilder();
+        result.hasRewardType = true;
+        result.rewardType_ = value;
         return this;
       }
     }

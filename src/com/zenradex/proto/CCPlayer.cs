@@ -43,6 +43,15 @@ namespace com.zenradex.proto {
       get { return coin_; }
     }
     
+    private bool hasGem;
+    private int gem_;
+    public bool HasGem {
+      get { return hasGem; }
+    }
+    public int Gem {
+      get { return gem_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasAssetData) {
         output.WriteMessage(1, "asset_data", AssetData);
@@ -55,6 +64,9 @@ namespace com.zenradex.proto {
       }
       if (hasCoin) {
         output.WriteInt64(4, "coin", Coin);
+      }
+      if (hasGem) {
+        output.WriteInt32(5, "gem", Gem);
       }
     }
     
@@ -77,9 +89,16 @@ namespace com.zenradex.proto {
         if (hasCoin) {
           size += pb::CodedOutputStream.ComputeInt64Size(4, Coin);
         }
+        if (hasGem) {
+          size += pb::CodedOutputStream.ComputeInt32Size(5, Gem);
+        }
         memoizedSerializedSize = size;
         return size;
       }
+    }
+    
+    public static CCPlayer ParseFrom(byte[] data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
     }
     
     public static Builder CreateBuilder() { return new Builder(); }
@@ -131,6 +150,9 @@ namespace com.zenradex.proto {
         if (other.HasCoin) {
           SetCoin(other.Coin);
         }
+        if (other.HasGem) {
+          SetGem(other.Gem);
+        }
         return this;
       }
       
@@ -171,6 +193,10 @@ namespace com.zenradex.proto {
               result.hasCoin = input.ReadInt64(ref result.coin_);
               break;
             }
+            case 40: {
+              result.hasGem = input.ReadInt32(ref result.gem_);
+              break;
+            }
           }
         }
         return this;
@@ -203,6 +229,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasCoin = true;
         result.coin_ = value;
+        return this;
+      }
+      
+      public Builder SetGem(int value) {
+        PrepareBuilder();
+        result.hasGem = true;
+        result.gem_ = value;
         return this;
       }
     }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// 商店面板
+/// </summary>
+public class ShopPanelCtr : MonoBehaviour
+{
+    public ShopGroupCtr shopGroupCtr;
+}
