@@ -89,4 +89,61 @@ public class ShopTests : IDisposable
 
         Assert.Equal(new[] { "Get Reward Failed!", "Request is invalid." }, Labels(Dlgs().operationResponseDlgCtr));
     }
+
+    [Fact]
+    public void ACollectedTaskRewardShowsInTheRewardDialog()
+    {
+        GameStart.ToMenu();
+        Dlgs().ShowOperationgResponseDlg(Var.OPERATION_GET_REWARD);
+        NetMgr.Instance().GetTaskReward(0, 10, 1, 0);
+        RewardDlgCtr reward = Dlgs().rewardDlgCtr;
+        GameStart.RunUntil(() => reward.IsShowing);
+
+        Assert.Equal(new[] { "Coin_icon2", "x1000" }, new[] { reward.itemIcon_UISprite.spriteName, reward.vipRewardNumCtr.finalNumLabel.text });
+        Assert.Equal(6000L, GameData.Instance().playerData.coin);
+        UICamera.Click(reward.transform.Find("closeBtn").gameObject);
+        GameStart.RunUntil(() => !reward.IsShowing);
+        Assert.True(UIMgr2D.Instance().effectPanelCtr.coinEffect_UISprite.gameObject.activeSelf);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void TheShopsVideoButtonSaysWhenNoVideoIsThereAndGivesTheVideoRewardWhenOneIs()
+    {
+        GameStart.ToMenu();
+        Dlgs().ShowCoinDlg();
+        PlayerLoop.RunFrames(30);
+        UICamera.Click(Dlgs().coinDlgCtr.videoBtn.gameObject);
+        Assert.Equal("VIDEO UNAVAILABLE", PeldeRia.VALVIVIO.Framework.UIMsgBox.Instance().titleLabel.text);
+
+        Platform.videoAvailable = true;
+        Dlgs().ShowCoinDlg();
+        PlayerLoop.RunFrames(30);
+        UICamera.Click(Dlgs().coinDlgCtr.videoBtn.gameObject);
+        FreeBonusDlgCtr bonus = Dlgs().freeBonusDlgCtr;
+        GameStart.RunUntil(() => bonus.resultContent.gameObject.activeSelf);
+
+        Assert.Equal(new[] { "VIDEO REWARDS", "You have earned 100 CHIPS!" }, new[] { bonus.title_UILabel.text, bonus.success_UILabel.text });
+        Assert.Equal(5100L, GameData.Instance().playerData.coin);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void LevelUpAndCompensationRewardsShowAndAreClaimed()
+    {
+        GameStart.ToMenu();
+        LevelUpDlgCtr levelUp = new GameObject("levelUpDlgCtr").AddComponent<LevelUpDlgCtr>();
+        CompensateRewardDlgCtr compensate = new GameObject("compensateRewardDlgCtr").AddComponent<CompensateRewardDlgCtr>();
+        levelUp.ShowIn();
+        compensate.SetInfos(Var.ITEM_TYPE_GEM, 20);
+        compensate.ShowIn();
+        PlayerLoop.RunFrames(30);
+
+        Assert.Equal(new[] { "[b]LEVEL 1", "x 100", "x 10" }, new[] { levelUp.levelLabel.text, levelUp.bonusNum_UILabel.text, levelUp.vipPointNumLabel.text });
+        Assert.Equal(new[] { "Gem_icon2", "x20" }, new[] { compensate.bonusIcon_UISrite.spriteName, compensate.bonusNum_UILabel.text });
+        UICamera.Click(levelUp.claimButton.gameObject);
+        UICamera.Click(compensate.claimButton.gameObject);
+        PlayerLoop.RunFrames(60);
+        Assert.False(levelUp.gameObject.activeSelf || compensate.gameObject.activeSelf);
+    }
 }
