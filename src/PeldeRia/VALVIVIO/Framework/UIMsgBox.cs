@@ -18,6 +18,7 @@ namespace PeldeRia.VALVIVIO.Framework
         private static UIMsgBox s_Instance;
 
         private List<UIButton> buttons = new List<UIButton>();
+        private List<UILabel> buttonLabels = new List<UILabel>();
         private Action<object> onClose;
 
         public static UIMsgBox Instance()
@@ -41,7 +42,7 @@ namespace PeldeRia.VALVIVIO.Framework
                 {
                     buttons.Add(NewButton(i));
                 }
-                buttons[i].GetComponentInChildren<UILabel>().text = buttonNames[i];
+                buttonLabels[i].text = buttonNames[i];
                 // Centred in one row.
                 buttons[i].transform.localPosition = new Vector3((i - (buttonNames.Length - 1) * 0.5f) * BUTTON_SPACE, BUTTON_Y, 0f);
             }
@@ -59,7 +60,7 @@ namespace PeldeRia.VALVIVIO.Framework
             UIButton button = go.AddComponent<UIButton>();
             GameObject label = new GameObject("Label");
             Util3D.SetParent(go.transform, label.transform);
-            label.AddComponent<UILabel>();
+            buttonLabels.Add(label.AddComponent<UILabel>());
             EventDelegate.Add(button.onClick, () => OnButton(index));
             return button;
         }
