@@ -82,12 +82,11 @@ namespace VALVIVIO.ResourceManager
             WWW www = new WWW(info.RemoteUrl);
             yield return www;
 
-            // 超时后已重新下载，这次的结果不用
+            // 超时后已重新下载，这次的结果不用；没有Updated的文件到超时会重新下载
             if (times != info.DownloadTimes)
             {
                 yield break;
             }
-            info.OverTimer.Stop();
 
             if (www.error != null)
             {

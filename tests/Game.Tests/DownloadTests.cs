@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using PeldeRia.VALVIVIO.Util;
+using UnityEngine;
+using VALVIVIO.ResourceManager;
+using Xunit;
+
+public class DownloadTests : IDisposable
+{
+    readonly HttpListener server = new HttpListener();
+    readonly Dictionary<string, byte[]> served = new Dictionary<string, byte[]>();
+    readonly string url;
+    int requests;
+
+    // The game in its menu, and a file server on a free loopback port that counts its requests.
+    public DownloadTests()
+    {
+        GameStart.ToMenu();
+        url = "http://127.0.0.1:" + GameStart.FreePort() + "/";
+        server.Prefixes.Add(url);
+        server.Start();
+        Task.Run(() =>
+        {
+            while (server.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = server.GetContext(); } catch (Exception) { return; }
+                lock (served) requests++;
+                byte[] body;
+                lock (served) served.TryGetValue(ctx.Request.Url.AbsolutePath, out body);
+                ctx.Response.StatusCode = body == null ? 404 : 200;
+                if (body != null) ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        });
+    }
+
+    public void Dispose()
+    {
+        server.Close();
+        GameServer.Stop();
+        PlayerLoop.Reset();
+    }
+
+    static byte[] Zip(string entryName)
+    {
+        MemoryStream ms = new MemoryStream();
+        using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+        {
+            using (Stream s = zip.CreateEntry(entryName).Open()) s.Write(new byte[] { 1, 2, 3 }, 0, 3);
+        }
+        return ms.ToArray();
+    }
+
+    static string MD5Of(byte[] bytes)
+    {
+        return Convert.ToHexString(MD5.HashData(bytes));
+    }
+
+    [Fact]
+    public void ACueServedWithTheRightMD5IsSavedAndUsed()
+    {
+        byte[] zip = Zip("Cue10010.assetbundle");
+        served["/Cue10010.zip"] = zip;
+        CueFileInfo info = new CueFileInfo { Name = "Cue10010", RemoteUrl = url + "Cue10010.zip", MD5 = MD5Of(zip) };
+
+        MonoHelper.StartCoroutine(AssetUpdateManager.Instance.DownloadFile(info));
+        GameStart.RunUntil(() => info.Updated);
+
+        Assert.Equal(zip, File.ReadAllBytes(info.LocalPath));
+        Assert.Equal("Cue10010", ObjResourceMgr.GetCueObjPrefab(10010).name);
+    }
+
+    [Fact]
+    public void AServedFileWithAWrongMD5IsFetchedAgainAtTheTimeOut()
+    {
+        byte[] zip = Zip("Cue10011.assetbundle");
+        served["/Cue10011.zip"] = new byte[] { 9 };
+        CueFileInfo info = new CueFileInfo { Name = "Cue10011", RemoteUrl = url + "Cue10011.zip", MD5 = MD5Of(zip) };
+
+        MonoHelper.StartCoroutine(AssetUpdateManager.Instance.DownloadFile(info));
+        GameStart.RunUntil(() => requests == 1);
+        lock (served) served["/Cue10011.zip"] = zip;
+        GameStart.RunUntil(() => info.Updated);
+
+        Assert.Equal(2, requests);
+        Assert.Equal(zip, File.ReadAllBytes(info.LocalPath));
+    }
+
+    [Fact]
+    public void ACueInTheTableWithoutItsBundleFallsBackToCue24()
+    {
+        ConfigData table = GameData.Instance().GetConfigData("Cue");
+        List<string> rows = new List<string>(File.ReadAllLines(table.ExternalPath));
+        rows[1] = (rows.Count - 1).ToString();
+        rows.Add("10001,Cue10001_0%Cue10001_1%Cue10001_2%Cue10001_3");
+        File.WriteAllLines(table.ExternalPath, rows);
+        GameData.Instance().ReloadData("Cue.txt");
+
+        Assert.Equal("Cue24", ObjResourceMgr.GetCueObjPrefab(10001).name);
+    }
+}
