@@ -13,6 +13,8 @@ public class DlgPanelCtr : MonoBehaviour
     public TipDlgCtr tipDlgCtr;
     public VipInheritDlgCtr VipInheritDlgCtr;
     public VipLevelUpDlgCtr VipLevelUpDlgCtr;
+    public VipWelcomeDlgCtr VipWelcomeDlgCtr;
+    public PiggyInfoDlgCtr PiggyInfoDlgCtr;
     /// <summary>
     /// 金币商店（id 0）和金条商店（id 1）
     /// </summary>
@@ -34,7 +36,7 @@ public class DlgPanelCtr : MonoBehaviour
         gemDlgCtr.id = 1;
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
-            VipInheritDlgCtr, VipLevelUpDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr };
+            VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -56,6 +58,12 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(gemDlgCtr.transform.Find("closeBtn"), gemDlgCtr.OnClose);
         Bind(gemDlgCtr.videoBtn.transform, gemDlgCtr.OnVideo);
         Bind(freeBonusDlgCtr.transform.Find("closeBtn"), freeBonusDlgCtr.OnClose);
+        Bind(VipInheritDlgCtr.transform.Find("closeBtn"), VipInheritDlgCtr.OnClose);
+        Bind(VipLevelUpDlgCtr.transform.Find("closeBtn"), VipLevelUpDlgCtr.OnClose);
+        Bind(VipLevelUpDlgCtr.transform.Find("privBtn"), VipLevelUpDlgCtr.ShowPriv);
+        Bind(VipWelcomeDlgCtr.transform.Find("closeBtn"), VipWelcomeDlgCtr.OnClose);
+        Bind(VipWelcomeDlgCtr.transform.Find("vipBtn"), VipWelcomeDlgCtr.ShowVip);
+        Bind(PiggyInfoDlgCtr.transform.Find("closeBtn"), PiggyInfoDlgCtr.OnClose);
     }
 
     /// <summary>

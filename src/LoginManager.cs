@@ -3,8 +3,9 @@ using com.zenradex.proto;
 
 /// <summary>
 /// Connects and logs in the current account (guest or Facebook) through NetMgr. On success the
-/// account and the player take the server's id and token, the player its name, level and coins,
-/// the game is online and GlobalEvent.onLoginSuccess is raised; on failure the game plays offline.
+/// account and the player take the server's id and token, the player its name, level, coins,
+/// VIP and other data (GlobalEvent.onUpdateVipData), the game is online and
+/// GlobalEvent.onLoginSuccess is raised; on failure the game plays offline.
 /// </summary>
 public class LoginManager
 {
@@ -32,6 +33,8 @@ public class LoginManager
 				gameData.playerData.name = res.Player.Name;
 				gameData.playerData.lv = res.Player.Lv;
 				gameData.playerData.coin = res.Player.Coin;
+				gameData.playerData.VipData.Update (res.Player.VipData);
+				gameData.playerData.other_data.Update (res.Player.OtherData);
 				if (GlobalEvent.onUpdateVipData != null) {
 					GlobalEvent.onUpdateVipData ();
 				}

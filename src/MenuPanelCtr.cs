@@ -6,4 +6,5 @@ using UnityEngine;
 public class MenuPanelCtr : MonoBehaviour
 {
     public TopGroupCtr topGroupCtr;
+    public UIPiggyBtn piggyBtn;
 }

@@ -243,13 +243,24 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// The player's coins and gems, sent by the server when they change.
+    /// The player's coins and gems, sent by the server when they change, with the VIP data and the
+    /// level (a higher level is a level-up).
     /// </summary>
     void OnResponse_PlayerData(CCPlayer player)
     {
         PlayerData playerData = GameData.Instance().playerData;
         if (player.HasCoin) playerData.coin = player.Coin;
         if (player.HasGem) playerData.gem = player.Gem;
+        if (player.HasVipData)
+        {
+            playerData.VipData.Update(player.VipData);
+            if (GlobalEvent.onUpdateVipData != null) GlobalEvent.onUpdateVipData();
+        }
+        if (player.HasLv && player.Lv > playerData.lv)
+        {
+            playerData.lv = player.Lv;
+            if (GlobalEvent.onLevelUpgraded != null) GlobalEvent.onLevelUpgraded();
+        }
         if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
     }
 
@@ -387,6 +398,11 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     public void GetVideoDataRequest()
     {
         Send(ApiCode.API_GET_VIDEODATA_REQEUST, null);
+    }
+
+    public void GetPiggyStateRequest(Action<CCGetPiggyStateResponse> callBack)
+    {
+        Send<CCGetPiggyStateResponse>(ApiCode.API_GET_PIGGY_STATE_REQUEST, null, CCGetPiggyStateResponse.ParseFrom, callBack);
     }
 
     public void VipDataTransferedShownRequest()

@@ -1,5 +1,4 @@
 using System;
-using com.zenradex.proto.data;
 
 /// <summary>
 /// Caches piggy bank state read from player data; call Update to refresh it.

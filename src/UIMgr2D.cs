@@ -27,6 +27,7 @@ public class UIMgr2D : MonoBehaviour
     void Awake()
     {
         g_Instance = this;
+        InitVipPages();
     }
 
     /// <summary>
@@ -51,5 +52,32 @@ public class UIMgr2D : MonoBehaviour
     public bool ExistCue(int cueId)
     {
         return CueData.GetDataById(cueId) != null;
+    }
+
+    /// <summary>
+    /// 场景里的 VIP 页（没有场景，在这里搭上）：两页先隐藏；关闭、特权按钮；VIP 页的 15 个进度球
+    /// （VipBall01..VipBall15，各带一个球的图）；特权项预制体的 6 个加成格（各带一个当前等级的标记）
+    /// </summary>
+    void InitVipPages()
+    {
+        Util3D.SetItemVisible(VipView, false);
+        Util3D.SetItemVisible(VipPrivilegeView, false);
+        EventDelegate.Add(VipView.transform.Find("closeBtn").GetComponent<UIButton>().onClick, VipView.OnClose);
+        EventDelegate.Add(VipView.transform.Find("privilegeBtn").GetComponent<UIButton>().onClick, VipView.OnShowPrivilege);
+        EventDelegate.Add(VipPrivilegeView.transform.Find("closeBtn").GetComponent<UIButton>().onClick, VipPrivilegeView.OnClose);
+
+        Transform ballFrame = VipView.transform.Find("Content/Mid/SptBallFrame");
+        for (int i = 1; i <= 15; i++)
+        {
+            ballFrame.Find(string.Format("VipBall{0:D2}/Ball", i));
+        }
+
+        VipPrivilegeItem item = (Resources.Load("VALVIVIO/_Vip/VipPrivilegeItem") as GameObject).GetComponent<VipPrivilegeItem>();
+        item.betLabels = new UILabel[6];
+        for (int i = 0; i < item.betLabels.Length; i++)
+        {
+            item.betLabels[i] = item.transform.Find("betLabel" + (i + 1)).GetComponent<UILabel>();
+            item.betLabels[i].transform.Find("Curr");
+        }
     }
 }

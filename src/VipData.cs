@@ -14,4 +14,15 @@ public class VipData
     public bool transfered;
 
     public bool showTransferResult;
+
+    /// <summary>
+    /// Overwrites the fields from the server's VIP data (level 0-based, as the server counts).
+    /// </summary>
+    public void Update(com.zenradex.proto.CCVipData data)
+    {
+        this.level = data.Lv;
+        this.exp = data.Exp;
+        this.transfered = data.Transfered;
+        this.showTransferResult = data.TransferShow;
+    }
 }

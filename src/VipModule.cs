@@ -1,4 +1,6 @@
+using System.Collections;
 using PeldeRia.VALVIVIO.Framework;
+using PeldeRia.VALVIVIO.Util;
 using SGF;
 using UnityEngine;
 
@@ -46,12 +48,24 @@ public class VipModule : BusinessModule
         // does not show it again.
         if (vipData.showTransferResult)
         {
-            UIMgr2D.Instance().dlgPanelCtr.VipInheritDlgCtr.ShowIn();
+            MonoHelper.StartCoroutine(ShowVipInheritDlg());
             NetMgr.Instance().VipDataTransferedShownRequest();
 
             vipData.showTransferResult = false;
             _vipInheritShown = true;
         }
+    }
+
+    /// <summary>
+    /// Login succeeds in the loading scene; the dialog opens once the menu's UIMgr2D is up.
+    /// </summary>
+    private IEnumerator ShowVipInheritDlg()
+    {
+        while (!UIMgr2D.Instance())
+        {
+            yield return null;
+        }
+        UIMgr2D.Instance().dlgPanelCtr.VipInheritDlgCtr.ShowIn();
     }
 
     private static DoTweenAnimationPanel.Callback tm;

@@ -118,8 +118,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// The handler's reply; before it, the player's coins and gems (api 300) when the request
-    /// changed them or logged in.
+    /// The handler's reply; before it, the player's coins, gems and VIP data (api 300) when the
+    /// request changed them or logged in.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -138,7 +138,7 @@ public static partial class GameServer
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
             if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems)
             {
-                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).Build()));
+                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData()).Build()));
             }
             if (reply != null) replies.Add(reply);
             return replies;

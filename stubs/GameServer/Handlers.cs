@@ -23,12 +23,13 @@ public static partial class GameServer
         { ApiCode.API_BUY_ITEM_REQUEST, BuyItem },
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
         { ApiCode.API_GET_REWARD_REQUEST, GetReward },
+        { ApiCode.API_GET_PIGGY_STATE_REQUEST, GetPiggyState },
     };
 
     /// <summary>
     /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level and coins; a Facebook id is linked to the player. Result 1: wrong token; 2: no such
-    /// player.
+    /// level, coins, VIP data and piggy bank; a Facebook id is linked to the player. Result 1: wrong
+    /// token; 2: no such player.
     /// </summary>
     static Reply Login(byte[] body)
     {
@@ -48,7 +49,8 @@ public static partial class GameServer
         {
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
-                .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).Build());
+                .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
+                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }
@@ -257,8 +259,8 @@ public static partial class GameServer
 
     /// <summary>
     /// Bought through the store: a pack of the purchaseItem table (its m_Type 0 coins or 1 gems,
-    /// m_Num of them, by req.Id), or a promotion offer (type 200, by its sku) with its items.
-    /// Result 6: no such pack or offer.
+    /// m_Num of them, by req.Id; one VIP point a cent of its m_Price dollars), or a promotion offer
+    /// (type 200, by its sku) with its items. Result 6: no such pack or offer.
     /// </summary>
     static Reply BuyItem(byte[] body)
     {
@@ -291,6 +293,7 @@ public static partial class GameServer
         int id = Table.Int(pack, "m_SubId");
         int num = Table.Int(pack, "m_Num") * Math.Max(req.Num, 1);
         player.Add(req.Type, id, num);
+        player.vipExp += Table.Int(pack, "m_Price") * 100;
         CCItem item = CCItem.CreateBuilder().SetType(req.Type).SetId(id).SetNum(num).SetPreNum(num).Build();
         return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(0).SetItem(item).Build());
     }
@@ -330,6 +333,34 @@ public static partial class GameServer
         player.Add(reward.type, reward.id, reward.num);
         CCItem item = CCItem.CreateBuilder().SetType(reward.type).SetId(reward.id).SetNum(reward.num).SetPreNum(reward.num).Build();
         return Answer(ApiCode.API_GET_REWARD_RESPONSE, res.SetResult(0).SetItem(item).Build());
+    }
+
+    /// <summary>
+    /// VIP points the levels 1 to 5 need (levels count from 0).
+    /// </summary>
+    static readonly int[] vipLevelPoints = { 120, 800, 2000, 13500, 70000 };
+
+    /// <summary>
+    /// The VIP level the points reach; a VIP carried over has its result shown until the client
+    /// says it was.
+    /// </summary>
+    static CCVipData VipData()
+    {
+        int lv = 0;
+        while (lv < vipLevelPoints.Length && player.vipExp >= vipLevelPoints[lv]) lv++;
+        return CCVipData.CreateBuilder().SetLv(lv).SetExp(player.vipExp).SetTransfered(player.vipTransfered)
+            .SetTransferShow(player.vipTransfered && !player.vipTransferShown).Build();
+    }
+
+    /// <summary>
+    /// The piggy bank is on until its end time, set at the first ask piggySeconds ahead.
+    /// </summary>
+    static Reply GetPiggyState(byte[] body)
+    {
+        long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        if (player.piggyEndTime == 0) player.piggyEndTime = now + player.piggySeconds * 1000;
+        return Answer(ApiCode.API_GET_PIGGY_STATE_RESPONSE, CCGetPiggyStateResponse.CreateBuilder()
+            .SetSwitcher(player.piggyEndTime > now).SetEndTime(player.piggyEndTime).Build());
     }
 
     /// <summary>

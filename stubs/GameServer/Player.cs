@@ -18,6 +18,20 @@ public class Player
     public int spinCostGems;
     public bool vipTransferShown;
     /// <summary>
+    /// VIP points (the VIP level follows them), and whether a VIP was carried over from an older
+    /// account (its result is shown once).
+    /// </summary>
+    public int vipExp;
+    public bool vipTransfered;
+    public int piggyLevel;
+    public int piggyCoins;
+    /// <summary>
+    /// How long the piggy bank runs from the first time it is asked for (0: none); its end then,
+    /// in milliseconds since 1970.
+    /// </summary>
+    public long piggySeconds;
+    public long piggyEndTime;
+    /// <summary>
     /// Other items by "type:id" (letters and the like), their counts.
     /// </summary>
     public Dictionary<string, long> items = new Dictionary<string, long>();

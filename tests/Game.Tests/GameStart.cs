@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
+using PeldeRia.VALVIVIO.Framework;
 using Xunit;
 
 /// <summary>
@@ -24,6 +25,9 @@ public static class GameStart
         PlayerLoop.Reset();
         if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
         typeof(GameData).GetField("g_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        // the modules are made anew by GameMgr and subscribe to GlobalEvent again
+        typeof(ServiceModule<ModuleManager>).GetField("ms_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        foreach (FieldInfo f in typeof(GlobalEvent).GetFields()) f.SetValue(null, null);
         SceneTable.Clear();
         SceneTable.Register("start", typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));

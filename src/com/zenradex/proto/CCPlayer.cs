@@ -52,6 +52,24 @@ namespace com.zenradex.proto {
       get { return gem_; }
     }
     
+    private bool hasVipData;
+    private global::com.zenradex.proto.CCVipData vipData_;
+    public bool HasVipData {
+      get { return hasVipData; }
+    }
+    public global::com.zenradex.proto.CCVipData VipData {
+      get { return vipData_ ?? global::com.zenradex.proto.CCVipData.DefaultInstance; }
+    }
+    
+    private bool hasOtherData;
+    private global::com.zenradex.proto.CCOtherData otherData_;
+    public bool HasOtherData {
+      get { return hasOtherData; }
+    }
+    public global::com.zenradex.proto.CCOtherData OtherData {
+      get { return otherData_ ?? global::com.zenradex.proto.CCOtherData.DefaultInstance; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasAssetData) {
         output.WriteMessage(1, "asset_data", AssetData);
@@ -67,6 +85,12 @@ namespace com.zenradex.proto {
       }
       if (hasGem) {
         output.WriteInt32(5, "gem", Gem);
+      }
+      if (hasVipData) {
+        output.WriteMessage(6, "vip_data", VipData);
+      }
+      if (hasOtherData) {
+        output.WriteMessage(7, "other_data", OtherData);
       }
     }
     
@@ -91,6 +115,12 @@ namespace com.zenradex.proto {
         }
         if (hasGem) {
           size += pb::CodedOutputStream.ComputeInt32Size(5, Gem);
+        }
+        if (hasVipData) {
+          size += pb::CodedOutputStream.ComputeMessageSize(6, VipData);
+        }
+        if (hasOtherData) {
+          size += pb::CodedOutputStream.ComputeMessageSize(7, OtherData);
         }
         memoizedSerializedSize = size;
         return size;
@@ -153,6 +183,12 @@ namespace com.zenradex.proto {
         if (other.HasGem) {
           SetGem(other.Gem);
         }
+        if (other.HasVipData) {
+          SetVipData(result.hasVipData ? result.vipData_.ToBuilder().MergeFrom(other.VipData).BuildPartial() : other.VipData);
+        }
+        if (other.HasOtherData) {
+          SetOtherData(result.hasOtherData ? result.otherData_.ToBuilder().MergeFrom(other.OtherData).BuildPartial() : other.OtherData);
+        }
         return this;
       }
       
@@ -197,6 +233,24 @@ namespace com.zenradex.proto {
               result.hasGem = input.ReadInt32(ref result.gem_);
               break;
             }
+            case 50: {
+              global::com.zenradex.proto.CCVipData.Builder subBuilder = global::com.zenradex.proto.CCVipData.CreateBuilder();
+              if (result.hasVipData) {
+                subBuilder.MergeFrom(result.VipData);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetVipData(subBuilder.BuildPartial());
+              break;
+            }
+            case 58: {
+              global::com.zenradex.proto.CCOtherData.Builder subBuilder = global::com.zenradex.proto.CCOtherData.CreateBuilder();
+              if (result.hasOtherData) {
+                subBuilder.MergeFrom(result.OtherData);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetOtherData(subBuilder.BuildPartial());
+              break;
+            }
           }
         }
         return this;
@@ -236,6 +290,22 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasGem = true;
         result.gem_ = value;
+        return this;
+      }
+      
+      public Builder SetVipData(global::com.zenradex.proto.CCVipData value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasVipData = true;
+        result.vipData_ = value;
+        return this;
+      }
+      
+      public Builder SetOtherData(global::com.zenradex.proto.CCOtherData value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasOtherData = true;
+        result.otherData_ = value;
         return this;
       }
     }
