@@ -13,7 +13,6 @@ public class PromotionDlgCtr : MonoBehaviour
 
     int id;
     int subId;
-    int type;
     List<Promotion> promotions;
     PromotionPanelCtr panelCtr;
     long endTime;
@@ -40,7 +39,6 @@ public class PromotionDlgCtr : MonoBehaviour
     {
         this.id = id;
         this.subId = subId;
-        this.type = type;
         this.promotions = promotions;
         this.panelCtr = panelCtr;
         endTime = TimeUtil.CurrentTimeMills() + leftTime;
