@@ -29,11 +29,11 @@ public static partial class GameServer
 
     /// <summary>
     /// Listens on 127.0.0.1 (port 0 takes a free one) with the player read afresh from
-    /// player.json; returns the port.
+    /// player.json (or the file GAME_SERVER_PLAYER names); returns the port.
     /// </summary>
     public static int Start(int port)
     {
-        player = Player.Load(Path.Combine(AppContext.BaseDirectory, "player.json"));
+        player = Player.Load(Environment.GetEnvironmentVariable("GAME_SERVER_PLAYER") ?? Path.Combine(AppContext.BaseDirectory, "player.json"));
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         port = ((IPEndPoint)listener.LocalEndpoint).Port;

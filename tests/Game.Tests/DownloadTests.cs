@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
+using com.zenradex.proto;
 using PeldeRia.VALVIVIO.Util;
 using UnityEngine;
 using VALVIVIO.ResourceManager;
@@ -62,22 +63,54 @@ public class DownloadTests : IDisposable
         return Convert.ToHexString(MD5.HashData(bytes));
     }
 
-    [Fact]
-    public void ACueServedWithTheRightMD5IsSavedAndUsed()
+    // The promotion reply as the server gives it: one offer whose file is served at /PromotDlg_Cue.zip.
+    void AnswerOnePromotion(byte[] zip)
     {
-        byte[] zip = Zip("Cue10010.assetbundle");
-        served["/Cue10010.zip"] = zip;
-        CueFileInfo info = new CueFileInfo { Name = "Cue10010", RemoteUrl = url + "Cue10010.zip", MD5 = MD5Of(zip) };
+        served["/PromotDlg_Cue.zip"] = zip;
+        CCPromotionSubItem sub = CCPromotionSubItem.CreateBuilder().SetSubId(0).SetLeftTime(60000)
+            .SetResourceUrl(url + "PromotDlg_Cue.zip").SetMd5(MD5Of(zip)).SetResourceName("PromotDlg_Cue")
+            .AddObjects(CCPromotionObject.CreateBuilder().SetObjectId(0).SetPrice(2).SetBillPrice("promo_cue").Build()).Build();
+        CCPromotionItem item = CCPromotionItem.CreateBuilder().SetId(0).SetType(0).AddSubItems(sub).Build();
+        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0).AddItems(item).Build());
+        GameStart.RunUntil(() => Panel().HasPromot());
+    }
 
-        MonoHelper.StartCoroutine(AssetUpdateManager.Instance.DownloadFile(info));
-        GameStart.RunUntil(() => info.Updated);
+    static PromotionPanelCtr Panel()
+    {
+        return UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr;
+    }
 
-        Assert.Equal(zip, File.ReadAllBytes(info.LocalPath));
-        Assert.Equal("Cue10010", ObjResourceMgr.GetCueObjPrefab(10010).name);
+    static string LocalZip()
+    {
+        return new PromotDlgFileInfo { Name = "PromotDlg_Cue" }.LocalPath;
     }
 
     [Fact]
-    public void AServedFileWithAWrongMD5IsFetchedAgainAtTheTimeOut()
+    public void APromotionServedWithTheRightMD5IsSavedAndShown()
+    {
+        byte[] zip = Zip("PromotDlg_Cue.assetbundle");
+
+        AnswerOnePromotion(zip);
+
+        Assert.Equal(zip, File.ReadAllBytes(LocalZip()));
+        Assert.Equal("$2", Panel().promotionDlgCtrs[0].price_UILabel.text);
+    }
+
+    [Fact]
+    public void ALocalPromotionFileWithAWrongMD5IsFetchedAgain()
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(LocalZip()));
+        File.WriteAllBytes(LocalZip(), new byte[] { 9 });
+        byte[] zip = Zip("PromotDlg_Cue.assetbundle");
+
+        AnswerOnePromotion(zip);
+
+        Assert.Equal(1, requests);
+        Assert.Equal(zip, File.ReadAllBytes(LocalZip()));
+    }
+
+    [Fact]
+    public void ADownloadNotUpdatedAtItsTimeOutStartsAgain()
     {
         byte[] zip = Zip("Cue10011.assetbundle");
         served["/Cue10011.zip"] = new byte[] { 9 };
@@ -90,6 +123,16 @@ public class DownloadTests : IDisposable
 
         Assert.Equal(2, requests);
         Assert.Equal(zip, File.ReadAllBytes(info.LocalPath));
+    }
+
+    [Fact]
+    public void ACueBundleInTheLocalFolderIsLoaded()
+    {
+        CueFileInfo info = new CueFileInfo { Name = "Cue10010" };
+        Directory.CreateDirectory(Path.GetDirectoryName(info.DecompressPath));
+        File.WriteAllBytes(info.DecompressPath, new byte[] { 1 });
+
+        Assert.Equal("Cue10010", ObjResourceMgr.GetCueObjPrefab(10010).name);
     }
 
     [Fact]
