@@ -1272,9 +1272,11 @@ public class PoolTable : PoolObject
         ball.vx -= ddx; ball.vy -= ddy;
         other.vx += ddx; other.vy += ddy;
 		
-		// Only the striking ball loses 5 percent of its speed and 20 percent of its rolling spin.
-		ball.vx *= 0.95f; ball.vy *= 0.95f;
-		ball.rvx *= 0.8f; ball.rvy *= 0.8f;
+		// Only the striking ball (the one closing faster along the line of centres) loses 5
+		// percent of its speed and 20 percent of its rolling spin.
+		PoolBall striker = A > -B ? ball : other;
+		striker.vx *= 0.95f; striker.vy *= 0.95f;
+		striker.rvx *= 0.8f; striker.rvy *= 0.8f;
         
         float vsum = Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);
         

@@ -85,7 +85,7 @@ public class PoolTests
         PoolTable table = NewTable(new EightBallVsRule());
         table.clickAndGetResult(11000f, 0f, 0f, 0f);
         VSRule.GameRoundState state = (VSRule.GameRoundState)table.getRoundState();
-        float angle = 115f * Mathf.Deg2Rad;
+        float angle = 185f * Mathf.Deg2Rad;
         CCShootStatus shoot = ProtoHelper.CreateCCShootStatus(3, true, angle, 0.2f, -0.3f, 6000f, table.balls, -1);
         CCVerifyRequestStatus request = ProtoHelper.CreateCCVerifyRequestStatus(shoot, state.campstate, state.currentPlayer + 1, state.combo, state.rule, state.pushOutState, 0, table.IsFirstShoot);
 
