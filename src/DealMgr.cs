@@ -33,6 +33,22 @@ public class DealMgr
     }
 
     /// <summary>
+    /// 钱够报名费的最大对战模式 id（都不够时为第一个）。type 0 为8球1v1（VsMode 表 id 0 起），
+    /// 1 为8球巡回赛（200 起），2 为9球1v1（100 起）
+    /// </summary>
+    public int GetCanPlayModeMaxId(int type)
+    {
+        int id = type == 0 ? 0 : type == 1 ? 200 : 100;
+        long coin = GameData.Instance().playerData.coin;
+        VsModeData next;
+        while ((next = VsModeData.GetVsModeDataById(id + 1)) != null && next.m_EntryFee <= coin)
+        {
+            id++;
+        }
+        return id;
+    }
+
+    /// <summary>
     /// priceType 为 Var.ITEM_TYPE_COIN 或 Var.ITEM_TYPE_GEM
     /// </summary>
     public bool CheckCanBuy(int priceType, int priceNum)

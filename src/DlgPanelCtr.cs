@@ -19,6 +19,7 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public ExitDlgCtr exitDlgCtr;
 
     void Awake()
     {
@@ -39,6 +40,7 @@ public class DlgPanelCtr : MonoBehaviour
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
+        Util3D.SetItemVisible(exitDlgCtr, false);
     }
 
     /// <summary>
@@ -56,6 +58,9 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(gemDlgCtr.transform.Find("closeBtn"), gemDlgCtr.OnClose);
         Bind(gemDlgCtr.videoBtn.transform, gemDlgCtr.OnVideo);
         Bind(freeBonusDlgCtr.transform.Find("closeBtn"), freeBonusDlgCtr.OnClose);
+        Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
+        Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
+        Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using DG.Tweening;
 
 /// <summary>
 /// Eight-ball head-to-head mode picker. Showing or hiding it also moves the shared top and bottom
@@ -133,13 +134,13 @@ public class EightBall1V1ModesCtr : DoTweenAnimationPanel
         }
 
         GameObject go = ResourceMgr.Instance().M_ObjResourceMgr.m_VsModeCard_Prefab;
-        vsGroupDragCtr.Init(go, PlayMode.END, 0, 0);
+        vsGroupDragCtr.Init(go, (int)PlayMode.END, 0, 0);
         m_IsInited = true;
     }
 
     public void ReInit()
     {
         GameObject go = ResourceMgr.Instance().M_ObjResourceMgr.m_VsModeCard_Prefab;
-        vsGroupDragCtr.ReInit(go, PlayMode.END, 0, 0);
+        vsGroupDragCtr.ReInit(go, (int)PlayMode.END, 0, 0);
     }
 }

@@ -52,6 +52,11 @@ public class GameMgr : MonoBehaviour
 	// Update is called once per frame
 	public void  Update ()
 	{
+		// 返回键（Android 的 back）
+		if (Input.GetKeyDown(KeyCode.Escape) && M_CurSceneCtr != null)
+		{
+			M_CurSceneCtr.OnBack();
+		}
 	}
 	
 	void Init()

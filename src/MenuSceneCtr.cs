@@ -22,6 +22,53 @@ public class MenuSceneCtr : SceneCtr
     {
         GameMgr.Instance().M_CurSceneCtr = this;
         UIMgr2D.Instance().UpdateUI_Out();
+        MPanelCtr.Show(false);
+        MPanelCtr.menuMainGroupCtr.FirstShowIn(1f);
+    }
+
+    /// <summary>
+    /// 返回键：在主菜单（栈里只剩它）时打开或关闭退出窗体，否则关闭栈顶面板
+    /// </summary>
+    public override void OnBack()
+    {
+        if (m_Panels.Count > 1)
+        {
+            base.OnBack();
+            return;
+        }
+        ExitDlgCtr exitDlgCtr = UIMgr2D.Instance().dlgPanelCtr.exitDlgCtr;
+        if (exitDlgCtr.gameObject.activeSelf)
+        {
+            exitDlgCtr.IOnBackHide();
+        }
+        else
+        {
+            exitDlgCtr.ShowIn(0.5f, false);
+        }
+    }
+
+    public void ShowEightBall1V1ModePanel()
+    {
+        EightBall1V1ModesCtr panel = MPanelCtr.eightBall1V1ModesCtr;
+        panel.Init();
+        AddPanel(panel);
+        panel.ShowIn(1f);
+    }
+
+    public void ShowEightBallTourModePanel()
+    {
+        EightBallTourModesCtr panel = MPanelCtr.eightBallTourModesCtr;
+        panel.Init();
+        AddPanel(panel);
+        panel.ShowIn(1f);
+    }
+
+    public void ShowNineBall1v1ModePanel()
+    {
+        NineBall1v1ModesGtr panel = MPanelCtr.nineBall1v1ModesGtr;
+        panel.Init();
+        AddPanel(panel);
+        panel.ShowIn(1f);
     }
 
     /// <summary>

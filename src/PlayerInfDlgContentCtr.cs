@@ -1,4 +1,5 @@
 using UnityEngine;
+using DG.Tweening;
 
 /// <summary>
 /// Player info panel that scales between 0.2 and full size while fading, both over the same

@@ -29,7 +29,7 @@ public class SceneCtr : MonoBehaviour
     /// <summary>
     /// 返回：栈顶面板 IOnBackHide 返回 true 时出栈，下一个面板 IOnBackShow；false 时面板留下
     /// </summary>
-    public void OnBack()
+    public virtual void OnBack()
     {
         if (m_Panels.Count == 0)
         {

@@ -25,4 +25,20 @@ public class TopGroupCtr : DoTweenAnimationPanel
         coin_UILabel.text = playerData.coin.ToString();
         connectBtn.UpdateUI();
     }
+
+    public void Show()
+    {
+        Util3D.SetItemVisible(this, true);
+        m_IsVisible = true;
+        UpdateUI();
+    }
+
+    /// <summary>
+    /// 和底栏一样只移到 endPot，不隐藏
+    /// </summary>
+    public void Hide()
+    {
+        m_IsVisible = false;
+        transform.localPosition = endPot;
+    }
 }

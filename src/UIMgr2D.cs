@@ -35,6 +35,8 @@ public class UIMgr2D : MonoBehaviour
     public void UpdateUI_Out()
     {
         menuPanelCtr.topGroupCtr.UpdateUI();
+        menuPanelCtr.bottomGroupCtr.UpdateUI_Out();
+        menuPanelCtr.menuMainGroupCtr.UpdateUI_Out();
     }
 
     /// <summary>

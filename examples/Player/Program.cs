@@ -2,8 +2,11 @@
 // start: GameMgr), runs the player loop and reads commands from standard input, one a line:
 //   frames N       run N frames
 //   wait S         run S seconds of frames, in real time (replies from the server come meanwhile)
-//   show [path]    the active object tree under path (all roots if none), with widget values
+//   show [path]    the active object tree under path (all roots if none), with widget values and
+//                  the local position where it is not 0
 //   click path     tap the object at path (UICamera.Click)
+//   drag path dx dy  press the object at path, move the touch by (dx, dy), lift (UICamera.Drag)
+//   key name       press a key (KeyCode, e.g. Escape: the phone's back key) and run a frame
 //   quit
 // It stops also when the game quits (Application.quitRequested).
 using System;
@@ -38,8 +41,10 @@ static class Program
                 case "wait": Run((int)(float.Parse(arg, CultureInfo.InvariantCulture) / PlayerLoop.FrameTime), true); break;
                 case "show": Show(arg); break;
                 case "click": Click(arg); break;
+                case "drag": Drag(arg); break;
+                case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg)); Run(1, false); break;
                 case "quit": return;
-                default: Console.WriteLine("? frames N | wait S | show [path] | click path | quit"); break;
+                default: Console.WriteLine("? frames N | wait S | show [path] | click path | drag path dx dy | key name | quit"); break;
             }
         }
     }
@@ -53,8 +58,9 @@ static class Program
         }
     }
 
-    // The object at a path of names from a root ("UIMgr2D/menuPanelCtr"); Transform.Find is not
-    // used, as it makes a placeholder for a missing child.
+    // The object at a path of names from a root ("UIMgr2D/menuPanelCtr"); a number that names no
+    // child is the child at that index (objects made from one prefab share a name). Transform.Find
+    // is not used, as it makes a placeholder for a missing child.
     static GameObject Find(string path)
     {
         string[] names = path.Trim('/').Split('/');
@@ -70,6 +76,8 @@ static class Program
             {
                 if (found.GetChild(c).name == names[i]) next = found.GetChild(c);
             }
+            int index;
+            if (next == null && int.TryParse(names[i], out index) && index >= 0 && index < found.childCount) next = found.GetChild(index);
             found = next;
         }
         if (found == null) Console.WriteLine("no object " + path);
@@ -95,6 +103,8 @@ static class Program
             Console.WriteLine(sb.Append(" (inactive)"));
             return;
         }
+        Vector3 pos = go.transform.localPosition;
+        if (pos.x != 0 || pos.y != 0) sb.Append(" pos=").Append(pos.x.ToString("0.#", CultureInfo.InvariantCulture)).Append(',').Append(pos.y.ToString("0.#", CultureInfo.InvariantCulture));
         UILabel label = Get<UILabel>(go);
         if (label != null) sb.Append(" label=\"").Append(label.text).Append('"');
         UISprite sprite = Get<UISprite>(go);
@@ -114,6 +124,15 @@ static class Program
     {
         T[] found = go.GetComponents<T>();
         return found.Length > 0 ? found[0] : null;
+    }
+
+    static void Drag(string arg)
+    {
+        string[] words = arg == null ? new string[0] : arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        GameObject go = words.Length == 3 ? Find(words[0]) : null;
+        if (go == null) return;
+        Vector2 delta = new Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
+        Console.WriteLine(UICamera.Drag(go, delta) ? "dragged " + words[0] : "not draggable: " + words[0]);
     }
 
     static void Click(string path)

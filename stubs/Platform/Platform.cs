@@ -94,6 +94,18 @@ public class Platform
         Console.WriteLine("[Platform] Rating: store page opened");
     }
 
+    /// <summary>The maker's other games in the store.</summary>
+    public static void ShowMoreGame()
+    {
+        Console.WriteLine("[Platform] ShowMoreGame: store page opened");
+    }
+
+    /// <summary>The store page of a promoted game (PUSHGAME_PACKAGE_NAMES).</summary>
+    public static void OpenPushGame(string packageName)
+    {
+        Console.WriteLine("[Platform] OpenPushGame " + packageName + ": store page opened");
+    }
+
     public static void FlurryLog_HalloweenBuy199() { Log("HalloweenBuy199"); }
     public static void FlurryLog_HalloweenBuy799() { Log("HalloweenBuy799"); }
     public static void FlurryLog_SpinFreeShow() { Log("SpinFreeShow"); }
