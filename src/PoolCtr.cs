@@ -20,6 +20,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     //	a rule text for the player, "XXX" already replaced
     public event Action<string> onTip;
+    //	a ball dropped (its id): the potted-ball tray
+    public event Action<int> onPotBall;
+    //	the player now at the table (0 or 1), after a switch or a kept turn
+    public event Action<int> onTurn;
     //	the balls have stopped and the shot is judged
     public event Action onShotOver;
     //	the game is over: the winner (0 or 1), or -1 for the timed mode
@@ -39,11 +43,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
     public PoolTable Table
     {
         get { return poolTable; }
-    }
-
-    public PoolRule Rule
-    {
-        get { return rule; }
     }
 
     public void StartEightBall(bool vsAI)
@@ -401,6 +400,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     public void OnPotBall(PoolBall ball)
     {
+        if (onPotBall != null)
+        {
+            onPotBall(ball.id);
+        }
     }
 
     /// <summary>
@@ -450,6 +453,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
         {
             waitingOppoTipCtr.Show(Dsp.OPPO_TURN, AI_THINK_TIME);
         }
+        if (onTurn != null)
+        {
+            onTurn(state.currentPlayer);
+        }
     }
 
     public void OnWin(int playId)
@@ -459,6 +466,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
     public void OnContinueTurn()
     {
         shotTime = 0f;
+        if (onTurn != null)
+        {
+            onTurn(poolTable.getRoundState().currentPlayer);
+        }
     }
 
     #endregion
