@@ -9,7 +9,7 @@ public class PoolBall : PoolObject
     /// <summary>
     /// Seconds from capture by a pocket until the ball has dropped.
     /// </summary>
-    public const float FALL_TIME = 0.3f;
+    const float FALL_TIME = 0.3f;
 
     //	在台面上（未落袋、未出界）
     public bool isAvailable = true;

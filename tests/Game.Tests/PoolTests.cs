@@ -148,4 +148,29 @@ public class PoolTests
         state = Pot(table, 1, 0, 3000f);
         Assert.Equal(new object[] { false, 1, 0 }, new object[] { state.fouled, state.currentPlayer, state.FreeBallState });
     }
+
+    [Fact]
+    public void AiPlaysItsTurnAtALegalBall()
+    {
+        PlayerLoop.Reset();
+        PoolCtr poolCtr = new GameObject("pool").AddComponent<PoolCtr>();
+        poolCtr.StartEightBall(true);
+        VSRule.GameRoundState state = (VSRule.GameRoundState)poolCtr.Table.getRoundState();
+        // Away from the rack: no ball hit, a foul, the AI's turn.
+        Assert.True(poolCtr.Strike(Mathf.PI, 0.3f, 0f, 0f));
+        while (state.state == 2)
+        {
+            PlayerLoop.RunFrame();
+        }
+        Assert.Equal(1, state.currentPlayer);
+        Assert.False(poolCtr.Strike(0f, 1f, 0f, 0f));
+
+        PlayerLoop.RunFrames(100);
+        Assert.Equal(2, state.state);
+        while (state.state == 2)
+        {
+            PlayerLoop.RunFrame();
+        }
+        Assert.True(state.firstHitBall > 0 && state.firstHitBall != 8, "hit " + state.firstHitBall);
+    }
 }
