@@ -183,6 +183,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
                 timeRule.addHonorScore(state, timeRule.getHonorType(state));
                 rule.resetBalls(poolTable.balls, poolTable.holes);
                 rule.newMatch(state, poolTable.balls, poolTable.holes);
+                poolTable.IsFirstShoot = true;
             }
         }
         else
@@ -193,6 +194,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
             {
                 rule.resetBalls(poolTable.balls, poolTable.holes);
                 rule.newMatch(state, poolTable.balls, poolTable.holes);
+                poolTable.IsFirstShoot = true;
             }
         }
         if (onShotOver != null)
