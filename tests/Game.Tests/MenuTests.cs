@@ -97,9 +97,9 @@ public class MenuTests : IDisposable
 
         Assert.True(GameMgr.Instance().IsInPlay());
         Assert.False(Menu().gameObject.activeSelf);
-        PoolRule rule = GameMgr.Instance().M_PlaySceneCtr.poolCtr.Rule;
-        Assert.IsType<EightBallVsRule>(rule);
-        Assert.Equal(1, rule.getPlayerType(1));
+        PoolData poolData = GameData.Instance().poolData;
+        Assert.True(poolData.isOpponentAI);
+        Assert.Equal(0, poolData.poolType);
         Assert.Null(PlayerLoop.lastException);
     }
 }
