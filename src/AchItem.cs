@@ -29,6 +29,22 @@ public class AchItem : ScrollItem
 
     Achievement ach;
 
+    /// <summary>
+    /// The prefab's three stars and the collect button's onClick (no prefab here).
+    /// </summary>
+    void Awake()
+    {
+        if (stars_UISprite.Length == 0)
+        {
+            stars_UISprite = new UISprite[3];
+            for (int i = 0; i < stars_UISprite.Length; i++)
+            {
+                stars_UISprite[i] = transform.Find("star" + i).GetComponent<UISprite>();
+            }
+        }
+        EventDelegate.Add(collect_UISprite.GetComponent<UIButton>().onClick, OnCollect);
+    }
+
     public void UpdateUI(Achievement ach)
     {
         this.ach = ach;

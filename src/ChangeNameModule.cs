@@ -45,7 +45,7 @@ public class ChangeNameModule : BusinessModule
             GameData.Instance().playerData.name = origName;
             DealMgr.Instance().ChangeName(origName);
 
-            UIMgr2D.Instance().UpdateUI_Out();
+            if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
         }
 
         // During the tutorial a valid Facebook name is applied straight away, cut to 14
@@ -61,7 +61,7 @@ public class ChangeNameModule : BusinessModule
                 GameData.Instance().playerData.name = tempName;
                 DealMgr.Instance().ChangeName(tempName);
 
-                UIMgr2D.Instance().UpdateUI_Out();
+                if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
             }
             else 
             {
@@ -75,7 +75,7 @@ public class ChangeNameModule : BusinessModule
                         GameData.Instance().playerData.name = origName;
                         DealMgr.Instance().ChangeName(origName);
 
-                        UIMgr2D.Instance().UpdateUI_Out();
+                        if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
                     
                 }
             }

@@ -82,4 +82,20 @@ public class DealMgr
             NetMgr.Instance().BuyItem(0, (uint)Var.ITEM_TYPE_PROMOTION, 1, string.Empty, sku, string.Empty, string.Empty);
         }
     }
+
+    /// <summary>
+    /// 改名：名字中的脏话换成*；空名字不改（提示），返回 false。改了告诉服务器
+    /// </summary>
+    public bool ChangeName(string name)
+    {
+        name = DirtyWordsUtil.ReplaceIfDirty(name);
+        if (string.IsNullOrEmpty(name) || name.Trim().Length == 0)
+        {
+            Platform.ToastShort("The name can't be empty.");
+            return false;
+        }
+        GameData.Instance().playerData.name = name;
+        NetMgr.Instance().ChangeUserNameRequest(name);
+        return true;
+    }
 }

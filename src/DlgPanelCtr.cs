@@ -19,6 +19,12 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public ChallengeFriendDlgCtr ChallengeFriendDlgCtr;
+    public RemoveFriendDlgCtr removeFriendDlgCtr;
+    public FriendAddResultDlgCtr friendAddResultDlgCtr;
+    public FacebookDlgCtr facebookDlgCtr;
+    public ChangeNameDlgCtr changeNameDlgCtr;
+    public ChangeCountryDlgCtr changeCountryDlgCtr;
 
     void Awake()
     {
@@ -34,7 +40,8 @@ public class DlgPanelCtr : MonoBehaviour
         gemDlgCtr.id = 1;
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
-            VipInheritDlgCtr, VipLevelUpDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr };
+            VipInheritDlgCtr, VipLevelUpDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr,
+            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -56,6 +63,11 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(gemDlgCtr.transform.Find("closeBtn"), gemDlgCtr.OnClose);
         Bind(gemDlgCtr.videoBtn.transform, gemDlgCtr.OnVideo);
         Bind(freeBonusDlgCtr.transform.Find("closeBtn"), freeBonusDlgCtr.OnClose);
+        Bind(removeFriendDlgCtr.transform.Find("okBtn"), removeFriendDlgCtr.OnOk);
+        Bind(removeFriendDlgCtr.transform.Find("cancelBtn"), removeFriendDlgCtr.OnCancel);
+        Bind(friendAddResultDlgCtr.transform.Find("closeBtn"), friendAddResultDlgCtr.OnClose);
+        Bind(facebookDlgCtr.transform.Find("closeBtn"), facebookDlgCtr.OnClose);
+        Bind(facebookDlgCtr.transform.Find("connectBtn"), facebookDlgCtr.OnConnect);
     }
 
     /// <summary>
@@ -118,5 +130,20 @@ public class DlgPanelCtr : MonoBehaviour
     public void ShowBuyCueBoxDlg()
     {
         Debug.LogWarning("[DlgPanelCtr] no cue box dialog");
+    }
+
+    /// <summary>
+    /// 改名窗体，name 为要用的名字
+    /// </summary>
+    public void ShowChangeNameDlg(string name)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(changeNameDlgCtr);
+        changeNameDlgCtr.ShowIn(0.3f, name);
+    }
+
+    public void ShowChangeCountryDlg()
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(changeCountryDlgCtr);
+        changeCountryDlgCtr.ShowIn(0.3f);
     }
 }

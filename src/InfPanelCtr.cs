@@ -1,5 +1,4 @@
 using UnityEngine;
-using Debuger;
 
 public class InfPanelCtr : MonoBehaviour
 {
@@ -22,6 +21,15 @@ public class InfPanelCtr : MonoBehaviour
     public TutorialGroupCtr tutorialGroupCtr;
 
     public PotEffectView potEffectView; //Pot effect views
+
+    /// <summary>
+    /// 成就列表开始时隐藏；它的关闭按钮的 onClick（没有场景，在这里挂上）
+    /// </summary>
+    void Awake()
+    {
+        EventDelegate.Add(achGroupCtr.transform.Find("closeBtn").GetComponent<UIButton>().onClick, achGroupCtr.OnClose);
+        Util3D.SetItemVisible(achGroupCtr, false);
+    }
 
     // Use this for initialization
     void Start()

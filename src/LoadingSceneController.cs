@@ -40,6 +40,7 @@ public class LoadingSceneController : MonoBehaviour
         {
             gameData.SwitchToFacebookPlayer(gameData.FacebookPlayer.Id, gameData.FacebookPlayer.Token, loadingPanelCtr.FacebookId, false);
             gameData.FacebookPlayer.SetToken(loadingPanelCtr.FacebookToken);
+            if (GlobalEvent.onFacebookConnected != null) GlobalEvent.onFacebookConnected();
         }
 
         new LoginManager().Login(delegate(bool success)

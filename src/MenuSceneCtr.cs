@@ -21,6 +21,7 @@ public class MenuSceneCtr : SceneCtr
     void Start()
     {
         GameMgr.Instance().M_CurSceneCtr = this;
+        UIMgr2D.Instance().infPanelCtr.Init();
         UIMgr2D.Instance().UpdateUI_Out();
     }
 

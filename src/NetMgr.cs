@@ -65,6 +65,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res) { OperationDlg().OnResponse_CueCharge(res); });
         On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
         On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
+        On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res); });
+        On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res); UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res); });
+        On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res) { UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
     }
 
@@ -304,9 +307,14 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_SPIN_CHANGE_BET_REQUEST, CCSpinChangeBetRequest.CreateBuilder().SetType(type).SetBoostCount(boostCount).Build());
     }
 
+    /// <summary>
+    /// An achievement's reward: on success the achievement takes nextState before the operation
+    /// dialog shows the reward.
+    /// </summary>
     public void GetTaskReward(int id, int num, int nextState, int type)
     {
-        Send(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build());
+        Send<CCGetTaskRewardResponse>(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build(),
+            CCGetTaskRewardResponse.ParseFrom, delegate(CCGetTaskRewardResponse res) { if (res.Result == 0) AchievementMgr.Instance().SetState(id, nextState); });
     }
 
     public void BuyItem(int id, uint type, int num, string orderId, string productId, string token, string signature)
@@ -367,6 +375,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
             builder.AddUserIds(userIds[i]);
         }
         Send(ApiCode.API_HANDLE_FRIENDS_REQUEST, builder.Build());
+    }
+
+    public void GetFriendsRequest()
+    {
+        Send(ApiCode.API_GET_FRIENDS_REQUEST, null);
+    }
+
+    public void ChangeUserNameRequest(string name)
+    {
+        Send(ApiCode.API_CHANGE_USER_NAME_REQUEST, CCChangeUserNameRequest.CreateBuilder().SetName(name).Build());
     }
 
     public void FriendMatchRequest_Request(string userId, int modeId)

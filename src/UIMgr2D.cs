@@ -11,6 +11,8 @@ public class UIMgr2D : MonoBehaviour
     public MenuPanelCtr menuPanelCtr;
     public EffectPanelCtr effectPanelCtr;
     public ShopPanelCtr shopPanelCtr;
+    public InfPanelCtr infPanelCtr;
+    public FriendDlgCtr FriendDlgCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
 
@@ -27,6 +29,7 @@ public class UIMgr2D : MonoBehaviour
     void Awake()
     {
         g_Instance = this;
+        Util3D.SetItemVisible(FriendDlgCtr, false);
     }
 
     /// <summary>

@@ -119,7 +119,7 @@ public static partial class GameServer
 
     /// <summary>
     /// The handler's reply; before it, the player's coins and gems (api 300) when the request
-    /// changed them or logged in.
+    /// changed them or logged in; after a heartbeat's, the answers to friend requests.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -141,6 +141,7 @@ public static partial class GameServer
                 replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).Build()));
             }
             if (reply != null) replies.Add(reply);
+            if (api == ApiCode.API_HEART_BEAT_REQUEST) replies.AddRange(FriendAddResults());
             return replies;
         }
     }

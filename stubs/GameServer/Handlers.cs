@@ -19,6 +19,9 @@ public static partial class GameServer
         { ApiCode.API_GET_HAMPER_REQUEST, GetHamper },
         { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
         { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
+        { ApiCode.API_GET_FRIENDS_REQUEST, GetFriends },
+        { ApiCode.API_FRIEND_MATCH_REQUEST, FriendMatch },
+        { ApiCode.API_CHANGE_USER_NAME_REQUEST, ChangeUserName },
         { ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, VipTransferShown },
         { ApiCode.API_BUY_ITEM_REQUEST, BuyItem },
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
@@ -229,7 +232,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// Type 1 removes the friends named; the reply lists the friends left. Result 6: another type.
+    /// Type 1 removes the friends named; the reply lists the friends removed (none when none of
+    /// them was a friend). Result 6: another type.
     /// </summary>
     static Reply HandleFriends(byte[] body)
     {
@@ -237,13 +241,68 @@ public static partial class GameServer
         CCHandleFriendsResponse.Builder res = CCHandleFriendsResponse.CreateBuilder().SetResult(req.Type == 1 ? 0 : 6);
         if (req.Type == 1)
         {
-            player.friends.RemoveAll(delegate(Player.Friend f) { return req.UserIdsList.Contains(f.id); });
-        }
-        foreach (Player.Friend f in player.friends)
-        {
-            res.AddItems(CCPlayerSimpleInfoItem.CreateBuilder().SetId(f.id).SetName(f.name).SetLv(f.lv).Build());
+            foreach (Player.Friend f in player.friends.FindAll(delegate(Player.Friend x) { return req.UserIdsList.Contains(x.id); }))
+            {
+                player.friends.Remove(f);
+                res.AddItems(Item(f));
+            }
         }
         return Answer(ApiCode.API_HANDLE_FRIENDS_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// The player's friends.
+    /// </summary>
+    static Reply GetFriends(byte[] body)
+    {
+        CCHandleFriendsResponse.Builder res = CCHandleFriendsResponse.CreateBuilder().SetResult(0);
+        foreach (Player.Friend f in player.friends)
+        {
+            res.AddItems(Item(f));
+        }
+        return Answer(ApiCode.API_GET_FRIENDS_RESPONSE, res.Build());
+    }
+
+    static CCPlayerSimpleInfoItem Item(Player.Friend f)
+    {
+        return CCPlayerSimpleInfoItem.CreateBuilder().SetId(f.id).SetName(f.name).SetLv(f.lv).Build();
+    }
+
+    /// <summary>
+    /// A challenge to a friend: no other players here, so it goes no further and has no reply.
+    /// </summary>
+    static Reply FriendMatch(byte[] body)
+    {
+        CCFriendMatchRequest req = CCFriendMatchRequest.ParseFrom(body);
+        Console.WriteLine("[GameServer] challenge to " + req.UserId + " in mode " + req.ModeId);
+        return null;
+    }
+
+    /// <summary>
+    /// The player's new name; this request has no reply.
+    /// </summary>
+    static Reply ChangeUserName(byte[] body)
+    {
+        player.name = CCChangeUserNameRequest.ParseFrom(body).Name;
+        return null;
+    }
+
+    /// <summary>
+    /// The answers to the player's friend requests, pushed once (api 504) with the next heartbeat
+    /// reply; an accepted one becomes a friend.
+    /// </summary>
+    static List<Reply> FriendAddResults()
+    {
+        List<Reply> pushes = new List<Reply>();
+        foreach (Player.FriendAddResult r in player.friendAddResults)
+        {
+            Player.Friend friend = new Player.Friend { id = r.id, name = r.name, lv = r.lv };
+            if (r.type == 0) player.friends.Add(friend);
+            pushes.Add(Answer(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE,
+                CCFriendAddRequestsResultResponse.CreateBuilder().SetType(r.type).SetItem(Item(friend)).Build()));
+        }
+        player.friendAddResults.Clear();
+        return pushes;
     }
 
     /// <summary>

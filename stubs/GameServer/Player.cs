@@ -30,6 +30,10 @@ public class Player
     /// </summary>
     public Dictionary<string, int> exchangeTimes = new Dictionary<string, int>();
     public List<Friend> friends = new List<Friend>();
+    /// <summary>
+    /// Answers to the player's friend requests not yet told (type 0: accepted).
+    /// </summary>
+    public List<FriendAddResult> friendAddResults = new List<FriendAddResult>();
     public Hamper hamper = new Hamper();
     /// <summary>
     /// The promotions on offer (none unless player.json lists some).
@@ -51,6 +55,14 @@ public class Player
         public string id;
         public string name;
         public int lv;
+    }
+
+    public class FriendAddResult
+    {
+        public string id;
+        public string name;
+        public int lv;
+        public int type;
     }
 
     public class Hamper

@@ -24,6 +24,7 @@ public static class GameStart
         PlayerLoop.Reset();
         if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
         typeof(GameData).GetField("g_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(AchievementMgr).GetField("g_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         SceneTable.Clear();
         SceneTable.Register("start", typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));

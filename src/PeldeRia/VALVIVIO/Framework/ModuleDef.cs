@@ -11,5 +11,6 @@ namespace PeldeRia.VALVIVIO.Framework
         public const string MidsummerModule = "MidsummerModule";
         public const string PiggyModule = "PiggyModule";
         public const string EventModule = "EventModule";
+        public const string ChangeNameModule = "ChangeNameModule";
     }
 }

@@ -1,0 +1,81 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class FriendsTests : IDisposable
+{
+    public void Dispose()
+    {
+        GameServer.Stop();
+        PlayerLoop.Reset();
+    }
+
+    static DlgPanelCtr Dlgs()
+    {
+        return UIMgr2D.Instance().dlgPanelCtr;
+    }
+
+    [Fact]
+    public void RemovingAFriendSendsTheRequestAndDropsTheFriendOnTheReply()
+    {
+        GameStart.ToMenu();
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.friendBtn.gameObject);
+        Transform grid = UIMgr2D.Instance().FriendDlgCtr.grid.transform;
+        GameStart.RunUntil(() => grid.childCount == 2);
+
+        UICamera.Click(grid.Find("100002/removeBtn").gameObject);
+        UICamera.Click(Dlgs().removeFriendDlgCtr.transform.Find("okBtn").gameObject);
+        GameStart.RunUntil(() => grid.childCount == 1);
+
+        Assert.Equal("100003", grid.GetChild(0).name);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void AFacebookNameIsCleanedAndShownInTheMenu()
+    {
+        RenvoRa.TcpClient.port = GameServer.Start(0);
+        GameStart.Start();
+        // what a Facebook sign-in gives (the stand-in signs nobody in)
+        GameData.Instance().FacebookPlayer.FacebookName = "Pool Shit";
+        GlobalEvent.onFacebookConnected();
+        UICamera.Click(GameStart.GuestButton());
+        GameStart.RunUntil(() => GameMgr.Instance().IsInMenu() && !GameData.Instance().netData.playOnOffline);
+
+        Assert.Equal("Pool ****", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.name_UILabel.text);
+    }
+
+    [Fact]
+    public void AnEmptyNameIsRefused()
+    {
+        GameStart.ToMenu();
+        Dlgs().ShowChangeNameDlg("");
+        UICamera.Click(Dlgs().changeNameDlgCtr.okBtn.gameObject);
+        PlayerLoop.RunFrames(60);
+
+        Assert.True(Dlgs().changeNameDlgCtr.gameObject.activeSelf);
+        Assert.Equal("Guest100001", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.name_UILabel.text);
+    }
+
+    [Fact]
+    public void AFinishedAchievementsRewardIsCollectedOnce()
+    {
+        GameStart.ToMenu();
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.ach_Btn.gameObject);
+        PlayerLoop.RunFrames(2);
+        AchItem firstCue = UIMgr2D.Instance().infPanelCtr.achGroupCtr.itemHideNodeTf.GetChild(0).GetComponent<AchItem>();
+        Assert.Equal("First Cue", firstCue.name_UILabel.text);
+
+        UICamera.Click(firstCue.collect_UISprite.gameObject);
+        GameStart.RunUntil(() => Dlgs().rewardDlgCtr.IsShowing);
+        PlayerLoop.RunFrames(2);
+        Assert.Equal(6000L, GameData.Instance().playerData.coin);
+        Assert.False(firstCue.collect_UISprite.gameObject.activeSelf);
+        Assert.True(firstCue.complete_UISprite.gameObject.activeSelf);
+
+        // the same reward asked for again (a second tap before the row changed)
+        firstCue.OnCollect();
+        GameStart.RunUntil(() => Dlgs().operationResponseDlgCtr.result_UILabel.text == "Item has owned.");
+        Assert.Equal(6000L, GameData.Instance().playerData.coin);
+    }
+}
