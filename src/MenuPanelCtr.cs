@@ -151,4 +151,26 @@ public class MenuPanelCtr : MonoBehaviour
     {
         Debug.LogWarning("[MenuPanelCtr] no daily bonus dialog");
     }
+
+    /// <summary>
+    /// 场景里底栏按钮的 onClick 和好友按钮、顶栏的国家按钮（没有场景，在这里挂上）；
+    /// 在 UIMgr2D 就绪之后
+    /// </summary>
+    void Start()
+    {
+        bottomGroupCtr.friendBtn.gameObject.AddComponent<UIFriendBtn>();
+        EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, delegate { UIMgr2D.Instance().FriendDlgCtr.ShowIn(0.5f); });
+        EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
+        EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);
+    }
+
+    /// <summary>
+    /// 成就列表
+    /// </summary>
+    public void OnAchShow()
+    {
+        AchGroupCtr achGroupCtr = UIMgr2D.Instance().infPanelCtr.achGroupCtr;
+        GameMgr.Instance().M_MenuSceneCtr.AddPanel(achGroupCtr);
+        achGroupCtr.ShowIn(0.5f);
+    }
 }
