@@ -161,6 +161,7 @@ public class MenuPanelCtr : MonoBehaviour
         bottomGroupCtr.friendBtn.gameObject.AddComponent<UIFriendBtn>();
         EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, delegate { UIMgr2D.Instance().FriendDlgCtr.ShowIn(0.5f); });
         EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
+        EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, delegate { UIMgr2D.Instance().dlgPanelCtr.VipWelcomeDlgCtr.ShowIn(); });
         EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);
     }
 
