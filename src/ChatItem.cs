@@ -29,6 +29,10 @@ public class ChatItem : MonoBehaviour
             {
                 NetMgr.Instance().ChatRequest( id,packId);
             }
+            else if (poolData.isOpponentAI)
+            {
+                AIResponse();
+            }
             chatGroupCtr.Hide();
         }
     }

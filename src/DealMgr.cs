@@ -114,4 +114,13 @@ public class DealMgr
         NetMgr.Instance().ChangeUserNameRequest(name);
         return true;
     }
+
+    /// <summary>
+    /// 领上周排行榜（type 1世界，2地区，4联赛）的奖：结果在操作窗体显示
+    /// </summary>
+    public void GetWeekRankReward(int type)
+    {
+        UIMgr2D.Instance().dlgPanelCtr.ShowOperationgResponseDlg(Var.OPERATION_GET_REWARD);
+        NetMgr.Instance().GetWeekRankRewardRequest(type);
+    }
 }

@@ -28,6 +28,8 @@ public class DlgPanelCtr : MonoBehaviour
     public FacebookDlgCtr facebookDlgCtr;
     public ChangeNameDlgCtr changeNameDlgCtr;
     public ChangeCountryDlgCtr changeCountryDlgCtr;
+    public LeaveDlgCtr leaveDlgCtr;
+    public RankResultDlgCtr rankResultDlgCtr;
 
     void Awake()
     {
@@ -50,6 +52,8 @@ public class DlgPanelCtr : MonoBehaviour
             Util3D.SetItemVisible(dlgs[i], false);
         }
         Util3D.SetItemVisible(exitDlgCtr, false);
+        Util3D.SetItemVisible(leaveDlgCtr, false);
+        Util3D.SetItemVisible(rankResultDlgCtr, false);
     }
 
     /// <summary>
@@ -81,6 +85,10 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(friendAddResultDlgCtr.transform.Find("closeBtn"), friendAddResultDlgCtr.OnClose);
         Bind(facebookDlgCtr.transform.Find("closeBtn"), facebookDlgCtr.OnClose);
         Bind(facebookDlgCtr.transform.Find("connectBtn"), facebookDlgCtr.OnConnect);
+        Bind(leaveDlgCtr.transform.Find("leaveBtn"), leaveDlgCtr.OnLeave);
+        Bind(leaveDlgCtr.transform.Find("cancelBtn"), leaveDlgCtr.OnCancle);
+        Bind(rankResultDlgCtr.transform.Find("closeBtn"), rankResultDlgCtr.OnClose);
+        Bind(rankResultDlgCtr.transform.Find("doneBtn"), rankResultDlgCtr.OnDone);
     }
 
     /// <summary>
@@ -129,6 +137,15 @@ public class DlgPanelCtr : MonoBehaviour
     {
         GameMgr.Instance().M_CurSceneCtr.AddPanel(freeBonusDlgCtr);
         freeBonusDlgCtr.ShowIn(0.3f, type);
+    }
+
+    /// <summary>
+    /// 上周排行榜的结果，type 1世界，2地区，4联赛
+    /// </summary>
+    public void ShowRankResultDlg(int type)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(rankResultDlgCtr);
+        rankResultDlgCtr.ShowIn(0.5f, type);
     }
 
     public void ShowCueDlg(int cueId)

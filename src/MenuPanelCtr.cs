@@ -137,11 +137,24 @@ public class MenuPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 排行榜：src 里没有排行榜面板和请求
+    /// 排行榜：向服务器要排行榜；上周的榜单（依次世界、地区、联赛）有奖可领时显示它的结果。
+    /// src 里没有排行榜面板
     /// </summary>
     public void OnRankShow()
     {
-        Debug.LogWarning("[MenuPanelCtr] no rank panel");
+        NetMgr.Instance().RankRequest(delegate(com.zenradex.proto.CCRankResponse res)
+        {
+            int[] types = { Var.TYPE_WORLD, Var.TYPE_REGION, Var.TYPE_LEAGUE_LV };
+            for (int i = 0; i < types.Length; i++)
+            {
+                if (GameData.Instance().netData.rankData.CanGetReward(types[i]))
+                {
+                    UIMgr2D.Instance().dlgPanelCtr.ShowRankResultDlg(types[i]);
+                    return;
+                }
+            }
+            Debug.LogWarning("[MenuPanelCtr] no rank panel");
+        });
     }
 
     /// <summary>
@@ -161,6 +174,7 @@ public class MenuPanelCtr : MonoBehaviour
         bottomGroupCtr.friendBtn.gameObject.AddComponent<UIFriendBtn>();
         EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, delegate { UIMgr2D.Instance().FriendDlgCtr.ShowIn(0.5f); });
         EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
+        EventDelegate.Add(bottomGroupCtr.rank_Btn.onClick, bottomGroupCtr.OnRank);
         EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, delegate { UIMgr2D.Instance().dlgPanelCtr.VipWelcomeDlgCtr.ShowIn(); });
         EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);
     }

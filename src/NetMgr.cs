@@ -428,6 +428,25 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, null);
     }
 
+    /// <summary>
+    /// The weekly leaderboards: the reply goes into GameData's rank data (the prizes taken also into
+    /// the player's data), then to callBack.
+    /// </summary>
+    public void RankRequest(Action<CCRankResponse> callBack)
+    {
+        Send<CCRankResponse>(ApiCode.API_RANK_REQUEST, null, CCRankResponse.ParseFrom, delegate(CCRankResponse res)
+        {
+            GameData.Instance().playerData.other_data.prized_state = res.PrizedState;
+            GameData.Instance().netData.rankData.Update(res);
+            callBack(res);
+        });
+    }
+
+    public void GetWeekRankRewardRequest(int type)
+    {
+        Send(ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST, CCGetWeekRankRewardRequest.CreateBuilder().SetType(type).Build());
+    }
+
     public void Leave(Leave_IsPlaying isPlaying)
     {
         Send(ApiCode.API_LEAVE_ROOM_REQUEST, CCLeaveRoomRequest.CreateBuilder().SetIsPlaying(isPlaying == Leave_IsPlaying.Yes).Build());

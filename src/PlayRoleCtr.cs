@@ -1,7 +1,5 @@
 using UnityEngine;
 using SGF;
-using Module.Log;
-using Module.Pool;
 
 /// <summary>
 /// Panel for one side of the match; UpdateUI must run before UpdateAvatar so isSelf picks the right

@@ -15,6 +15,7 @@ public class UIMgr2D : MonoBehaviour
     public FriendDlgCtr FriendDlgCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
+    public PlayPanelCtr playPanelCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
@@ -31,6 +32,7 @@ public class UIMgr2D : MonoBehaviour
         g_Instance = this;
         InitVipPages();
         Util3D.SetItemVisible(FriendDlgCtr, false);
+        Util3D.SetItemVisible(playPanelCtr, false, false);
     }
 
     /// <summary>

@@ -27,6 +27,9 @@ public static partial class GameServer
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
         { ApiCode.API_GET_REWARD_REQUEST, GetReward },
         { ApiCode.API_GET_PIGGY_STATE_REQUEST, GetPiggyState },
+        { ApiCode.API_CHAT_REQUEST, Chat },
+        { ApiCode.API_RANK_REQUEST, Rank },
+        { ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST, GetWeekRankReward },
     };
 
     /// <summary>
@@ -53,7 +56,8 @@ public static partial class GameServer
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
-                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins).Build()).Build());
+                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
+                    .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }
@@ -436,5 +440,107 @@ public static partial class GameServer
             if (r < 0) return i;
         }
         return weights.Length - 1;
+    }
+
+    /// <summary>
+    /// A chat line to the opponent of a match: no other players here, so it goes no further and has
+    /// no reply.
+    /// </summary>
+    static Reply Chat(byte[] body)
+    {
+        CCChatRequest req = CCChatRequest.ParseFrom(body);
+        Console.WriteLine("[GameServer] chat " + req.Id + " of pack " + req.PackId);
+        return null;
+    }
+
+    /// <summary>
+    /// The weekly leaderboards of this week and last week: the player and rankPlayers by winnings,
+    /// all of them (world), those of the player's region, those of the player's league; the time
+    /// left of the week (to Monday 0:00 UTC, in ms) and the prizes taken.
+    /// </summary>
+    static Reply Rank(byte[] body)
+    {
+        CCWeekResult.Builder cur = CCWeekResult.CreateBuilder();
+        CCWeekResult.Builder last = CCWeekResult.CreateBuilder();
+        CCWeekRank.Builder curRank = CCWeekRank.CreateBuilder();
+        CCWeekRank.Builder lastRank = CCWeekRank.CreateBuilder();
+        foreach (int type in new[] { 1, 2, 4 })
+        {
+            List<Player.RankPlayer> curBoard = Board(type, false);
+            List<Player.RankPlayer> lastBoard = Board(type, true);
+            CCWeekResultItem curNum = CCWeekResultItem.CreateBuilder().SetPlayerNum(curBoard.Count).Build();
+            CCWeekResultItem lastNum = CCWeekResultItem.CreateBuilder().SetPlayerNum(lastBoard.Count).Build();
+            if (type == 1) { cur.SetWorldItem(curNum); last.SetWorldItem(lastNum); }
+            if (type == 2) { cur.SetRegionItem(curNum); last.SetRegionItem(lastNum); }
+            if (type == 4) { cur.SetLeaguelvItem(curNum); last.SetLeaguelvItem(lastNum); }
+            foreach (Player.RankPlayer p in curBoard)
+            {
+                CCWeekScoreItem item = ScoreItem(p, p.weeklyWinnings);
+                if (type == 1) curRank.AddWorldItems(item); else if (type == 2) curRank.AddRegionItems(item); else curRank.AddLeaguelvItems(item);
+            }
+            foreach (Player.RankPlayer p in lastBoard)
+            {
+                CCWeekScoreItem item = ScoreItem(p, p.lastWeeklyWinnings);
+                if (type == 1) lastRank.AddWorldItems(item); else if (type == 2) lastRank.AddRegionItems(item); else lastRank.AddLeaguelvItems(item);
+            }
+        }
+        DateTime now = DateTime.UtcNow;
+        int days = ((int)DayOfWeek.Monday - (int)now.DayOfWeek + 7) % 7;
+        DateTime weekEnd = now.Date.AddDays(days == 0 ? 7 : days);
+        return Answer(ApiCode.API_RANK_RESPONSE, CCRankResponse.CreateBuilder().SetLeftTime((long)(weekEnd - now).TotalMilliseconds)
+            .SetPrizedState(player.prizedState).SetCurWeekResult(cur.Build()).SetLastWeekResult(last.Build())
+            .SetCurWeekRank(curRank.Build()).SetLastWeekRank(lastRank.Build()).Build());
+    }
+
+    /// <summary>
+    /// A board (1 world, 2 region of the player, 4 league of the player) of this week or last week:
+    /// the player and the rankPlayers on it, most winnings first.
+    /// </summary>
+    static List<Player.RankPlayer> Board(int type, bool lastWeek)
+    {
+        List<Player.RankPlayer> all = new List<Player.RankPlayer>(player.rankPlayers);
+        all.Add(new Player.RankPlayer { id = player.id, name = player.name, lv = player.level, region = player.region, leagueLv = player.leagueLv,
+            weeklyWinnings = player.weeklyWinnings, lastWeeklyWinnings = player.lastWeeklyWinnings });
+        List<Player.RankPlayer> board = all.FindAll(delegate(Player.RankPlayer p)
+        {
+            return type == 1 || (type == 2 && p.region == player.region) || (type == 4 && p.leagueLv == player.leagueLv);
+        });
+        board.Sort(delegate(Player.RankPlayer a, Player.RankPlayer b)
+        {
+            return lastWeek ? b.lastWeeklyWinnings.CompareTo(a.lastWeeklyWinnings) : b.weeklyWinnings.CompareTo(a.weeklyWinnings);
+        });
+        return board;
+    }
+
+    static CCWeekScoreItem ScoreItem(Player.RankPlayer p, long winnings)
+    {
+        return CCWeekScoreItem.CreateBuilder().SetUserId(p.id).SetName(p.name).SetLv(p.lv - 1).SetWeeklyWinnings(winnings).SetRegion(p.region).Build();
+    }
+
+    /// <summary>
+    /// Last week's prize of a board (1 world, 2 region, 4 league), once a board, for a place in its
+    /// top three with winnings: the RankRewards row of the player's league, the board and the place.
+    /// Result 6: no prize, or taken already.
+    /// </summary>
+    static Reply GetWeekRankReward(byte[] body)
+    {
+        int type = CCGetWeekRankRewardRequest.ParseFrom(body).Type;
+        List<Player.RankPlayer> board = Board(type, true);
+        int place = board.FindIndex(delegate(Player.RankPlayer p) { return p.id == player.id; });
+        CCGetWeekRankRewardResponse.Builder res = CCGetWeekRankRewardResponse.CreateBuilder();
+        List<Dictionary<string, string>> rows = Table.Load("RankRewards").FindAll(delegate(Dictionary<string, string> r)
+        {
+            return Table.Int(r, "m_LeagueLv") == player.leagueLv && Table.Int(r, "m_Type") == type;
+        });
+        if (place < 0 || place >= 3 || place >= rows.Count || player.lastWeeklyWinnings <= 0 || (player.prizedState & type) != 0)
+        {
+            return Answer(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, res.SetResult(6).Build());
+        }
+        int rewardType = Table.Int(rows[place], "m_RewardType");
+        int reward = Table.Int(rows[place], "m_Reward");
+        player.Add(rewardType, 0, reward);
+        player.prizedState |= type;
+        CCItem item = CCItem.CreateBuilder().SetType(rewardType).SetId(0).SetNum(reward).SetPreNum(reward).Build();
+        return Answer(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, res.SetResult(0).SetItem(item).Build());
     }
 }

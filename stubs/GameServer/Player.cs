@@ -59,6 +59,18 @@ public class Player
     public List<Item> videoRewards = new List<Item>();
     public int videoNth;
 
+    /// <summary>
+    /// The weekly leaderboards: the player's region and league, winnings this week and last week,
+    /// the boards whose prize for last week was taken (bits 1 world, 2 region, 4 league), and the
+    /// other players on the boards.
+    /// </summary>
+    public int region;
+    public int leagueLv;
+    public long weeklyWinnings;
+    public long lastWeeklyWinnings;
+    public int prizedState;
+    public List<RankPlayer> rankPlayers = new List<RankPlayer>();
+
     // The spin whose prize waits to be collected: its slot (-1 for none), table and bet in hundredths.
     public int spinSlot = -1;
     public string spinTable;
@@ -92,6 +104,17 @@ public class Player
         public int type;
         public int id;
         public int num;
+    }
+
+    public class RankPlayer
+    {
+        public string id;
+        public string name;
+        public int lv;
+        public int region;
+        public int leagueLv;
+        public long weeklyWinnings;
+        public long lastWeeklyWinnings;
     }
 
     public class Item
