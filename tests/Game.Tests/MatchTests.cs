@@ -1,0 +1,93 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class MatchTests : IDisposable
+{
+    public void Dispose()
+    {
+        GameServer.Stop();
+        PlayerLoop.Reset();
+    }
+
+    static PlayPanelCtr Play()
+    {
+        return UIMgr2D.Instance().playPanelCtr;
+    }
+
+    /// <summary>
+    /// From the menu: the offline 8-ball card, then the game against the AI.
+    /// </summary>
+    static void StartGameAgainstTheAI()
+    {
+        GameStart.ToMenu();
+        MenuPanelCtr menu = UIMgr2D.Instance().menuPanelCtr;
+        UICamera.Click(menu.menuMainGroupCtr.mainGroupDragCtr.containerTf.Find("5_Offline8Ball").GetComponent<MainGroupBtn>().btn.gameObject);
+        PlayerLoop.RunFrames(90);
+        UICamera.Click(menu.offLineModesCtr.withAICard.gameObject);
+        PlayerLoop.RunFrames(10);
+    }
+
+    [Fact]
+    public void APhraseSentThroughTheChatShowsOnThePlayersRoleAndTheAIAnswers()
+    {
+        StartGameAgainstTheAI();
+        UICamera.Click(Play().chatBtn.gameObject);
+        UICamera.Click(Play().chatGroupCtr.wordsTab.grid.transform.GetChild(1).gameObject);
+
+        RoleGroupCtr roles = Play().roleGroupCtr;
+        Assert.Equal("Nice shot!", roles.playRole1Ctr.chatGroupCtr.words_UILabel.text);
+        Assert.Equal("Thanks!", roles.playRole2Ctr.chatGroupCtr.words_UILabel.text);
+        Assert.False(Play().chatGroupCtr.gameObject.activeSelf);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void LeavingAGameReturnsToTheMenu()
+    {
+        StartGameAgainstTheAI();
+        LeaveDlgCtr leave = UIMgr2D.Instance().dlgPanelCtr.leaveDlgCtr;
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrame();
+        Assert.True(leave.gameObject.activeSelf);
+        Assert.Equal(0f, Time.timeScale);
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrame();
+        Assert.False(leave.gameObject.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrame();
+        UICamera.Click(leave.transform.Find("leaveBtn").gameObject);
+        PlayerLoop.RunFrames(60);
+
+        Assert.True(GameMgr.Instance().IsInMenu());
+        Assert.False(Play().gameObject.activeSelf);
+        Assert.True(UIMgr2D.Instance().menuPanelCtr.menuMainGroupCtr.gameObject.activeInHierarchy);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void TheRankResultOffersAPrizeOnlyForABoardThatHasOneLeft()
+    {
+        GameStart.ToMenu();
+        DlgPanelCtr dlgs = UIMgr2D.Instance().dlgPanelCtr;
+        RankResultDlgCtr result = dlgs.rankResultDlgCtr;
+        GameObject rankBtn = UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.rank_Btn.gameObject;
+        UICamera.Click(rankBtn);
+        GameStart.RunUntil(() => result.gameObject.activeSelf);
+
+        // 4th in the world, 3rd in the region: the region's prize
+        Assert.Equal(new[] { "# 3", "GET PRIZE", "X 5000" }, new[] { result.rank_UILabel.text, result.btn_UILabel.text, result.prizeNum_UILabel.text });
+        UICamera.Click(result.transform.Find("doneBtn").gameObject);
+        GameStart.RunUntil(() => GameData.Instance().playerData.coin == 10000);
+        UICamera.Click(dlgs.operationResponseDlgCtr.okBtn.gameObject);
+        PlayerLoop.RunFrames(60);
+
+        // the region's prize is taken: the league's is next
+        UICamera.Click(rankBtn);
+        GameStart.RunUntil(() => result.gameObject.activeSelf);
+        Assert.Equal(new[] { "GET PRIZE", "X 2000" }, new[] { result.btn_UILabel.text, result.prizeNum_UILabel.text });
+        Assert.Null(PlayerLoop.lastException);
+    }
+}
