@@ -5,4 +5,6 @@ using UnityEngine;
 /// </summary>
 public class PlaySceneCtr : SceneCtr
 {
+    public PoolCtr poolCtr;
+    public BoxAnimationCtr boxAnimationCtr;
 }
