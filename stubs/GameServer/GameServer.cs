@@ -29,11 +29,11 @@ public static partial class GameServer
 
     /// <summary>
     /// Listens on 127.0.0.1 (port 0 takes a free one) with the player read afresh from
-    /// player.json; returns the port.
+    /// player.json (or the file GAME_SERVER_PLAYER names); returns the port.
     /// </summary>
     public static int Start(int port)
     {
-        player = Player.Load(Path.Combine(AppContext.BaseDirectory, "player.json"));
+        player = Player.Load(Environment.GetEnvironmentVariable("GAME_SERVER_PLAYER") ?? Path.Combine(AppContext.BaseDirectory, "player.json"));
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -118,8 +118,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// The handler's reply; before it, the player's coins and gems (api 300) when the request
-    /// changed them or logged in.
+    /// The handler's reply; before it, the player's coins, gems and VIP data (api 300) when the
+    /// request changed them or logged in.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -138,7 +138,7 @@ public static partial class GameServer
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
             if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems)
             {
-                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).Build()));
+                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData()).Build()));
             }
             if (reply != null) replies.Add(reply);
             return replies;
