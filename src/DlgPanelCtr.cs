@@ -21,6 +21,7 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public ExitDlgCtr exitDlgCtr;
 
     void Awake()
     {
@@ -41,6 +42,7 @@ public class DlgPanelCtr : MonoBehaviour
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
+        Util3D.SetItemVisible(exitDlgCtr, false);
     }
 
     /// <summary>
@@ -64,6 +66,9 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(VipWelcomeDlgCtr.transform.Find("closeBtn"), VipWelcomeDlgCtr.OnClose);
         Bind(VipWelcomeDlgCtr.transform.Find("vipBtn"), VipWelcomeDlgCtr.ShowVip);
         Bind(PiggyInfoDlgCtr.transform.Find("closeBtn"), PiggyInfoDlgCtr.OnClose);
+        Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
+        Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
+        Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
     }
 
     /// <summary>

@@ -21,6 +21,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     //	a rule text for the player, "XXX" already replaced
     public event Action<string> onTip;
+    //	a ball dropped (its id): the potted-ball tray
+    public event Action<int> onPotBall;
+    //	the player now at the table (0 or 1), after a switch or a kept turn
+    public event Action<int> onTurn;
     //	the balls have stopped and the shot is judged
     public event Action onShotOver;
     //	the game is over: the winner (0 or 1), or -1 for the timed mode
@@ -40,11 +44,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
     public PoolTable Table
     {
         get { return poolTable; }
-    }
-
-    public PoolRule Rule
-    {
-        get { return rule; }
     }
 
     public void StartEightBall(bool vsAI)
@@ -185,6 +184,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
                 timeRule.addHonorScore(state, timeRule.getHonorType(state));
                 rule.resetBalls(poolTable.balls, poolTable.holes);
                 rule.newMatch(state, poolTable.balls, poolTable.holes);
+                poolTable.IsFirstShoot = true;
             }
         }
         else
@@ -195,6 +195,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
             {
                 rule.resetBalls(poolTable.balls, poolTable.holes);
                 rule.newMatch(state, poolTable.balls, poolTable.holes);
+                poolTable.IsFirstShoot = true;
             }
         }
         if (onShotOver != null)
@@ -402,6 +403,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     public void OnPotBall(PoolBall ball)
     {
+        if (onPotBall != null)
+        {
+            onPotBall(ball.id);
+        }
     }
 
     /// <summary>
@@ -451,6 +456,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
         {
             waitingOppoTipCtr.Show(Dsp.OPPO_TURN, AI_THINK_TIME);
         }
+        if (onTurn != null)
+        {
+            onTurn(state.currentPlayer);
+        }
     }
 
     public void OnWin(int playId)
@@ -460,6 +469,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
     public void OnContinueTurn()
     {
         shotTime = 0f;
+        if (onTurn != null)
+        {
+            onTurn(poolTable.getRoundState().currentPlayer);
+        }
     }
 
     #endregion
