@@ -21,4 +21,12 @@ public class AchievementMgr
     {
         return false;
     }
+
+    /// <summary>
+    /// 成就 id 的进度加 num（转盘转一次：33）。成就进度还没有记录（AchData 为空），只记日志
+    /// </summary>
+    public void CheckUnlock(int id, int num)
+    {
+        UnityEngine.Debug.Log("[AchievementMgr] CheckUnlock " + id + " +" + num);
+    }
 }

@@ -22,6 +22,7 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
     public ExitDlgCtr exitDlgCtr;
+    public SlotRuleDlgCtr SlotRuleDlgCtr;
 
     void Awake()
     {
@@ -43,6 +44,7 @@ public class DlgPanelCtr : MonoBehaviour
             Util3D.SetItemVisible(dlgs[i], false);
         }
         Util3D.SetItemVisible(exitDlgCtr, false);
+        Util3D.SetItemVisible(SlotRuleDlgCtr, false);
     }
 
     /// <summary>
@@ -69,6 +71,7 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
         Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
         Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
+        Bind(SlotRuleDlgCtr.transform.Find("closeBtn"), SlotRuleDlgCtr.OnClose);
     }
 
     /// <summary>

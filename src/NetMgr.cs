@@ -66,6 +66,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
         On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
+        On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
+        On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });
+        On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res) { SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res); });
     }
 
     public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
@@ -243,8 +246,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// The player's coins and gems, sent by the server when they change, with the VIP data and the
-    /// level (a higher level is a level-up).
+    /// The player's coins, gems and free spins, sent by the server when they change, with the VIP
+    /// data and the level (a higher level is a level-up).
     /// </summary>
     void OnResponse_PlayerData(CCPlayer player)
     {
@@ -261,6 +264,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
             playerData.lv = player.Lv;
             if (GlobalEvent.onLevelUpgraded != null) GlobalEvent.onLevelUpgraded();
         }
+        if (player.HasAssetData && player.AssetData.HasFreeSpinTimes) GameData.Instance().assetData.freeSpinTimes = player.AssetData.FreeSpinTimes;
         if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
     }
 
@@ -288,6 +292,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         UIMgr2D.Instance().dlgPanelCtr.freeBonusDlgCtr.OnResponse_GetFreeReward(res);
         OperationDlg().OnResponse_GetFreeReward(res);
+    }
+
+    /// <summary>
+    /// A spin's result goes to the free wheel (it keeps only its own type) and, when paid, to the
+    /// paid wheel.
+    /// </summary>
+    void OnResponse_Spin(CCSpinResponse res)
+    {
+        SlotCtr.Instance.slotGroupCtrEx.OnResponse_Spin(res);
+        if (res.Type == SlotCtr.Instance.slotGroupPayCtr.SPIN_TYPE) SlotCtr.Instance.slotGroupPayCtr.OnResponse_Spin(res);
     }
 
     void OnDestroy()

@@ -599,10 +599,11 @@ public class SlotGroupCtrEx : DoTweenAnimationPanel
         awardItem = slotItems[targetId];
         switch (awardItem.Type)
         {
-            // Box and Cue prizes get no sparkle or booster, so the flow stops here for them.
+            // Box and Cue prizes get no sparkle or booster; they are collected at once.
             case SlotItemEx.ItemType.Box:
-                break;
             case SlotItemEx.ItemType.Cue:
+                UpdateUILeftTimes();
+                RequestCollect();
                 break;
             default:
                 UpdateUILeftTimes();
@@ -627,8 +628,7 @@ public class SlotGroupCtrEx : DoTweenAnimationPanel
 
 		List<RewardDlgData> list = new List<RewardDlgData>();
 		RewardDlgData rdd = RewardDlgData.Instance().pool.Obtain();
-		rdd.type = item.Type;
-		rdd.num = item.Num;
+		rdd.Update(item.Id, item.Type, item.Num, item.Num, 0);
 		list.Add(rdd);
 		string tip = ("You get a new gift!");
         UIMgr2D.Instance().dlgPanelCtr.rewardDlgCtr.StartShowRewardData(list, tip, true);

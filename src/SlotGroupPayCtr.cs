@@ -554,9 +554,7 @@ public class SlotGroupPayCtr : DoTweenAnimationPanel
 
 		List<RewardDlgData> ret = new List<RewardDlgData>();
 		RewardDlgData val = RewardDlgData.Instance().pool.Obtain();
-		val.id = item.SubId;
-		val.type = (int) item.Type;
-		val.num = item.AwardNum;
+		val.Update(item.SubId, (int) item.Type, item.AwardNum, item.AwardNum, 0);
 		ret.Add(val);
 
 		string tip = "You get a new gift!";

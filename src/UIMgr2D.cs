@@ -13,6 +13,7 @@ public class UIMgr2D : MonoBehaviour
     public ShopPanelCtr shopPanelCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
+    public SlotCtr slotCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;

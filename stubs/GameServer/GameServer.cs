@@ -25,7 +25,10 @@ public static partial class GameServer
     static TcpListener listener;
     static readonly List<TcpClient> clients = new List<TcpClient>();
     static Player player;
-    static readonly System.Random random = new System.Random();
+    /// <summary>
+    /// The draws (wheel slots, bets, hamper cards); a test may set its own.
+    /// </summary>
+    public static System.Random random = new System.Random();
 
     /// <summary>
     /// Listens on 127.0.0.1 (port 0 takes a free one) with the player read afresh from
@@ -118,8 +121,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// The handler's reply; before it, the player's coins, gems and VIP data (api 300) when the
-    /// request changed them or logged in.
+    /// The handler's reply; before it, the player's coins, gems, free spins and VIP data (api 300)
+    /// when the request changed them or logged in.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -134,11 +137,13 @@ public static partial class GameServer
         {
             long coins = player.coins;
             long gems = player.gems;
+            int freeSpins = player.freeSpins;
             Reply reply = handler(body);
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
-            if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems)
+            if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins)
             {
-                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData()).Build()));
+                replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData())
+                    .SetAssetData(CCAssetData.CreateBuilder().SetFreeSpinTimes(player.freeSpins).Build()).Build()));
             }
             if (reply != null) replies.Add(reply);
             return replies;

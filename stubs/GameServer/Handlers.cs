@@ -28,8 +28,9 @@ public static partial class GameServer
 
     /// <summary>
     /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level, coins, VIP data and piggy bank; a Facebook id is linked to the player. Result 1: wrong
-    /// token; 2: no such player.
+    /// level, coins, VIP data, piggy bank and the free spin prize still waiting (bonus item type 1,
+    /// its slot and bet); a Facebook id is linked to the player. Result 1: wrong token; 2: no such
+    /// player.
     /// </summary>
     static Reply Login(byte[] body)
     {
@@ -50,7 +51,8 @@ public static partial class GameServer
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
-                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins).Build()).Build());
+                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
+                        .SetSpinBonusItemType(player.spinSlot >= 0 ? 1 : 0).SetSpinBonusItemSpinId(Math.Max(player.spinSlot, 0)).SetSpinBet(player.spinBet).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }
@@ -62,14 +64,15 @@ public static partial class GameServer
 
     /// <summary>
     /// Type 1 spends a free spin on the Spin table, type 2 spinCostGems gems on SpinPay; the slot
-    /// is drawn by the table's m_Probability and its prize waits for SpinGetBonus. Result 6: a prize
-    /// is still waiting or the type is unknown; 7: no free spin or too few gems.
+    /// is drawn by the table's m_Probability. A free prize waits for SpinGetBonus (the free wheel
+    /// collects it); a paid one is added at once (the paid wheel collects nothing). Result 6: a free
+    /// prize is still waiting or the type is unknown; 7: no free spin or too few gems.
     /// </summary>
     static Reply Spin(byte[] body)
     {
         CCSpinRequest req = CCSpinRequest.ParseFrom(body);
         CCSpinResponse.Builder res = CCSpinResponse.CreateBuilder().SetType(req.Type);
-        if (player.spinSlot >= 0 || (req.Type != 1 && req.Type != 2))
+        if ((req.Type == 1 && player.spinSlot >= 0) || (req.Type != 1 && req.Type != 2))
         {
             return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(6).Build());
         }
@@ -80,13 +83,22 @@ public static partial class GameServer
         if (req.Type == 1) player.freeSpins--;
         else player.gems -= player.spinCostGems;
 
-        player.spinTable = req.Type == 1 ? "Spin" : "SpinPay";
-        List<Dictionary<string, string>> slots = Table.Load(player.spinTable);
+        string table = req.Type == 1 ? "Spin" : "SpinPay";
+        List<Dictionary<string, string>> slots = Table.Load(table);
         float[] weights = new float[slots.Count];
         for (int i = 0; i < slots.Count; i++) weights[i] = Table.Float(slots[i], "m_Probability");
-        player.spinSlot = Draw(weights);
-        player.spinBet = 100;
-        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(player.spinSlot).Build());
+        int slot = Draw(weights);
+        if (req.Type == 1)
+        {
+            player.spinTable = table;
+            player.spinSlot = slot;
+            player.spinBet = 100;
+        }
+        else
+        {
+            player.Add(Table.Int(slots[slot], "m_Type"), Table.Int(slots[slot], "m_SubId"), Table.Int(slots[slot], "m_Num"));
+        }
+        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(slot).Build());
     }
 
     /// <summary>

@@ -40,6 +40,15 @@ namespace com.zenradex.proto {
       get { return cueId_; }
     }
     
+    private bool hasFreeSpinTimes;
+    private int freeSpinTimes_;
+    public bool HasFreeSpinTimes {
+      get { return hasFreeSpinTimes; }
+    }
+    public int FreeSpinTimes {
+      get { return freeSpinTimes_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (iconIds_.Count > 0) {
         output.WriteInt32Array(1, "icon_ids", iconIds_);
@@ -49,6 +58,9 @@ namespace com.zenradex.proto {
       }
       if (hasCueId) {
         output.WriteInt32(3, "cue_id", CueId);
+      }
+      if (hasFreeSpinTimes) {
+        output.WriteInt32(4, "free_spin_times", FreeSpinTimes);
       }
     }
     
@@ -67,6 +79,9 @@ namespace com.zenradex.proto {
         }
         if (hasCueId) {
           size += pb::CodedOutputStream.ComputeInt32Size(3, CueId);
+        }
+        if (hasFreeSpinTimes) {
+          size += pb::CodedOutputStream.ComputeInt32Size(4, FreeSpinTimes);
         }
         memoizedSerializedSize = size;
         return size;
@@ -121,6 +136,9 @@ namespace com.zenradex.proto {
         if (other.HasCueId) {
           SetCueId(other.CueId);
         }
+        if (other.HasFreeSpinTimes) {
+          SetFreeSpinTimes(other.FreeSpinTimes);
+        }
         return this;
       }
       
@@ -153,6 +171,10 @@ namespace com.zenradex.proto {
               result.hasCueId = input.ReadInt32(ref result.cueId_);
               break;
             }
+            case 32: {
+              result.hasFreeSpinTimes = input.ReadInt32(ref result.freeSpinTimes_);
+              break;
+            }
           }
         }
         return this;
@@ -175,6 +197,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasCueId = true;
         result.cueId_ = value;
+        return this;
+      }
+      
+      public Builder SetFreeSpinTimes(int value) {
+        PrepareBuilder();
+        result.hasFreeSpinTimes = true;
+        result.freeSpinTimes_ = value;
         return this;
       }
     }
