@@ -88,6 +88,7 @@ public class GameMgr : MonoBehaviour
 	{
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.VipModule);
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.PiggyModule);
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.ChangeNameModule);
 	}
 
 	//	当应用程序重新开始时。

@@ -11,6 +11,8 @@ public class UIMgr2D : MonoBehaviour
     public MenuPanelCtr menuPanelCtr;
     public EffectPanelCtr effectPanelCtr;
     public ShopPanelCtr shopPanelCtr;
+    public InfPanelCtr infPanelCtr;
+    public FriendDlgCtr FriendDlgCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
     public SlotCtr slotCtr;
@@ -29,6 +31,7 @@ public class UIMgr2D : MonoBehaviour
     {
         g_Instance = this;
         InitVipPages();
+        Util3D.SetItemVisible(FriendDlgCtr, false);
     }
 
     /// <summary>

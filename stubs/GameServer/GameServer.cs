@@ -122,7 +122,7 @@ public static partial class GameServer
 
     /// <summary>
     /// The handler's reply; before it, the player's coins, gems, free spins and VIP data (api 300)
-    /// when the request changed them or logged in.
+    /// when the request changed them or logged in; after a heartbeat's, the answers to friend requests.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -146,6 +146,7 @@ public static partial class GameServer
                     .SetAssetData(CCAssetData.CreateBuilder().SetFreeSpinTimes(player.freeSpins).Build()).Build()));
             }
             if (reply != null) replies.Add(reply);
+            if (api == ApiCode.API_HEART_BEAT_REQUEST) replies.AddRange(FriendAddResults());
             return replies;
         }
     }

@@ -28,6 +28,7 @@ public static class GameStart
         // the modules are made anew by GameMgr and subscribe to GlobalEvent again
         typeof(ServiceModule<ModuleManager>).GetField("ms_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         foreach (FieldInfo f in typeof(GlobalEvent).GetFields()) f.SetValue(null, null);
+        typeof(AchievementMgr).GetField("g_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         SceneTable.Clear();
         SceneTable.Register("start", typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));
