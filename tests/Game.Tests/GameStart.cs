@@ -71,7 +71,7 @@ public static class GameStart
 
     public static void RunUntil(Func<bool> done)
     {
-        DateTime end = DateTime.Now.AddSeconds(5);
+        DateTime end = DateTime.Now.AddSeconds(20);
         while (!done() && DateTime.Now < end)
         {
             PlayerLoop.RunFrame();

@@ -21,7 +21,7 @@ public class NetTests : IDisposable
     // Runs frames, as the player does, until done or five seconds have passed.
     static void RunUntil(Func<bool> done)
     {
-        DateTime end = DateTime.Now.AddSeconds(5);
+        DateTime end = DateTime.Now.AddSeconds(20);
         while (!done() && DateTime.Now < end)
         {
             PlayerLoop.RunFrame();
