@@ -19,6 +19,8 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public OpenHamperDlgCtr OpenHamperDlgCtr;
+    public HamperInfoDlgCtr HamperInfoDlgCtr;
 
     void Awake()
     {
@@ -39,6 +41,8 @@ public class DlgPanelCtr : MonoBehaviour
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
+        Util3D.SetItemVisible(OpenHamperDlgCtr, false);
+        Util3D.SetItemVisible(HamperInfoDlgCtr, false);
     }
 
     /// <summary>
@@ -56,12 +60,15 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(gemDlgCtr.transform.Find("closeBtn"), gemDlgCtr.OnClose);
         Bind(gemDlgCtr.videoBtn.transform, gemDlgCtr.OnVideo);
         Bind(freeBonusDlgCtr.transform.Find("closeBtn"), freeBonusDlgCtr.OnClose);
+        Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
+        Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
+        Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
     }
 
     /// <summary>
     /// 按钮上有文字（Label 子节点）
     /// </summary>
-    static void Bind(Transform button, EventDelegate.Callback onClick)
+    public static void Bind(Transform button, EventDelegate.Callback onClick)
     {
         button.Find("Label").GetComponent<UILabel>();
         EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);

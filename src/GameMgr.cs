@@ -82,6 +82,7 @@ public class GameMgr : MonoBehaviour
 	void InitModules()
 	{
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.VipModule);
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.HamperModule);
 	}
 
 	//	当应用程序重新开始时。

@@ -719,6 +719,7 @@ public class HamperView : DoTweenAnimationPanel
         if (!m_IsVisible)
             return;
 
+        UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Hide();
         UpdateGem();
 
         // Type 1 means the sync brought current state, so the operation that timed out is replayed

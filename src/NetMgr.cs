@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Google.ProtocolBuffers;
 using com.zenradex.proto;
+using PeldeRia.VALVIVIO.Framework;
 
 /// <summary>
 /// The game's network API over NetManager. Connect, then Login; while connected a heartbeat goes
@@ -55,6 +56,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
         On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
+        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseGetHamper", res); });
+        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseHandleHamper", res); });
         On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
         On<CCPlayer>(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.ParseFrom, OnResponse_PlayerData);
         On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res) { UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res); });
@@ -320,7 +323,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_PROMOTION_REQUEST, null);
     }
 
-    public void GetHamperRequest(int type = 0, int activityId = 0)
+    public void GetHamperRequest(int type = Var.GET_HAMPER_TYPE_SYNC, int activityId = 0)
     {
         Send(ApiCode.API_GET_HAMPER_REQUEST, CCGetHamperRequest.CreateBuilder().SetType(type).SetActivityId(activityId).Build());
     }

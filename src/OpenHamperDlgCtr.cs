@@ -179,7 +179,7 @@ public class OpenHamperDlgCtr : DoTweenAnimationPanel
         }
         
         update_hand_spirte();
-        UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.hamperBtn.UpdateUi();
+//TMP         UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.hamperBtn.UpdateUi();
 
     }
 }

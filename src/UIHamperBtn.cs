@@ -1,10 +1,8 @@
 using UnityEngine;
 
-using PeldeRia.UI;
 using PeldeRia.GameItem;
 
 using PeldeRia.VALVIVIO.Framework;
-using PeldeRia.VALVIVIO.Proto;
 
 /// <summary>
 /// 美人鱼按钮

@@ -13,11 +13,14 @@ public class UIMgr2D : MonoBehaviour
     public ShopPanelCtr shopPanelCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
+    public HamperView HamperView;
+    public Slot3dUiCtr slot3dUiCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
     public UIAtlas menuAtlas;
     public UIAtlas EventAtlas;
+    public UIAtlas HamperAtlas;
 
     public static UIMgr2D Instance()
     {
@@ -27,6 +30,30 @@ public class UIMgr2D : MonoBehaviour
     void Awake()
     {
         g_Instance = this;
+        InitHamperView();
+    }
+
+    /// <summary>
+    /// 场景里美人鱼界面的内容（没有场景，在这里做）：九张牌，开始按钮在底部，价格框，按钮的 onClick；开始时隐藏
+    /// </summary>
+    void InitHamperView()
+    {
+        HamperView.cards = new HamperCard[9];
+        for (int i = 0; i < HamperView.cards.Length; i++)
+        {
+            GameObject card = new GameObject("card" + i);
+            Util3D.SetParent(HamperView.cardParent, card.transform);
+            card.transform.localPosition = new Vector3((i % 3 - 1) * 220f, (1 - i / 3) * 280f, 0f);
+            HamperView.cards[i] = card.AddComponent<HamperCard>();
+        }
+        HamperView.startBtn.transform.parent = HamperView.bottomGroup.transform;
+        HamperView.costLabel.transform.parent = HamperView.transform.Find("costGroup/costBg");
+        DlgPanelCtr.Bind(HamperView.resetBtn.transform, HamperView.OnReset);
+        DlgPanelCtr.Bind(HamperView.startBtn.transform, HamperView.OnStart);
+        DlgPanelCtr.Bind(HamperView.transform.Find("closeBtn"), HamperView.OnClose);
+        DlgPanelCtr.Bind(HamperView.transform.Find("infoBtn"), HamperView.OnInfo);
+        DlgPanelCtr.Bind(HamperView.transform.Find("moreGemBtn"), HamperView.OnMoreGem);
+        Util3D.SetItemVisible(HamperView, false);
     }
 
     /// <summary>

@@ -184,17 +184,35 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// Type 1: the hamper's state is current.
+    /// Type 0 opens a box: takes boxCost vouchers (item 1000) and deals the cards anew; 1 (or a box
+    /// the vouchers don't cover) answers with the state as it is: the dealt cards in the order
+    /// they open, the last one opened (-1: none), the costs and the vouchers.
     /// </summary>
     static Reply GetHamper(byte[] body)
     {
-        return Answer(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.CreateBuilder().SetType(1).Build());
+        CCGetHamperRequest req = CCGetHamperRequest.ParseFrom(body);
+        Player.Hamper hamper = player.hamper;
+        int type = Var.GET_HAMPER_TYPE_SYNC;
+        if (req.Type == Var.GET_HAMPER_TYPE_OPEN_BOX && player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0) >= hamper.boxCost)
+        {
+            player.Add(Var.ITEM_TYPE_HAMPER_COIN, 0, -hamper.boxCost);
+            Deal(hamper);
+            type = Var.GET_HAMPER_TYPE_OPEN_BOX;
+        }
+        CCGetHamperResponse.Builder res = CCGetHamperResponse.CreateBuilder().SetType(type).SetStep(hamper.opened - 1)
+            .SetOpenCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.openCost).Build())
+            .SetRefreshCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.refreshCost).Build())
+            .SetHamperCoin((int)player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0))
+            .SetHamperBoxCost(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_HAMPER_COIN).SetNum(hamper.boxCost).Build());
+        foreach (int i in hamper.order) res.AddItems(HamperItem(hamper.cards[i], hamper.cards[i].num));
+        return Answer(ApiCode.API_GET_HAMPER_RESPONSE, res.Build());
     }
 
     /// <summary>
-    /// Type 0 opens a card not yet opened, drawn at random, for openCost gems and gives its item;
-    /// 1 turns all cards back; 2 cancels. An open with no card left or too few gems is answered as
-    /// a cancel.
+    /// Type 0 opens the next card of the box for openCost gems: a multiplier (type 400) multiplies
+    /// the bet, any other card gives its item times the bet and the bet goes back to 1. 1 deals the
+    /// cards anew for refreshCost gems (the reply lists them); 2 drops the box. An open or a deal
+    /// with no box, no card left or too few gems is answered as a drop, and changes nothing.
     /// </summary>
     static Reply HandleHamper(byte[] body)
     {
@@ -202,30 +220,52 @@ public static partial class GameServer
         Player.Hamper hamper = player.hamper;
         int type = req.Type;
         CCHandleHamperResponse.Builder res = CCHandleHamperResponse.CreateBuilder();
-        if (type == 0)
+        if (type == Var.HANDLE_HAMPER_TYPE_OPEN && hamper.opened < hamper.order.Count && player.gems >= hamper.openCost)
         {
-            List<int> closed = new List<int>();
-            for (int i = 0; i < hamper.cards.Count; i++) if (!hamper.opened.Contains(i)) closed.Add(i);
-            if (closed.Count == 0 || player.gems < hamper.openCost)
+            player.gems -= hamper.openCost;
+            Player.HamperCard card = hamper.cards[hamper.order[hamper.opened++]];
+            int num = card.num;
+            if (card.type == Var.ITEM_TYPE_CHMS_HAMPER_BET)
             {
-                type = 2;
+                hamper.bet *= card.num;
             }
             else
             {
-                int index = closed[random.Next(closed.Count)];
-                Player.HamperCard card = hamper.cards[index];
-                hamper.opened.Add(index);
-                player.gems -= hamper.openCost;
-                player.Add(card.type, card.id, card.num);
-                CCItemEx item = CCItemEx.CreateBuilder().SetType(card.type).SetId(card.id).SetNum(card.num).Build();
-                res.SetItem(CCHamperItem.CreateBuilder().SetItemLevel(card.level).SetItem(item).Build());
+                num *= hamper.bet;
+                hamper.bet = 1;
+                player.Add(card.type, card.id, num);
             }
+            res.SetItem(HamperItem(card, num));
         }
-        else if (type == 1)
+        else if (type == Var.HANDLE_HAMPER_TYPE_REFRESH && hamper.order.Count > 0 && player.gems >= hamper.refreshCost)
         {
-            hamper.opened.Clear();
+            player.gems -= hamper.refreshCost;
+            Deal(hamper);
+            foreach (int i in hamper.order) res.AddItems(HamperItem(hamper.cards[i], hamper.cards[i].num));
+        }
+        else
+        {
+            if (type == Var.HANDLE_HAMPER_TYPE_DROP) hamper.order.Clear();
+            type = Var.HANDLE_HAMPER_TYPE_DROP;
         }
         return Answer(ApiCode.API_HANDLE_HAMPER_RESPONSE, res.SetType(type).Build());
+    }
+
+    /// <summary>
+    /// The cards in a random order, none opened, bet 1.
+    /// </summary>
+    static void Deal(Player.Hamper hamper)
+    {
+        hamper.order.Clear();
+        for (int i = 0; i < hamper.cards.Count; i++) hamper.order.Insert(random.Next(i + 1), i);
+        hamper.opened = 0;
+        hamper.bet = 1;
+    }
+
+    static CCHamperItem HamperItem(Player.HamperCard card, int num)
+    {
+        CCItemEx item = CCItemEx.CreateBuilder().SetType(card.type).SetId(card.id).SetNum(num).SetPreNum(num).Build();
+        return CCHamperItem.CreateBuilder().SetItemLevel(card.level).SetItem(item).Build();
     }
 
     /// <summary>

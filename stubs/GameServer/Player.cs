@@ -53,11 +53,20 @@ public class Player
         public int lv;
     }
 
+    /// <summary>
+    /// The hamper: a box costs boxCost vouchers (item 1000), a card openCost gems, a new deal
+    /// refreshCost gems. The box dealt holds the cards in the order they open (empty: no box),
+    /// opened of them are open, and bet multiplies the next reward.
+    /// </summary>
     public class Hamper
     {
+        public int boxCost;
         public int openCost;
+        public int refreshCost;
         public List<HamperCard> cards = new List<HamperCard>();
-        public List<int> opened = new List<int>();
+        public List<int> order = new List<int>();
+        public int opened;
+        public int bet = 1;
     }
 
     public class HamperCard

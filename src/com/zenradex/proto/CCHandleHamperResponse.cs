@@ -1,8 +1,10 @@
 using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
 namespace com.zenradex.proto {
   public sealed class CCHandleHamperResponse : pb::GeneratedMessageLite<CCHandleHamperResponse, CCHandleHamperResponse.Builder> {
     private CCHandleHamperResponse() { }
-    private static readonly CCHandleHamperResponse defaultInstance = new CCHandleHamperResponse();
+    private static readonly CCHandleHamperResponse defaultInstance = new CCHandleHamperResponse().MakeReadOnly();
     public static CCHandleHamperResponse DefaultInstance {
       get { return defaultInstance; }
     }
@@ -25,12 +27,26 @@ namespace com.zenradex.proto {
       get { return item_ ?? global::com.zenradex.proto.CCHamperItem.DefaultInstance; }
     }
     
+    private pbc::PopsicleList<global::com.zenradex.proto.CCHamperItem> items_ = new pbc::PopsicleList<global::com.zenradex.proto.CCHamperItem>();
+    public scg::IList<global::com.zenradex.proto.CCHamperItem> ItemsList {
+      get { return items_; }
+    }
+    public int ItemsCount {
+      get { return items_.Count; }
+    }
+    public global::com.zenradex.proto.CCHamperItem GetItems(int index) {
+      return items_[index];
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasType) {
         output.WriteInt32(1, "type", Type);
       }
       if (hasItem) {
         output.WriteMessage(2, "item", Item);
+      }
+      if (items_.Count > 0) {
+        output.WriteMessageArray(3, "items", items_);
       }
     }
     
@@ -47,6 +63,9 @@ namespace com.zenradex.proto {
         if (hasItem) {
           size += pb::CodedOutputStream.ComputeMessageSize(2, Item);
         }
+        foreach (global::com.zenradex.proto.CCHamperItem element in ItemsList) {
+          size += pb::CodedOutputStream.ComputeMessageSize(3, element);
+        }
         memoizedSerializedSize = size;
         return size;
       }
@@ -54,6 +73,10 @@ namespace com.zenradex.proto {
     
     public static CCHandleHamperResponse ParseFrom(byte[] data) {
       return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    private CCHandleHamperResponse MakeReadOnly() {
+      items_.MakeReadOnly();
+      return this;
     }
     
     public static Builder CreateBuilder() { return new Builder(); }
@@ -79,8 +102,11 @@ namespace com.zenradex.proto {
       }
       
       public override CCHandleHamperResponse BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
         resultIsReadOnly = true;
-        return result;
+        return result.MakeReadOnly();
       }
       
       public override Builder MergeFrom(CCHandleHamperResponse other) {
@@ -91,6 +117,9 @@ namespace com.zenradex.proto {
         }
         if (other.HasItem) {
           SetItem(result.hasItem ? result.item_.ToBuilder().MergeFrom(other.Item).BuildPartial() : other.Item);
+        }
+        if (other.items_.Count != 0) {
+          result.items_.Add(other.items_);
         }
         return this;
       }
@@ -124,6 +153,10 @@ namespace com.zenradex.proto {
               SetItem(subBuilder.BuildPartial());
               break;
             }
+            case 26: {
+              input.ReadMessageArray(tag, field_name, result.items_, global::com.zenradex.proto.CCHamperItem.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         return this;
@@ -141,6 +174,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasItem = true;
         result.item_ = value;
+        return this;
+      }
+      
+      public Builder AddItems(global::com.zenradex.proto.CCHamperItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.items_.Add(value);
         return this;
       }
     }

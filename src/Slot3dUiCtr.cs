@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// 转盘界面的入口；金条不够时打开金条商店
+/// </summary>
+public class Slot3dUiCtr : MonoBehaviour
+{
+    public void ShowBuyGemDlg()
+    {
+        UIMgr2D.Instance().dlgPanelCtr.ShowGemDlg();
+    }
+}
