@@ -21,6 +21,7 @@ public class DlgPanelCtr : MonoBehaviour
     public FreeBonusDlgCtr freeBonusDlgCtr;
     public OpenHamperDlgCtr OpenHamperDlgCtr;
     public HamperInfoDlgCtr HamperInfoDlgCtr;
+    public ExitDlgCtr exitDlgCtr;
 
     void Awake()
     {
@@ -43,6 +44,7 @@ public class DlgPanelCtr : MonoBehaviour
         }
         Util3D.SetItemVisible(OpenHamperDlgCtr, false);
         Util3D.SetItemVisible(HamperInfoDlgCtr, false);
+        Util3D.SetItemVisible(exitDlgCtr, false);
     }
 
     /// <summary>
@@ -63,6 +65,9 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
         Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
         Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
+        Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
+        Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
+        Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
     }
 
     /// <summary>
