@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 转盘界面的入口；金条不够时打开金条商店
+/// 转盘（slot）界面的控制：金条不够时打开金条商店
 /// </summary>
 public class Slot3dUiCtr : MonoBehaviour
 {
