@@ -21,6 +21,8 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public OpenHamperDlgCtr OpenHamperDlgCtr;
+    public HamperInfoDlgCtr HamperInfoDlgCtr;
     public ExitDlgCtr exitDlgCtr;
     public ChallengeFriendDlgCtr ChallengeFriendDlgCtr;
     public RemoveFriendDlgCtr removeFriendDlgCtr;
@@ -50,6 +52,8 @@ public class DlgPanelCtr : MonoBehaviour
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
+        Util3D.SetItemVisible(OpenHamperDlgCtr, false);
+        Util3D.SetItemVisible(HamperInfoDlgCtr, false);
         Util3D.SetItemVisible(exitDlgCtr, false);
         Util3D.SetItemVisible(SlotRuleDlgCtr, false);
     }
@@ -75,6 +79,9 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(VipWelcomeDlgCtr.transform.Find("closeBtn"), VipWelcomeDlgCtr.OnClose);
         Bind(VipWelcomeDlgCtr.transform.Find("vipBtn"), VipWelcomeDlgCtr.ShowVip);
         Bind(PiggyInfoDlgCtr.transform.Find("closeBtn"), PiggyInfoDlgCtr.OnClose);
+        Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
+        Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
+        Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
         Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
         Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
         Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
@@ -89,7 +96,7 @@ public class DlgPanelCtr : MonoBehaviour
     /// <summary>
     /// 按钮上有文字（Label 子节点）
     /// </summary>
-    static void Bind(Transform button, EventDelegate.Callback onClick)
+    public static void Bind(Transform button, EventDelegate.Callback onClick)
     {
         button.Find("Label").GetComponent<UILabel>();
         EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);
