@@ -1,6 +1,5 @@
 using System;
 
-using PeldeRia.VALVIVIO.Proto;
 
 using PeldeRia.GameItem;
 

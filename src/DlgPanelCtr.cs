@@ -22,6 +22,8 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
     public ExitDlgCtr exitDlgCtr;
+    public FestivalInfoDlgCtr FestivalInfoDlgCtr;
+    public VictoryRewardDlgCtr VictoryRewardDlgCtr;
 
     void Awake()
     {
@@ -37,7 +39,7 @@ public class DlgPanelCtr : MonoBehaviour
         gemDlgCtr.id = 1;
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
-            VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr };
+            VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, FestivalInfoDlgCtr, VictoryRewardDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -69,12 +71,13 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
         Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
         Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
+        Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
     }
 
     /// <summary>
     /// 按钮上有文字（Label 子节点）
     /// </summary>
-    static void Bind(Transform button, EventDelegate.Callback onClick)
+    public static void Bind(Transform button, EventDelegate.Callback onClick)
     {
         button.Find("Label").GetComponent<UILabel>();
         EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);

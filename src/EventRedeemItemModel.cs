@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using PeldeRia.VALVIVIO.Proto;
 
 /// <summary>
 /// 兑换Item

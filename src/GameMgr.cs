@@ -88,6 +88,8 @@ public class GameMgr : MonoBehaviour
 	{
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.VipModule);
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.PiggyModule);
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.MidsummerModule);
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.EventModule);
 	}
 
 	//	当应用程序重新开始时。

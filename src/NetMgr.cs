@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Google.ProtocolBuffers;
 using com.zenradex.proto;
+using PeldeRia.VALVIVIO.Framework;
 
 /// <summary>
 /// The game's network API over NetManager. Connect, then Login; while connected a heartbeat goes
@@ -65,6 +66,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res) { OperationDlg().OnResponse_CueCharge(res); });
         On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
         On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
     }
 

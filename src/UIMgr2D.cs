@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -13,11 +14,14 @@ public class UIMgr2D : MonoBehaviour
     public ShopPanelCtr shopPanelCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
+    public MidsummerView MidsummerView;
+    public EventContentView EventContentView;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
     public UIAtlas menuAtlas;
     public UIAtlas EventAtlas;
+    public UIAtlas FestivalAtlas;
 
     public static UIMgr2D Instance()
     {
@@ -28,6 +32,53 @@ public class UIMgr2D : MonoBehaviour
     {
         g_Instance = this;
         InitVipPages();
+        InitMidsummerView();
+        InitEventContentView();
+    }
+
+    /// <summary>
+    /// 场景里节日页面的内容（没有场景，在这里做）：两个标签页底部的代币数和剩余时间（序列化的私有数组），
+    /// 拿代币页的买代币、打好球两项，按钮的 onClick，阶段奖励项预制体上的脚本；开始时隐藏
+    /// </summary>
+    void InitMidsummerView()
+    {
+        Transform view = MidsummerView.transform;
+        SetSerializedField(MidsummerView, "coinNumLabels", new UILabel[] { view.Find("taskPanel/coinNumLabel").GetComponent<UILabel>(), view.Find("getCoinBottomPanel/coinNumLabel").GetComponent<UILabel>() });
+        SetSerializedField(MidsummerView, "leftTimeLabels", new UILabel[] { view.Find("taskPanel/leftTimeLabel").GetComponent<UILabel>(), view.Find("getCoinBottomPanel/leftTimeLabel").GetComponent<UILabel>() });
+        view.Find("getCoinPanel/buyChipItem").GetComponent<MidsummerGetCoinItemBuyChip>();
+        view.Find("getCoinPanel/goodPerformItem").GetComponent<MidsummerGetCoinItemGoodPerform>();
+        (Resources.Load("VALVIVIO/_Festival/_Midsummer/MidsummerStageTaskItem") as GameObject).GetComponent<MidsummerStageTaskItem>();
+        DlgPanelCtr.Bind(view.Find("closeBtn"), MidsummerView.OnClose);
+        DlgPanelCtr.Bind(view.Find("infoBtn"), MidsummerView.OnInfo);
+        DlgPanelCtr.Bind(view.Find("moreCoinBtn"), MidsummerView.OnMoreFestivalCoin);
+        DlgPanelCtr.Bind(view.Find("taskTabBtn"), MidsummerView.SwitchToTask);
+        DlgPanelCtr.Bind(view.Find("getCoinTabBtn"), MidsummerView.SwitchToGetCoin);
+        Util3D.SetItemVisible(MidsummerView, false);
+    }
+
+    /// <summary>
+    /// 场景里活动内容页的结构（没有场景，在这里做）：每日奖励（挡位、每日任务、全部奖励按钮）和活动兑换项两部分；开始时隐藏
+    /// </summary>
+    void InitEventContentView()
+    {
+        EventContentView view = EventContentView;
+        view.eventTier.transform.parent = view.dailyRewardsObj.transform;
+        view.dailyTaskView.transform.parent = view.dailyRewardsObj.transform;
+        view.eventTier.finalRewardSprite.transform.Find("Label").GetComponent<UILabel>();
+        DlgPanelCtr.Bind(view.dailyRewardsObj.transform.Find("showAllRewardBtn"), view.OnShowAllReward);
+        view.infoLabel.transform.parent = view.eventObj.transform;
+        view.periodLabel.transform.parent = view.eventObj.transform;
+        view.scrollView.transform.parent = view.eventObj.transform;
+        view.itemParent.parent = view.scrollView.transform;
+        Util3D.SetItemVisible(view, false);
+    }
+
+    /// <summary>
+    /// 场景存下的私有字段（[SerializeField]）
+    /// </summary>
+    static void SetSerializedField(Object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
     /// <summary>

@@ -26,6 +26,10 @@ public static partial class GameServer
     static readonly List<TcpClient> clients = new List<TcpClient>();
     static Player player;
     static readonly System.Random random = new System.Random();
+    /// <summary>
+    /// When Start ran (ms since 1970), where the player's activities begin.
+    /// </summary>
+    static long startTime;
 
     /// <summary>
     /// Listens on 127.0.0.1 (port 0 takes a free one) with the player read afresh from
@@ -34,6 +38,7 @@ public static partial class GameServer
     public static int Start(int port)
     {
         player = Player.Load(Environment.GetEnvironmentVariable("GAME_SERVER_PLAYER") ?? Path.Combine(AppContext.BaseDirectory, "player.json"));
+        startTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         port = ((IPEndPoint)listener.LocalEndpoint).Port;

@@ -16,6 +16,7 @@ public static partial class GameServer
         { ApiCode.API_SPIN_CHANGE_BET_REQUEST, ChangeSpinBet },
         { ApiCode.API_GET_TASK_REWARD_REQEUST, GetTaskReward },
         { ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST, HandleActivityExchange },
+        { ApiCode.API_HANDLE_ACTIVITY_CONTENT_REQUEST, HandleActivityContent },
         { ApiCode.API_GET_HAMPER_REQUEST, GetHamper },
         { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
         { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
@@ -178,11 +179,66 @@ public static partial class GameServer
                 player.Add(cost[0], cost[1], -cost[2]);
                 player.Add(gain[0], gain[1], gain[2]);
                 player.exchangeTimes[req.ExchangeId.ToString()] = ++times;
-                res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).Build());
+                res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).SetPreNum(gain[2]).Build());
             }
         }
         res.SetExchangeDataItem(CCActivityExchangeDataItem.CreateBuilder().SetId(req.ExchangeId).SetExhangeTimes(times).Build());
         return Answer(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// The festival's or the normal event's state, its end counted from the server's start. Redeem
+    /// (normal event) gives each EventRewards row named that belongs to the event and whose progress
+    /// reached m_TargetNum, once; the others are left as they are. The reply carries the state after
+    /// the request.
+    /// </summary>
+    static Reply HandleActivityContent(byte[] body)
+    {
+        CCHandleActivityContentRequest req = CCHandleActivityContentRequest.ParseFrom(body);
+        CCHandleActivityContentResponse.Builder res = CCHandleActivityContentResponse.CreateBuilder().SetOpeType(req.OpeType).SetActivityType(req.ActivityType);
+        if (req.ActivityType == (int)eActivityType.eActivityFestival)
+        {
+            Player.Festival festival = player.festival;
+            res.SetActivityId(festival.id).SetStartTime(startTime).SetEndTime(startTime + festival.secondsLeft * 1000L)
+                .SetCoinNum((int)player.Count(Var.MIDSUMMER_ITEM_TYPE_COCO, 0));
+            foreach (Dictionary<string, string> row in Table.Load("ActivityContentConfig"))
+            {
+                int times;
+                festival.contentTimes.TryGetValue(row["m_Id"], out times);
+                if (Table.Int(row, "m_ActivityId") == festival.id) res.AddContentDataItems(CCActivityContentDataItem.CreateBuilder().SetId(Table.Int(row, "m_Id")).SetDoneTimes(times).Build());
+            }
+            foreach (Dictionary<string, string> row in Table.Load("ActivityExchangeConfig"))
+            {
+                int times;
+                player.exchangeTimes.TryGetValue(row["m_Id"], out times);
+                if (Table.Int(row, "m_ActivityId") == festival.id) res.AddExchangeDataItems(CCActivityExchangeDataItem.CreateBuilder().SetId(Table.Int(row, "m_Id")).SetExhangeTimes(times).Build());
+            }
+        }
+        else if (req.ActivityType == (int)eActivityType.eActivityNormalEvent)
+        {
+            Player.NormalEvent normalEvent = player.normalEvent;
+            for (int i = 0; req.OpeType == (int)eActivityContentOpeType.eActivityRedeem && i < req.IdsCount; i++)
+            {
+                int id = req.GetIds(i);
+                Dictionary<string, string> row = Table.Find("EventRewards", "m_Id", id.ToString());
+                int progress;
+                normalEvent.progress.TryGetValue(id.ToString(), out progress);
+                if (row == null || Table.Int(row, "m_ComActivityTypeId") != normalEvent.id || normalEvent.redeemed.Contains(id) || progress < Table.Int(row, "m_TargetNum")) continue;
+                normalEvent.redeemed.Add(id);
+                foreach (string item in row["m_RewardItems"].Split("%%"))
+                {
+                    int[] reward = Array.ConvertAll(item.Split('%'), int.Parse);
+                    player.Add(reward[0], reward[1], reward[2]);
+                }
+            }
+            res.SetActivityId(normalEvent.id).SetStartTime(startTime).SetEndTime(startTime + normalEvent.secondsLeft * 1000L).SetWinCnt(normalEvent.wins);
+            foreach (KeyValuePair<string, int> p in normalEvent.progress)
+            {
+                int id = int.Parse(p.Key);
+                res.AddContentDataItems(CCActivityContentDataItem.CreateBuilder().SetId(id).SetDoneTimes(p.Value).SetRewarded(normalEvent.redeemed.Contains(id)).Build());
+            }
+        }
+        return Answer(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, res.Build());
     }
 
     /// <summary>

@@ -43,6 +43,11 @@ public class Player
     /// Activity exchange id -> times exchanged.
     /// </summary>
     public Dictionary<string, int> exchangeTimes = new Dictionary<string, int>();
+    /// <summary>
+    /// The festival on now and the normal event on now (API_HANDLE_ACTIVITY_CONTENT_REQUEST).
+    /// </summary>
+    public Festival festival = new Festival();
+    public NormalEvent normalEvent = new NormalEvent();
     public List<Friend> friends = new List<Friend>();
     public Hamper hamper = new Hamper();
     /// <summary>
@@ -59,6 +64,31 @@ public class Player
     public int spinSlot = -1;
     public string spinTable;
     public int spinBet = 100;
+
+    /// <summary>
+    /// Its activity id, the seconds it lasts from the server's start, and the times each of its
+    /// content rows (ActivityContentConfig m_Id) is done. Its coins are the items of type 2000.
+    /// </summary>
+    public class Festival
+    {
+        public int id;
+        public int secondsLeft;
+        public Dictionary<string, int> contentTimes = new Dictionary<string, int>();
+    }
+
+    /// <summary>
+    /// Its id (Event table), the seconds it lasts from the server's start, the games won today, the
+    /// progress of its rewards (EventRewards m_Id) and daily tasks (EventDailyTask m_Id), and the
+    /// rewards redeemed.
+    /// </summary>
+    public class NormalEvent
+    {
+        public int id;
+        public int secondsLeft;
+        public int wins;
+        public Dictionary<string, int> progress = new Dictionary<string, int>();
+        public List<int> redeemed = new List<int>();
+    }
 
     public class Friend
     {

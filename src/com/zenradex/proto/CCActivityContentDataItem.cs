@@ -25,12 +25,24 @@ namespace com.zenradex.proto {
       get { return doneTimes_; }
     }
     
+    private bool hasRewarded;
+    private bool rewarded_;
+    public bool HasRewarded {
+      get { return hasRewarded; }
+    }
+    public bool Rewarded {
+      get { return rewarded_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasId) {
         output.WriteInt32(1, "id", Id);
       }
       if (hasDoneTimes) {
         output.WriteInt32(2, "done_times", DoneTimes);
+      }
+      if (hasRewarded) {
+        output.WriteBool(3, "rewarded", Rewarded);
       }
     }
     
@@ -46,6 +58,9 @@ namespace com.zenradex.proto {
         }
         if (hasDoneTimes) {
           size += pb::CodedOutputStream.ComputeInt32Size(2, DoneTimes);
+        }
+        if (hasRewarded) {
+          size += pb::CodedOutputStream.ComputeBoolSize(3, Rewarded);
         }
         memoizedSerializedSize = size;
         return size;
@@ -88,6 +103,9 @@ namespace com.zenradex.proto {
         if (other.HasDoneTimes) {
           SetDoneTimes(other.DoneTimes);
         }
+        if (other.HasRewarded) {
+          SetRewarded(other.Rewarded);
+        }
         return this;
       }
       
@@ -115,6 +133,10 @@ namespace com.zenradex.proto {
               result.hasDoneTimes = input.ReadInt32(ref result.doneTimes_);
               break;
             }
+            case 24: {
+              result.hasRewarded = input.ReadBool(ref result.rewarded_);
+              break;
+            }
           }
         }
         return this;
@@ -131,6 +153,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasDoneTimes = true;
         result.doneTimes_ = value;
+        return this;
+      }
+      
+      public Builder SetRewarded(bool value) {
+        PrepareBuilder();
+        result.hasRewarded = true;
+        result.rewarded_ = value;
         return this;
       }
     }

@@ -1,0 +1,113 @@
+using com.zenradex.proto;
+using PeldeRia.VALVIVIO.Framework;
+using SGF;
+
+/// <summary>
+/// 节日活动（仲夏）模块：登录后向服务器要活动数据，收到的数据放进 MidsummerModel，
+/// 并发出 MidsummerEventsDef 的事件；Show 打开节日页面。
+/// </summary>
+public class MidsummerModule : BusinessModule
+{
+    private MidsummerModel _model;
+    private int _festivalId = -1;
+    private bool _canShowFestival;
+
+    /// <summary>
+    /// 服务器给的活动 id（ActivityExchangeData/ActivityContentData 的 m_ActivityId）；收到数据前为 -1
+    /// </summary>
+    public int FestivalId
+    {
+        get { return _festivalId; }
+    }
+
+    public MidsummerModel Model
+    {
+        get { return _model; }
+    }
+
+    /// <summary>
+    /// 活动还没结束
+    /// </summary>
+    public bool CanShowFestival
+    {
+        get { return _canShowFestival; }
+    }
+
+    public override void Create(object args = null)
+    {
+        base.Create(args);
+
+        _model = new MidsummerModel();
+        GlobalEvent.onLoginSuccess += RequestData;
+    }
+
+    private void RequestData()
+    {
+        NetMgr.Instance().HandleActivityContentRequest((int)eActivityContentOpeType.eActivityGet, (int)eActivityType.eActivityFestival, null, null);
+    }
+
+    public void SetCanShowFestival(bool canShow)
+    {
+        _canShowFestival = canShow;
+    }
+
+    /// <summary>
+    /// 活动内容的回复（API_HANDLE_ACTIVITY_CONTENT_RESPONSE）：取数据的回复带整份数据（含兑换进度），
+    /// 发 OnReceiveData；其他操作的回复只更新内容进度和代币，发 OnGetActivityContent
+    /// </summary>
+    public void OnResponse_ActivityContent(CCHandleActivityContentResponse res)
+    {
+        if (res.ActivityType != (int)eActivityType.eActivityFestival)
+        {
+            return;
+        }
+
+        bool allData = res.OpeType == (int)eActivityContentOpeType.eActivityGet;
+        _model.ContentDataItems.Clear();
+        _model.ContentDataItems.AddRange(res.ContentDataItemsList);
+        if (allData)
+        {
+            _festivalId = res.ActivityId;
+            _model.EndTime = res.EndTime;
+            _model.ExchangeDataItems.Clear();
+            _model.ExchangeDataItems.AddRange(res.ExchangeDataItemsList);
+            SetCanShowFestival(res.EndTime > TimeUtil.CurrentTimeMills_Server());
+        }
+        _model.CoinNum = res.CoinNum;
+
+        this.Log("OnResponse_ActivityContent() festival {0}, coins {1}", _festivalId, _model.CoinNum);
+        Event(allData ? MidsummerEventsDef.OnReceiveData : MidsummerEventsDef.OnGetActivityContent).Invoke(res);
+    }
+
+    /// <summary>
+    /// 兑换的回复（API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE）：更新这一项的兑换次数；换到了东西就扣掉它的价格
+    /// </summary>
+    public void OnResponse_ActivityExchange(CCHandleActivityExchangeResponse res)
+    {
+        ActivityExchangeData data = ActivityExchangeData.GetDataById(res.ExchangeDataItem.Id);
+        if (data == null || data.m_ActivityId != _festivalId)
+        {
+            return;
+        }
+
+        for (int i = 0; i < _model.ExchangeDataItems.Count; i++)
+        {
+            if (_model.ExchangeDataItems[i].Id == res.ExchangeDataItem.Id)
+            {
+                _model.ExchangeDataItems[i] = res.ExchangeDataItem;
+            }
+        }
+        if (res.ItemsCount > 0)
+        {
+            _model.CoinNum -= data.CostItems[0].Num;
+        }
+
+        Event(MidsummerEventsDef.OnGetActivityExchange).Invoke(res);
+    }
+
+    protected override void Show(object arg)
+    {
+        base.Show(arg);
+        UIMgr2D.Instance().MidsummerView.ShowIn();
+    }
+}
