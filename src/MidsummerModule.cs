@@ -10,6 +10,9 @@ public class MidsummerModule : BusinessModule
 {
     private MidsummerModel _model;
     private int _festivalId = -1;
+    /// <summary>
+    /// 菜单上是否显示节日入口（活动时间到了页面关掉它）
+    /// </summary>
     private bool _canShowFestival;
 
     /// <summary>
@@ -23,14 +26,6 @@ public class MidsummerModule : BusinessModule
     public MidsummerModel Model
     {
         get { return _model; }
-    }
-
-    /// <summary>
-    /// 活动还没结束
-    /// </summary>
-    public bool CanShowFestival
-    {
-        get { return _canShowFestival; }
     }
 
     public override void Create(object args = null)
@@ -52,8 +47,7 @@ public class MidsummerModule : BusinessModule
     }
 
     /// <summary>
-    /// 活动内容的回复（API_HANDLE_ACTIVITY_CONTENT_RESPONSE）：取数据的回复带整份数据（含兑换进度），
-    /// 发 OnReceiveData；其他操作的回复只更新内容进度和代币，发 OnGetActivityContent
+    /// 活动内容的回复（API_HANDLE_ACTIVITY_CONTENT_RESPONSE）：活动 id、结束时间、代币数、内容和兑换的进度
     /// </summary>
     public void OnResponse_ActivityContent(CCHandleActivityContentResponse res)
     {
@@ -62,21 +56,16 @@ public class MidsummerModule : BusinessModule
             return;
         }
 
-        bool allData = res.OpeType == (int)eActivityContentOpeType.eActivityGet;
+        _festivalId = res.ActivityId;
+        _model.EndTime = res.EndTime;
         _model.ContentDataItems.Clear();
         _model.ContentDataItems.AddRange(res.ContentDataItemsList);
-        if (allData)
-        {
-            _festivalId = res.ActivityId;
-            _model.EndTime = res.EndTime;
-            _model.ExchangeDataItems.Clear();
-            _model.ExchangeDataItems.AddRange(res.ExchangeDataItemsList);
-            SetCanShowFestival(res.EndTime > TimeUtil.CurrentTimeMills_Server());
-        }
+        _model.ExchangeDataItems.Clear();
+        _model.ExchangeDataItems.AddRange(res.ExchangeDataItemsList);
         _model.CoinNum = res.CoinNum;
 
         this.Log("OnResponse_ActivityContent() festival {0}, coins {1}", _festivalId, _model.CoinNum);
-        Event(allData ? MidsummerEventsDef.OnReceiveData : MidsummerEventsDef.OnGetActivityContent).Invoke(res);
+        Event(MidsummerEventsDef.OnReceiveData).Invoke(res);
     }
 
     /// <summary>

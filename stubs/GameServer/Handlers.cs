@@ -195,7 +195,7 @@ public static partial class GameServer
     static Reply HandleActivityContent(byte[] body)
     {
         CCHandleActivityContentRequest req = CCHandleActivityContentRequest.ParseFrom(body);
-        CCHandleActivityContentResponse.Builder res = CCHandleActivityContentResponse.CreateBuilder().SetOpeType(req.OpeType).SetActivityType(req.ActivityType);
+        CCHandleActivityContentResponse.Builder res = CCHandleActivityContentResponse.CreateBuilder().SetActivityType(req.ActivityType);
         if (req.ActivityType == (int)eActivityType.eActivityFestival)
         {
             Player.Festival festival = player.festival;

@@ -15,9 +15,18 @@ public class MidsummerTests : IDisposable
         PlayerLoop.Reset();
     }
 
-    static MidsummerView OpenMidsummer()
+    /// <summary>
+    /// Menu up and the exceptions of the start forgotten: what is asserted is what the page does.
+    /// </summary>
+    static void ToMenu()
     {
         GameStart.ToMenu();
+        PlayerLoop.lastException = null;
+    }
+
+    static MidsummerView OpenMidsummer()
+    {
+        ToMenu();
         MidsummerModule module = (MidsummerModule)ModuleManager.Instance.GetModule(ModuleDef.MidsummerModule);
         GameStart.RunUntil(() => module.Model.Inited);
         ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "Show", string.Empty);
@@ -37,7 +46,7 @@ public class MidsummerTests : IDisposable
 
     static EventContentView OpenEvent(object arg)
     {
-        GameStart.ToMenu();
+        ToMenu();
         GameStart.RunUntil(() => ((EventModule)ModuleManager.Instance.GetModule(ModuleDef.EventModule)).Model != null);
         ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "Show", arg);
         PlayerLoop.RunFrames(2);

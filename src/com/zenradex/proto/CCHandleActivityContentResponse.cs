@@ -9,15 +9,6 @@ namespace com.zenradex.proto {
       get { return defaultInstance; }
     }
     
-    private bool hasOpeType;
-    private int opeType_;
-    public bool HasOpeType {
-      get { return hasOpeType; }
-    }
-    public int OpeType {
-      get { return opeType_; }
-    }
-    
     private bool hasActivityType;
     private int activityType_;
     public bool HasActivityType {
@@ -95,32 +86,29 @@ namespace com.zenradex.proto {
     }
     
     public override void WriteTo(pb::ICodedOutputStream output) {
-      if (hasOpeType) {
-        output.WriteInt32(1, "ope_type", OpeType);
-      }
       if (hasActivityType) {
-        output.WriteInt32(2, "activity_type", ActivityType);
+        output.WriteInt32(1, "activity_type", ActivityType);
       }
       if (hasActivityId) {
-        output.WriteInt32(3, "activity_id", ActivityId);
+        output.WriteInt32(2, "activity_id", ActivityId);
       }
       if (hasStartTime) {
-        output.WriteInt64(4, "start_time", StartTime);
+        output.WriteInt64(3, "start_time", StartTime);
       }
       if (hasEndTime) {
-        output.WriteInt64(5, "end_time", EndTime);
+        output.WriteInt64(4, "end_time", EndTime);
       }
       if (hasCoinNum) {
-        output.WriteInt32(6, "coin_num", CoinNum);
+        output.WriteInt32(5, "coin_num", CoinNum);
       }
       if (contentDataItems_.Count > 0) {
-        output.WriteMessageArray(7, "content_data_items", contentDataItems_);
+        output.WriteMessageArray(6, "content_data_items", contentDataItems_);
       }
       if (exchangeDataItems_.Count > 0) {
-        output.WriteMessageArray(8, "exchange_data_items", exchangeDataItems_);
+        output.WriteMessageArray(7, "exchange_data_items", exchangeDataItems_);
       }
       if (hasWinCnt) {
-        output.WriteInt32(9, "win_cnt", WinCnt);
+        output.WriteInt32(8, "win_cnt", WinCnt);
       }
     }
     
@@ -131,32 +119,29 @@ namespace com.zenradex.proto {
         if (size != -1) return size;
         
         size = 0;
-        if (hasOpeType) {
-          size += pb::CodedOutputStream.ComputeInt32Size(1, OpeType);
-        }
         if (hasActivityType) {
-          size += pb::CodedOutputStream.ComputeInt32Size(2, ActivityType);
+          size += pb::CodedOutputStream.ComputeInt32Size(1, ActivityType);
         }
         if (hasActivityId) {
-          size += pb::CodedOutputStream.ComputeInt32Size(3, ActivityId);
+          size += pb::CodedOutputStream.ComputeInt32Size(2, ActivityId);
         }
         if (hasStartTime) {
-          size += pb::CodedOutputStream.ComputeInt64Size(4, StartTime);
+          size += pb::CodedOutputStream.ComputeInt64Size(3, StartTime);
         }
         if (hasEndTime) {
-          size += pb::CodedOutputStream.ComputeInt64Size(5, EndTime);
+          size += pb::CodedOutputStream.ComputeInt64Size(4, EndTime);
         }
         if (hasCoinNum) {
-          size += pb::CodedOutputStream.ComputeInt32Size(6, CoinNum);
+          size += pb::CodedOutputStream.ComputeInt32Size(5, CoinNum);
         }
         foreach (global::com.zenradex.proto.CCActivityContentDataItem element in ContentDataItemsList) {
-          size += pb::CodedOutputStream.ComputeMessageSize(7, element);
+          size += pb::CodedOutputStream.ComputeMessageSize(6, element);
         }
         foreach (global::com.zenradex.proto.CCActivityExchangeDataItem element in ExchangeDataItemsList) {
-          size += pb::CodedOutputStream.ComputeMessageSize(8, element);
+          size += pb::CodedOutputStream.ComputeMessageSize(7, element);
         }
         if (hasWinCnt) {
-          size += pb::CodedOutputStream.ComputeInt32Size(9, WinCnt);
+          size += pb::CodedOutputStream.ComputeInt32Size(8, WinCnt);
         }
         memoizedSerializedSize = size;
         return size;
@@ -205,9 +190,6 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCHandleActivityContentResponse other) {
         if (other == global::com.zenradex.proto.CCHandleActivityContentResponse.DefaultInstance) return this;
         PrepareBuilder();
-        if (other.HasOpeType) {
-          SetOpeType(other.OpeType);
-        }
         if (other.HasActivityType) {
           SetActivityType(other.ActivityType);
         }
@@ -252,50 +234,39 @@ namespace com.zenradex.proto {
               break;
             }
             case 8: {
-              result.hasOpeType = input.ReadInt32(ref result.opeType_);
-              break;
-            }
-            case 16: {
               result.hasActivityType = input.ReadInt32(ref result.activityType_);
               break;
             }
-            case 24: {
+            case 16: {
               result.hasActivityId = input.ReadInt32(ref result.activityId_);
               break;
             }
-            case 32: {
+            case 24: {
               result.hasStartTime = input.ReadInt64(ref result.startTime_);
               break;
             }
-            case 40: {
+            case 32: {
               result.hasEndTime = input.ReadInt64(ref result.endTime_);
               break;
             }
-            case 48: {
+            case 40: {
               result.hasCoinNum = input.ReadInt32(ref result.coinNum_);
               break;
             }
-            case 58: {
+            case 50: {
               input.ReadMessageArray(tag, field_name, result.contentDataItems_, global::com.zenradex.proto.CCActivityContentDataItem.DefaultInstance, extensionRegistry);
               break;
             }
-            case 66: {
+            case 58: {
               input.ReadMessageArray(tag, field_name, result.exchangeDataItems_, global::com.zenradex.proto.CCActivityExchangeDataItem.DefaultInstance, extensionRegistry);
               break;
             }
-            case 72: {
+            case 64: {
               result.hasWinCnt = input.ReadInt32(ref result.winCnt_);
               break;
             }
           }
         }
-        return this;
-      }
-      
-      public Builder SetOpeType(int value) {
-        PrepareBuilder();
-        result.hasOpeType = true;
-        result.opeType_ = value;
         return this;
       }
       
