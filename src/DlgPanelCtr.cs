@@ -24,6 +24,13 @@ public class DlgPanelCtr : MonoBehaviour
     public ExitDlgCtr exitDlgCtr;
     public FestivalInfoDlgCtr FestivalInfoDlgCtr;
     public VictoryRewardDlgCtr VictoryRewardDlgCtr;
+    public ChallengeFriendDlgCtr ChallengeFriendDlgCtr;
+    public RemoveFriendDlgCtr removeFriendDlgCtr;
+    public FriendAddResultDlgCtr friendAddResultDlgCtr;
+    public FacebookDlgCtr facebookDlgCtr;
+    public ChangeNameDlgCtr changeNameDlgCtr;
+    public ChangeCountryDlgCtr changeCountryDlgCtr;
+    public SlotRuleDlgCtr SlotRuleDlgCtr;
 
     void Awake()
     {
@@ -39,12 +46,14 @@ public class DlgPanelCtr : MonoBehaviour
         gemDlgCtr.id = 1;
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
-            VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, FestivalInfoDlgCtr, VictoryRewardDlgCtr };
+            VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, exitDlgCtr,
+            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr, FestivalInfoDlgCtr, VictoryRewardDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
         Util3D.SetItemVisible(exitDlgCtr, false);
+        Util3D.SetItemVisible(SlotRuleDlgCtr, false);
     }
 
     /// <summary>
@@ -71,6 +80,12 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
         Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
         Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
+        Bind(removeFriendDlgCtr.transform.Find("okBtn"), removeFriendDlgCtr.OnOk);
+        Bind(removeFriendDlgCtr.transform.Find("cancelBtn"), removeFriendDlgCtr.OnCancel);
+        Bind(friendAddResultDlgCtr.transform.Find("closeBtn"), friendAddResultDlgCtr.OnClose);
+        Bind(facebookDlgCtr.transform.Find("closeBtn"), facebookDlgCtr.OnClose);
+        Bind(facebookDlgCtr.transform.Find("connectBtn"), facebookDlgCtr.OnConnect);
+        Bind(SlotRuleDlgCtr.transform.Find("closeBtn"), SlotRuleDlgCtr.OnClose);
         Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
     }
 
@@ -134,5 +149,20 @@ public class DlgPanelCtr : MonoBehaviour
     public void ShowBuyCueBoxDlg()
     {
         Debug.LogWarning("[DlgPanelCtr] no cue box dialog");
+    }
+
+    /// <summary>
+    /// 改名窗体，name 为要用的名字
+    /// </summary>
+    public void ShowChangeNameDlg(string name)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(changeNameDlgCtr);
+        changeNameDlgCtr.ShowIn(0.3f, name);
+    }
+
+    public void ShowChangeCountryDlg()
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(changeCountryDlgCtr);
+        changeCountryDlgCtr.ShowIn(0.3f);
     }
 }

@@ -69,7 +69,13 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
         On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
         On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
+        On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res); });
+        On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res); UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res); });
+        On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res) { UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
+        On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
+        On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });
+        On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res) { SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res); });
     }
 
     public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
@@ -247,8 +253,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// The player's coins and gems, sent by the server when they change, with the VIP data and the
-    /// level (a higher level is a level-up).
+    /// The player's coins, gems and free spins, sent by the server when they change, with the VIP
+    /// data and the level (a higher level is a level-up).
     /// </summary>
     void OnResponse_PlayerData(CCPlayer player)
     {
@@ -265,6 +271,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
             playerData.lv = player.Lv;
             if (GlobalEvent.onLevelUpgraded != null) GlobalEvent.onLevelUpgraded();
         }
+        if (player.HasAssetData && player.AssetData.HasFreeSpinTimes) GameData.Instance().assetData.freeSpinTimes = player.AssetData.FreeSpinTimes;
         if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
     }
 
@@ -294,6 +301,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         OperationDlg().OnResponse_GetFreeReward(res);
     }
 
+    /// <summary>
+    /// A spin's result goes to the free wheel (it keeps only its own type) and, when paid, to the
+    /// paid wheel.
+    /// </summary>
+    void OnResponse_Spin(CCSpinResponse res)
+    {
+        SlotCtr.Instance.slotGroupCtrEx.OnResponse_Spin(res);
+        if (res.Type == SlotCtr.Instance.slotGroupPayCtr.SPIN_TYPE) SlotCtr.Instance.slotGroupPayCtr.OnResponse_Spin(res);
+    }
+
     void OnDestroy()
     {
         if (g_Instance == this)
@@ -319,9 +336,14 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_SPIN_CHANGE_BET_REQUEST, CCSpinChangeBetRequest.CreateBuilder().SetType(type).SetBoostCount(boostCount).Build());
     }
 
+    /// <summary>
+    /// An achievement's reward: on success the achievement takes nextState before the operation
+    /// dialog shows the reward.
+    /// </summary>
     public void GetTaskReward(int id, int num, int nextState, int type)
     {
-        Send(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build());
+        Send<CCGetTaskRewardResponse>(ApiCode.API_GET_TASK_REWARD_REQEUST, CCGetTaskRewardRequest.CreateBuilder().SetId(id).SetNum(num).SetNextState(nextState).SetType(type).Build(),
+            CCGetTaskRewardResponse.ParseFrom, delegate(CCGetTaskRewardResponse res) { if (res.Result == 0) AchievementMgr.Instance().SetState(id, nextState); });
     }
 
     public void BuyItem(int id, uint type, int num, string orderId, string productId, string token, string signature)
@@ -382,6 +404,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
             builder.AddUserIds(userIds[i]);
         }
         Send(ApiCode.API_HANDLE_FRIENDS_REQUEST, builder.Build());
+    }
+
+    public void GetFriendsRequest()
+    {
+        Send(ApiCode.API_GET_FRIENDS_REQUEST, null);
+    }
+
+    public void ChangeUserNameRequest(string name)
+    {
+        Send(ApiCode.API_CHANGE_USER_NAME_REQUEST, CCChangeUserNameRequest.CreateBuilder().SetName(name).Build());
     }
 
     public void FriendMatchRequest_Request(string userId, int modeId)

@@ -12,10 +12,13 @@ public class UIMgr2D : MonoBehaviour
     public MenuPanelCtr menuPanelCtr;
     public EffectPanelCtr effectPanelCtr;
     public ShopPanelCtr shopPanelCtr;
+    public InfPanelCtr infPanelCtr;
+    public FriendDlgCtr FriendDlgCtr;
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
     public MidsummerView MidsummerView;
     public EventContentView EventContentView;
+    public SlotCtr slotCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
@@ -32,6 +35,7 @@ public class UIMgr2D : MonoBehaviour
     {
         g_Instance = this;
         InitVipPages();
+        Util3D.SetItemVisible(FriendDlgCtr, false);
         InitMidsummerView();
         InitEventContentView();
     }

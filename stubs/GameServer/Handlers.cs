@@ -20,6 +20,9 @@ public static partial class GameServer
         { ApiCode.API_GET_HAMPER_REQUEST, GetHamper },
         { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
         { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
+        { ApiCode.API_GET_FRIENDS_REQUEST, GetFriends },
+        { ApiCode.API_FRIEND_MATCH_REQUEST, FriendMatch },
+        { ApiCode.API_CHANGE_USER_NAME_REQUEST, ChangeUserName },
         { ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, VipTransferShown },
         { ApiCode.API_BUY_ITEM_REQUEST, BuyItem },
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
@@ -29,8 +32,9 @@ public static partial class GameServer
 
     /// <summary>
     /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level, coins, VIP data and piggy bank; a Facebook id is linked to the player. Result 1: wrong
-    /// token; 2: no such player.
+    /// level, coins, VIP data, piggy bank and the free spin prize still waiting (bonus item type 1,
+    /// its slot and bet); a Facebook id is linked to the player. Result 1: wrong token; 2: no such
+    /// player.
     /// </summary>
     static Reply Login(byte[] body)
     {
@@ -51,7 +55,8 @@ public static partial class GameServer
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
-                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins).Build()).Build());
+                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
+                        .SetSpinBonusItemType(player.spinSlot >= 0 ? 1 : 0).SetSpinBonusItemSpinId(Math.Max(player.spinSlot, 0)).SetSpinBet(player.spinBet).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }
@@ -63,14 +68,15 @@ public static partial class GameServer
 
     /// <summary>
     /// Type 1 spends a free spin on the Spin table, type 2 spinCostGems gems on SpinPay; the slot
-    /// is drawn by the table's m_Probability and its prize waits for SpinGetBonus. Result 6: a prize
-    /// is still waiting or the type is unknown; 7: no free spin or too few gems.
+    /// is drawn by the table's m_Probability. A free prize waits for SpinGetBonus (the free wheel
+    /// collects it); a paid one is added at once (the paid wheel collects nothing). Result 6: a free
+    /// prize is still waiting or the type is unknown; 7: no free spin or too few gems.
     /// </summary>
     static Reply Spin(byte[] body)
     {
         CCSpinRequest req = CCSpinRequest.ParseFrom(body);
         CCSpinResponse.Builder res = CCSpinResponse.CreateBuilder().SetType(req.Type);
-        if (player.spinSlot >= 0 || (req.Type != 1 && req.Type != 2))
+        if ((req.Type == 1 && player.spinSlot >= 0) || (req.Type != 1 && req.Type != 2))
         {
             return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(6).Build());
         }
@@ -81,13 +87,22 @@ public static partial class GameServer
         if (req.Type == 1) player.freeSpins--;
         else player.gems -= player.spinCostGems;
 
-        player.spinTable = req.Type == 1 ? "Spin" : "SpinPay";
-        List<Dictionary<string, string>> slots = Table.Load(player.spinTable);
+        string table = req.Type == 1 ? "Spin" : "SpinPay";
+        List<Dictionary<string, string>> slots = Table.Load(table);
         float[] weights = new float[slots.Count];
         for (int i = 0; i < slots.Count; i++) weights[i] = Table.Float(slots[i], "m_Probability");
-        player.spinSlot = Draw(weights);
-        player.spinBet = 100;
-        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(player.spinSlot).Build());
+        int slot = Draw(weights);
+        if (req.Type == 1)
+        {
+            player.spinTable = table;
+            player.spinSlot = slot;
+            player.spinBet = 100;
+        }
+        else
+        {
+            player.Add(Table.Int(slots[slot], "m_Type"), Table.Int(slots[slot], "m_SubId"), Table.Int(slots[slot], "m_Num"));
+        }
+        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(slot).Build());
     }
 
     /// <summary>
@@ -287,7 +302,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// Type 1 removes the friends named; the reply lists the friends left. Result 6: another type.
+    /// Type 1 removes the friends named; the reply lists the friends removed (none when none of
+    /// them was a friend). Result 6: another type.
     /// </summary>
     static Reply HandleFriends(byte[] body)
     {
@@ -295,13 +311,68 @@ public static partial class GameServer
         CCHandleFriendsResponse.Builder res = CCHandleFriendsResponse.CreateBuilder().SetResult(req.Type == 1 ? 0 : 6);
         if (req.Type == 1)
         {
-            player.friends.RemoveAll(delegate(Player.Friend f) { return req.UserIdsList.Contains(f.id); });
-        }
-        foreach (Player.Friend f in player.friends)
-        {
-            res.AddItems(CCPlayerSimpleInfoItem.CreateBuilder().SetId(f.id).SetName(f.name).SetLv(f.lv).Build());
+            foreach (Player.Friend f in player.friends.FindAll(delegate(Player.Friend x) { return req.UserIdsList.Contains(x.id); }))
+            {
+                player.friends.Remove(f);
+                res.AddItems(Item(f));
+            }
         }
         return Answer(ApiCode.API_HANDLE_FRIENDS_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// The player's friends.
+    /// </summary>
+    static Reply GetFriends(byte[] body)
+    {
+        CCHandleFriendsResponse.Builder res = CCHandleFriendsResponse.CreateBuilder().SetResult(0);
+        foreach (Player.Friend f in player.friends)
+        {
+            res.AddItems(Item(f));
+        }
+        return Answer(ApiCode.API_GET_FRIENDS_RESPONSE, res.Build());
+    }
+
+    static CCPlayerSimpleInfoItem Item(Player.Friend f)
+    {
+        return CCPlayerSimpleInfoItem.CreateBuilder().SetId(f.id).SetName(f.name).SetLv(f.lv).Build();
+    }
+
+    /// <summary>
+    /// A challenge to a friend: no other players here, so it goes no further and has no reply.
+    /// </summary>
+    static Reply FriendMatch(byte[] body)
+    {
+        CCFriendMatchRequest req = CCFriendMatchRequest.ParseFrom(body);
+        Console.WriteLine("[GameServer] challenge to " + req.UserId + " in mode " + req.ModeId);
+        return null;
+    }
+
+    /// <summary>
+    /// The player's new name; this request has no reply.
+    /// </summary>
+    static Reply ChangeUserName(byte[] body)
+    {
+        player.name = CCChangeUserNameRequest.ParseFrom(body).Name;
+        return null;
+    }
+
+    /// <summary>
+    /// The answers to the player's friend requests, pushed once (api 504) with the next heartbeat
+    /// reply; an accepted one becomes a friend.
+    /// </summary>
+    static List<Reply> FriendAddResults()
+    {
+        List<Reply> pushes = new List<Reply>();
+        foreach (Player.FriendAddResult r in player.friendAddResults)
+        {
+            Player.Friend friend = new Player.Friend { id = r.id, name = r.name, lv = r.lv };
+            if (r.type == 0) player.friends.Add(friend);
+            pushes.Add(Answer(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE,
+                CCFriendAddRequestsResultResponse.CreateBuilder().SetType(r.type).SetItem(Item(friend)).Build()));
+        }
+        player.friendAddResults.Clear();
+        return pushes;
     }
 
     /// <summary>

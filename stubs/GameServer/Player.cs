@@ -49,6 +49,10 @@ public class Player
     public Festival festival = new Festival();
     public NormalEvent normalEvent = new NormalEvent();
     public List<Friend> friends = new List<Friend>();
+    /// <summary>
+    /// Answers to the player's friend requests not yet told (type 0: accepted).
+    /// </summary>
+    public List<FriendAddResult> friendAddResults = new List<FriendAddResult>();
     public Hamper hamper = new Hamper();
     /// <summary>
     /// The promotions on offer (none unless player.json lists some).
@@ -95,6 +99,14 @@ public class Player
         public string id;
         public string name;
         public int lv;
+    }
+
+    public class FriendAddResult
+    {
+        public string id;
+        public string name;
+        public int lv;
+        public int type;
     }
 
     public class Hamper

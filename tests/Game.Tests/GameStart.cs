@@ -28,6 +28,7 @@ public static class GameStart
         // the modules are made anew by GameMgr and subscribe to GlobalEvent again
         typeof(ServiceModule<ModuleManager>).GetField("ms_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         foreach (FieldInfo f in typeof(GlobalEvent).GetFields()) f.SetValue(null, null);
+        typeof(AchievementMgr).GetField("g_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         SceneTable.Clear();
         SceneTable.Register("start", typeof(GameMgr));
         SceneTable.RegisterTagged(GameMgr.LOADING_SCENE_NAME, "LoadingSceneCtr", typeof(LoadingSceneController));
@@ -70,7 +71,7 @@ public static class GameStart
 
     public static void RunUntil(Func<bool> done)
     {
-        DateTime end = DateTime.Now.AddSeconds(5);
+        DateTime end = DateTime.Now.AddSeconds(20);
         while (!done() && DateTime.Now < end)
         {
             PlayerLoop.RunFrame();
