@@ -24,6 +24,8 @@ public class DlgPanelCtr : MonoBehaviour
     public OpenHamperDlgCtr OpenHamperDlgCtr;
     public HamperInfoDlgCtr HamperInfoDlgCtr;
     public ExitDlgCtr exitDlgCtr;
+    public FestivalInfoDlgCtr FestivalInfoDlgCtr;
+    public VictoryRewardDlgCtr VictoryRewardDlgCtr;
     public ChallengeFriendDlgCtr ChallengeFriendDlgCtr;
     public RemoveFriendDlgCtr removeFriendDlgCtr;
     public FriendAddResultDlgCtr friendAddResultDlgCtr;
@@ -47,7 +49,7 @@ public class DlgPanelCtr : MonoBehaviour
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
             VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, exitDlgCtr,
-            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr };
+            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr, FestivalInfoDlgCtr, VictoryRewardDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -91,6 +93,7 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(facebookDlgCtr.transform.Find("closeBtn"), facebookDlgCtr.OnClose);
         Bind(facebookDlgCtr.transform.Find("connectBtn"), facebookDlgCtr.OnConnect);
         Bind(SlotRuleDlgCtr.transform.Find("closeBtn"), SlotRuleDlgCtr.OnClose);
+        Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
     }
 
     /// <summary>
