@@ -162,6 +162,7 @@ public class MenuPanelCtr : MonoBehaviour
         EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, delegate { UIMgr2D.Instance().FriendDlgCtr.ShowIn(0.5f); });
         EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
         EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, delegate { UIMgr2D.Instance().dlgPanelCtr.VipWelcomeDlgCtr.ShowIn(); });
+        EventDelegate.Add(bottomGroupCtr.dailyTask_Btn.onClick, delegate { PeldeRia.VALVIVIO.Framework.ModuleManager.Instance.SendMessage(PeldeRia.VALVIVIO.Framework.ModuleDef.EventModule, "Show", string.Empty); });
         EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);
     }
 
