@@ -21,7 +21,11 @@ public class DlgPanelCtr : MonoBehaviour
     public PurchaseDlgCtr coinDlgCtr;
     public PurchaseDlgCtr gemDlgCtr;
     public FreeBonusDlgCtr freeBonusDlgCtr;
+    public OpenHamperDlgCtr OpenHamperDlgCtr;
+    public HamperInfoDlgCtr HamperInfoDlgCtr;
     public ExitDlgCtr exitDlgCtr;
+    public FestivalInfoDlgCtr FestivalInfoDlgCtr;
+    public VictoryRewardDlgCtr VictoryRewardDlgCtr;
     public ChallengeFriendDlgCtr ChallengeFriendDlgCtr;
     public RemoveFriendDlgCtr removeFriendDlgCtr;
     public FriendAddResultDlgCtr friendAddResultDlgCtr;
@@ -30,6 +34,7 @@ public class DlgPanelCtr : MonoBehaviour
     public ChangeCountryDlgCtr changeCountryDlgCtr;
     public LeaveDlgCtr leaveDlgCtr;
     public RankResultDlgCtr rankResultDlgCtr;
+    public SlotRuleDlgCtr SlotRuleDlgCtr;
 
     void Awake()
     {
@@ -46,14 +51,17 @@ public class DlgPanelCtr : MonoBehaviour
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
             VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, exitDlgCtr,
-            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr };
+            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr, FestivalInfoDlgCtr, VictoryRewardDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
+        Util3D.SetItemVisible(OpenHamperDlgCtr, false);
+        Util3D.SetItemVisible(HamperInfoDlgCtr, false);
         Util3D.SetItemVisible(exitDlgCtr, false);
         Util3D.SetItemVisible(leaveDlgCtr, false);
         Util3D.SetItemVisible(rankResultDlgCtr, false);
+        Util3D.SetItemVisible(SlotRuleDlgCtr, false);
     }
 
     /// <summary>
@@ -77,6 +85,9 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(VipWelcomeDlgCtr.transform.Find("closeBtn"), VipWelcomeDlgCtr.OnClose);
         Bind(VipWelcomeDlgCtr.transform.Find("vipBtn"), VipWelcomeDlgCtr.ShowVip);
         Bind(PiggyInfoDlgCtr.transform.Find("closeBtn"), PiggyInfoDlgCtr.OnClose);
+        Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
+        Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
+        Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
         Bind(exitDlgCtr.transform.Find("okBtn"), exitDlgCtr.OnOk);
         Bind(exitDlgCtr.transform.Find("cancelBtn"), exitDlgCtr.OnCancel);
         Bind(exitDlgCtr.transform.Find("moreGameBtn"), exitDlgCtr.OnMoreGame);
@@ -89,12 +100,14 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(leaveDlgCtr.transform.Find("cancelBtn"), leaveDlgCtr.OnCancle);
         Bind(rankResultDlgCtr.transform.Find("closeBtn"), rankResultDlgCtr.OnClose);
         Bind(rankResultDlgCtr.transform.Find("doneBtn"), rankResultDlgCtr.OnDone);
+        Bind(SlotRuleDlgCtr.transform.Find("closeBtn"), SlotRuleDlgCtr.OnClose);
+        Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
     }
 
     /// <summary>
     /// 按钮上有文字（Label 子节点）
     /// </summary>
-    static void Bind(Transform button, EventDelegate.Callback onClick)
+    public static void Bind(Transform button, EventDelegate.Callback onClick)
     {
         button.Find("Label").GetComponent<UILabel>();
         EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);

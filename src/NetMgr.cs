@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Google.ProtocolBuffers;
 using com.zenradex.proto;
+using PeldeRia.VALVIVIO.Framework;
 
 /// <summary>
 /// The game's network API over NetManager. Connect, then Login; while connected a heartbeat goes
@@ -55,6 +56,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
         On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
+        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseGetHamper", res); });
+        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseHandleHamper", res); });
         On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
         On<CCPlayer>(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.ParseFrom, OnResponse_PlayerData);
         On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res) { UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res); });
@@ -65,10 +68,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res) { OperationDlg().OnResponse_CueCharge(res); });
         On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
         On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
         On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res); });
         On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res); UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res); });
         On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res) { UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
+        On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
+        On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });
+        On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res) { SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res); });
     }
 
     public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
@@ -246,8 +255,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// The player's coins and gems, sent by the server when they change, with the VIP data and the
-    /// level (a higher level is a level-up).
+    /// The player's coins, gems and free spins, sent by the server when they change, with the VIP
+    /// data and the level (a higher level is a level-up).
     /// </summary>
     void OnResponse_PlayerData(CCPlayer player)
     {
@@ -264,6 +273,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
             playerData.lv = player.Lv;
             if (GlobalEvent.onLevelUpgraded != null) GlobalEvent.onLevelUpgraded();
         }
+        if (player.HasAssetData && player.AssetData.HasFreeSpinTimes) GameData.Instance().assetData.freeSpinTimes = player.AssetData.FreeSpinTimes;
         if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
     }
 
@@ -291,6 +301,16 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         UIMgr2D.Instance().dlgPanelCtr.freeBonusDlgCtr.OnResponse_GetFreeReward(res);
         OperationDlg().OnResponse_GetFreeReward(res);
+    }
+
+    /// <summary>
+    /// A spin's result goes to the free wheel (it keeps only its own type) and, when paid, to the
+    /// paid wheel.
+    /// </summary>
+    void OnResponse_Spin(CCSpinResponse res)
+    {
+        SlotCtr.Instance.slotGroupCtrEx.OnResponse_Spin(res);
+        if (res.Type == SlotCtr.Instance.slotGroupPayCtr.SPIN_TYPE) SlotCtr.Instance.slotGroupPayCtr.OnResponse_Spin(res);
     }
 
     void OnDestroy()
@@ -339,7 +359,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_PROMOTION_REQUEST, null);
     }
 
-    public void GetHamperRequest(int type = 0, int activityId = 0)
+    public void GetHamperRequest(int type = Var.GET_HAMPER_TYPE_SYNC, int activityId = 0)
     {
         Send(ApiCode.API_GET_HAMPER_REQUEST, CCGetHamperRequest.CreateBuilder().SetType(type).SetActivityId(activityId).Build());
     }

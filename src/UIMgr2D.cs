@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -16,11 +17,18 @@ public class UIMgr2D : MonoBehaviour
     public VipView VipView;
     public VipPrivilegeView VipPrivilegeView;
     public PlayPanelCtr playPanelCtr;
+    public MidsummerView MidsummerView;
+    public EventContentView EventContentView;
+    public SlotCtr slotCtr;
+    public HamperView HamperView;
+    public Slot3dUiCtr slot3dUiCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
     public UIAtlas menuAtlas;
     public UIAtlas EventAtlas;
+    public UIAtlas HamperAtlas;
+    public UIAtlas FestivalAtlas;
 
     public static UIMgr2D Instance()
     {
@@ -33,6 +41,77 @@ public class UIMgr2D : MonoBehaviour
         InitVipPages();
         Util3D.SetItemVisible(FriendDlgCtr, false);
         Util3D.SetItemVisible(playPanelCtr, false, false);
+        InitHamperView();
+    }
+
+    /// <summary>
+    /// 场景里美人鱼界面的内容（没有场景，在这里做）：九张牌，开始按钮在底部，价格框，按钮的 onClick；开始时隐藏
+    /// </summary>
+    void InitHamperView()
+    {
+        HamperView.cards = new HamperCard[9];
+        for (int i = 0; i < HamperView.cards.Length; i++)
+        {
+            GameObject card = new GameObject("card" + i);
+            Util3D.SetParent(HamperView.cardParent, card.transform);
+            card.transform.localPosition = new Vector3((i % 3 - 1) * 220f, (1 - i / 3) * 280f, 0f);
+            HamperView.cards[i] = card.AddComponent<HamperCard>();
+        }
+        HamperView.startBtn.transform.parent = HamperView.bottomGroup.transform;
+        HamperView.costLabel.transform.parent = HamperView.transform.Find("costGroup/costBg");
+        DlgPanelCtr.Bind(HamperView.resetBtn.transform, HamperView.OnReset);
+        DlgPanelCtr.Bind(HamperView.startBtn.transform, HamperView.OnStart);
+        DlgPanelCtr.Bind(HamperView.transform.Find("closeBtn"), HamperView.OnClose);
+        DlgPanelCtr.Bind(HamperView.transform.Find("infoBtn"), HamperView.OnInfo);
+        DlgPanelCtr.Bind(HamperView.transform.Find("moreGemBtn"), HamperView.OnMoreGem);
+        Util3D.SetItemVisible(HamperView, false);
+        InitMidsummerView();
+        InitEventContentView();
+    }
+
+    /// <summary>
+    /// 场景里节日页面的内容（没有场景，在这里做）：两个标签页底部的代币数和剩余时间（序列化的私有数组），
+    /// 拿代币页的买代币、打好球两项，按钮的 onClick，阶段奖励项预制体上的脚本；开始时隐藏
+    /// </summary>
+    void InitMidsummerView()
+    {
+        Transform view = MidsummerView.transform;
+        SetSerializedField(MidsummerView, "coinNumLabels", new UILabel[] { view.Find("taskPanel/coinNumLabel").GetComponent<UILabel>(), view.Find("getCoinBottomPanel/coinNumLabel").GetComponent<UILabel>() });
+        SetSerializedField(MidsummerView, "leftTimeLabels", new UILabel[] { view.Find("taskPanel/leftTimeLabel").GetComponent<UILabel>(), view.Find("getCoinBottomPanel/leftTimeLabel").GetComponent<UILabel>() });
+        view.Find("getCoinPanel/buyChipItem").GetComponent<MidsummerGetCoinItemBuyChip>();
+        view.Find("getCoinPanel/goodPerformItem").GetComponent<MidsummerGetCoinItemGoodPerform>();
+        (Resources.Load("VALVIVIO/_Festival/_Midsummer/MidsummerStageTaskItem") as GameObject).GetComponent<MidsummerStageTaskItem>();
+        DlgPanelCtr.Bind(view.Find("closeBtn"), MidsummerView.OnClose);
+        DlgPanelCtr.Bind(view.Find("infoBtn"), MidsummerView.OnInfo);
+        DlgPanelCtr.Bind(view.Find("moreCoinBtn"), MidsummerView.OnMoreFestivalCoin);
+        DlgPanelCtr.Bind(view.Find("taskTabBtn"), MidsummerView.SwitchToTask);
+        DlgPanelCtr.Bind(view.Find("getCoinTabBtn"), MidsummerView.SwitchToGetCoin);
+        Util3D.SetItemVisible(MidsummerView, false);
+    }
+
+    /// <summary>
+    /// 场景里活动内容页的结构（没有场景，在这里做）：每日奖励（挡位、每日任务、全部奖励按钮）和活动兑换项两部分；开始时隐藏
+    /// </summary>
+    void InitEventContentView()
+    {
+        EventContentView view = EventContentView;
+        view.eventTier.transform.parent = view.dailyRewardsObj.transform;
+        view.dailyTaskView.transform.parent = view.dailyRewardsObj.transform;
+        view.eventTier.finalRewardSprite.transform.Find("Label").GetComponent<UILabel>();
+        DlgPanelCtr.Bind(view.dailyRewardsObj.transform.Find("showAllRewardBtn"), view.OnShowAllReward);
+        view.infoLabel.transform.parent = view.eventObj.transform;
+        view.periodLabel.transform.parent = view.eventObj.transform;
+        view.scrollView.transform.parent = view.eventObj.transform;
+        view.itemParent.parent = view.scrollView.transform;
+        Util3D.SetItemVisible(view, false);
+    }
+
+    /// <summary>
+    /// 场景存下的私有字段（[SerializeField]）
+    /// </summary>
+    static void SetSerializedField(Object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
     /// <summary>

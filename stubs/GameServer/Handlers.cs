@@ -16,6 +16,7 @@ public static partial class GameServer
         { ApiCode.API_SPIN_CHANGE_BET_REQUEST, ChangeSpinBet },
         { ApiCode.API_GET_TASK_REWARD_REQEUST, GetTaskReward },
         { ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST, HandleActivityExchange },
+        { ApiCode.API_HANDLE_ACTIVITY_CONTENT_REQUEST, HandleActivityContent },
         { ApiCode.API_GET_HAMPER_REQUEST, GetHamper },
         { ApiCode.API_HANDLE_HAMPER_REQUEST, HandleHamper },
         { ApiCode.API_HANDLE_FRIENDS_REQUEST, HandleFriends },
@@ -34,8 +35,9 @@ public static partial class GameServer
 
     /// <summary>
     /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level, coins, VIP data and piggy bank; a Facebook id is linked to the player. Result 1: wrong
-    /// token; 2: no such player.
+    /// level, coins, VIP data, piggy bank and the free spin prize still waiting (bonus item type 1,
+    /// its slot and bet); a Facebook id is linked to the player. Result 1: wrong token; 2: no such
+    /// player.
     /// </summary>
     static Reply Login(byte[] body)
     {
@@ -57,7 +59,8 @@ public static partial class GameServer
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
                     .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
-                    .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());
+                        .SetSpinBonusItemType(player.spinSlot >= 0 ? 1 : 0).SetSpinBonusItemSpinId(Math.Max(player.spinSlot, 0)).SetSpinBet(player.spinBet)
+                        .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
     }
@@ -69,14 +72,15 @@ public static partial class GameServer
 
     /// <summary>
     /// Type 1 spends a free spin on the Spin table, type 2 spinCostGems gems on SpinPay; the slot
-    /// is drawn by the table's m_Probability and its prize waits for SpinGetBonus. Result 6: a prize
-    /// is still waiting or the type is unknown; 7: no free spin or too few gems.
+    /// is drawn by the table's m_Probability. A free prize waits for SpinGetBonus (the free wheel
+    /// collects it); a paid one is added at once (the paid wheel collects nothing). Result 6: a free
+    /// prize is still waiting or the type is unknown; 7: no free spin or too few gems.
     /// </summary>
     static Reply Spin(byte[] body)
     {
         CCSpinRequest req = CCSpinRequest.ParseFrom(body);
         CCSpinResponse.Builder res = CCSpinResponse.CreateBuilder().SetType(req.Type);
-        if (player.spinSlot >= 0 || (req.Type != 1 && req.Type != 2))
+        if ((req.Type == 1 && player.spinSlot >= 0) || (req.Type != 1 && req.Type != 2))
         {
             return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(6).Build());
         }
@@ -87,13 +91,22 @@ public static partial class GameServer
         if (req.Type == 1) player.freeSpins--;
         else player.gems -= player.spinCostGems;
 
-        player.spinTable = req.Type == 1 ? "Spin" : "SpinPay";
-        List<Dictionary<string, string>> slots = Table.Load(player.spinTable);
+        string table = req.Type == 1 ? "Spin" : "SpinPay";
+        List<Dictionary<string, string>> slots = Table.Load(table);
         float[] weights = new float[slots.Count];
         for (int i = 0; i < slots.Count; i++) weights[i] = Table.Float(slots[i], "m_Probability");
-        player.spinSlot = Draw(weights);
-        player.spinBet = 100;
-        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(player.spinSlot).Build());
+        int slot = Draw(weights);
+        if (req.Type == 1)
+        {
+            player.spinTable = table;
+            player.spinSlot = slot;
+            player.spinBet = 100;
+        }
+        else
+        {
+            player.Add(Table.Int(slots[slot], "m_Type"), Table.Int(slots[slot], "m_SubId"), Table.Int(slots[slot], "m_Num"));
+        }
+        return Answer(ApiCode.API_SPIN_RESPONSE, res.SetResult(0).SetId(slot).Build());
     }
 
     /// <summary>
@@ -185,7 +198,7 @@ public static partial class GameServer
                 player.Add(cost[0], cost[1], -cost[2]);
                 player.Add(gain[0], gain[1], gain[2]);
                 player.exchangeTimes[req.ExchangeId.ToString()] = ++times;
-                res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).Build());
+                res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).SetPreNum(gain[2]).Build());
             }
         }
         res.SetExchangeDataItem(CCActivityExchangeDataItem.CreateBuilder().SetId(req.ExchangeId).SetExhangeTimes(times).Build());
@@ -193,17 +206,90 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// Type 1: the hamper's state is current.
+    /// The festival's or the normal event's state, its end counted from the server's start. Redeem
+    /// (normal event) gives each EventRewards row named that belongs to the event and whose progress
+    /// reached m_TargetNum, once; the others are left as they are. The reply carries the state after
+    /// the request.
     /// </summary>
-    static Reply GetHamper(byte[] body)
+    static Reply HandleActivityContent(byte[] body)
     {
-        return Answer(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.CreateBuilder().SetType(1).Build());
+        CCHandleActivityContentRequest req = CCHandleActivityContentRequest.ParseFrom(body);
+        CCHandleActivityContentResponse.Builder res = CCHandleActivityContentResponse.CreateBuilder().SetActivityType(req.ActivityType);
+        if (req.ActivityType == (int)eActivityType.eActivityFestival)
+        {
+            Player.Festival festival = player.festival;
+            res.SetActivityId(festival.id).SetStartTime(startTime).SetEndTime(startTime + festival.secondsLeft * 1000L)
+                .SetCoinNum((int)player.Count(Var.MIDSUMMER_ITEM_TYPE_COCO, 0));
+            foreach (Dictionary<string, string> row in Table.Load("ActivityContentConfig"))
+            {
+                int times;
+                festival.contentTimes.TryGetValue(row["m_Id"], out times);
+                if (Table.Int(row, "m_ActivityId") == festival.id) res.AddContentDataItems(CCActivityContentDataItem.CreateBuilder().SetId(Table.Int(row, "m_Id")).SetDoneTimes(times).Build());
+            }
+            foreach (Dictionary<string, string> row in Table.Load("ActivityExchangeConfig"))
+            {
+                int times;
+                player.exchangeTimes.TryGetValue(row["m_Id"], out times);
+                if (Table.Int(row, "m_ActivityId") == festival.id) res.AddExchangeDataItems(CCActivityExchangeDataItem.CreateBuilder().SetId(Table.Int(row, "m_Id")).SetExhangeTimes(times).Build());
+            }
+        }
+        else if (req.ActivityType == (int)eActivityType.eActivityNormalEvent)
+        {
+            Player.NormalEvent normalEvent = player.normalEvent;
+            for (int i = 0; req.OpeType == (int)eActivityContentOpeType.eActivityRedeem && i < req.IdsCount; i++)
+            {
+                int id = req.GetIds(i);
+                Dictionary<string, string> row = Table.Find("EventRewards", "m_Id", id.ToString());
+                int progress;
+                normalEvent.progress.TryGetValue(id.ToString(), out progress);
+                if (row == null || Table.Int(row, "m_ComActivityTypeId") != normalEvent.id || normalEvent.redeemed.Contains(id) || progress < Table.Int(row, "m_TargetNum")) continue;
+                normalEvent.redeemed.Add(id);
+                foreach (string item in row["m_RewardItems"].Split("%%"))
+                {
+                    int[] reward = Array.ConvertAll(item.Split('%'), int.Parse);
+                    player.Add(reward[0], reward[1], reward[2]);
+                }
+            }
+            res.SetActivityId(normalEvent.id).SetStartTime(startTime).SetEndTime(startTime + normalEvent.secondsLeft * 1000L).SetWinCnt(normalEvent.wins);
+            foreach (KeyValuePair<string, int> p in normalEvent.progress)
+            {
+                int id = int.Parse(p.Key);
+                res.AddContentDataItems(CCActivityContentDataItem.CreateBuilder().SetId(id).SetDoneTimes(p.Value).SetRewarded(normalEvent.redeemed.Contains(id)).Build());
+            }
+        }
+        return Answer(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, res.Build());
     }
 
     /// <summary>
-    /// Type 0 opens a card not yet opened, drawn at random, for openCost gems and gives its item;
-    /// 1 turns all cards back; 2 cancels. An open with no card left or too few gems is answered as
-    /// a cancel.
+    /// Type 0 opens a box: takes boxCost vouchers (item 1000) and deals the cards anew; 1 (or a box
+    /// the vouchers don't cover) answers with the state as it is: the dealt cards in the order
+    /// they open, the last one opened (-1: none), the costs and the vouchers.
+    /// </summary>
+    static Reply GetHamper(byte[] body)
+    {
+        CCGetHamperRequest req = CCGetHamperRequest.ParseFrom(body);
+        Player.Hamper hamper = player.hamper;
+        int type = Var.GET_HAMPER_TYPE_SYNC;
+        if (req.Type == Var.GET_HAMPER_TYPE_OPEN_BOX && player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0) >= hamper.boxCost)
+        {
+            player.Add(Var.ITEM_TYPE_HAMPER_COIN, 0, -hamper.boxCost);
+            Deal(hamper);
+            type = Var.GET_HAMPER_TYPE_OPEN_BOX;
+        }
+        CCGetHamperResponse.Builder res = CCGetHamperResponse.CreateBuilder().SetType(type).SetStep(hamper.opened - 1)
+            .SetOpenCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.openCost).Build())
+            .SetRefreshCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.refreshCost).Build())
+            .SetHamperCoin((int)player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0))
+            .SetHamperBoxCost(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_HAMPER_COIN).SetNum(hamper.boxCost).Build());
+        foreach (int i in hamper.order) res.AddItems(HamperItem(hamper.cards[i], hamper.cards[i].num));
+        return Answer(ApiCode.API_GET_HAMPER_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// Type 0 opens the next card of the box for openCost gems: a multiplier (type 400) multiplies
+    /// the bet, any other card gives its item times the bet and the bet goes back to 1. 1 deals the
+    /// cards anew for refreshCost gems (the reply lists them); 2 drops the box. An open or a deal
+    /// with no box, no card left or too few gems is answered as a drop, and changes nothing.
     /// </summary>
     static Reply HandleHamper(byte[] body)
     {
@@ -211,30 +297,52 @@ public static partial class GameServer
         Player.Hamper hamper = player.hamper;
         int type = req.Type;
         CCHandleHamperResponse.Builder res = CCHandleHamperResponse.CreateBuilder();
-        if (type == 0)
+        if (type == Var.HANDLE_HAMPER_TYPE_OPEN && hamper.opened < hamper.order.Count && player.gems >= hamper.openCost)
         {
-            List<int> closed = new List<int>();
-            for (int i = 0; i < hamper.cards.Count; i++) if (!hamper.opened.Contains(i)) closed.Add(i);
-            if (closed.Count == 0 || player.gems < hamper.openCost)
+            player.gems -= hamper.openCost;
+            Player.HamperCard card = hamper.cards[hamper.order[hamper.opened++]];
+            int num = card.num;
+            if (card.type == Var.ITEM_TYPE_CHMS_HAMPER_BET)
             {
-                type = 2;
+                hamper.bet *= card.num;
             }
             else
             {
-                int index = closed[random.Next(closed.Count)];
-                Player.HamperCard card = hamper.cards[index];
-                hamper.opened.Add(index);
-                player.gems -= hamper.openCost;
-                player.Add(card.type, card.id, card.num);
-                CCItemEx item = CCItemEx.CreateBuilder().SetType(card.type).SetId(card.id).SetNum(card.num).Build();
-                res.SetItem(CCHamperItem.CreateBuilder().SetItemLevel(card.level).SetItem(item).Build());
+                num *= hamper.bet;
+                hamper.bet = 1;
+                player.Add(card.type, card.id, num);
             }
+            res.SetItem(HamperItem(card, num));
         }
-        else if (type == 1)
+        else if (type == Var.HANDLE_HAMPER_TYPE_REFRESH && hamper.order.Count > 0 && player.gems >= hamper.refreshCost)
         {
-            hamper.opened.Clear();
+            player.gems -= hamper.refreshCost;
+            Deal(hamper);
+            foreach (int i in hamper.order) res.AddItems(HamperItem(hamper.cards[i], hamper.cards[i].num));
+        }
+        else
+        {
+            if (type == Var.HANDLE_HAMPER_TYPE_DROP) hamper.order.Clear();
+            type = Var.HANDLE_HAMPER_TYPE_DROP;
         }
         return Answer(ApiCode.API_HANDLE_HAMPER_RESPONSE, res.SetType(type).Build());
+    }
+
+    /// <summary>
+    /// The cards in a random order, none opened, bet 1.
+    /// </summary>
+    static void Deal(Player.Hamper hamper)
+    {
+        hamper.order.Clear();
+        for (int i = 0; i < hamper.cards.Count; i++) hamper.order.Insert(random.Next(i + 1), i);
+        hamper.opened = 0;
+        hamper.bet = 1;
+    }
+
+    static CCHamperItem HamperItem(Player.HamperCard card, int num)
+    {
+        CCItemEx item = CCItemEx.CreateBuilder().SetType(card.type).SetId(card.id).SetNum(num).SetPreNum(num).Build();
+        return CCHamperItem.CreateBuilder().SetItemLevel(card.level).SetItem(item).Build();
     }
 
     /// <summary>

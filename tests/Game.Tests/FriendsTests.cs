@@ -73,7 +73,9 @@ public class FriendsTests : IDisposable
         Assert.False(firstCue.collect_UISprite.gameObject.activeSelf);
         Assert.True(firstCue.complete_UISprite.gameObject.activeSelf);
 
-        // the same reward asked for again (a second tap before the row changed)
+        // the same reward asked for again (a second tap before the row changed), once the
+        // operation dialog has hidden: a reply that comes while it hides is not shown
+        GameStart.RunUntil(() => !Dlgs().operationResponseDlgCtr.gameObject.activeSelf);
         firstCue.OnCollect();
         GameStart.RunUntil(() => Dlgs().operationResponseDlgCtr.result_UILabel.text == "Item has owned.");
         Assert.Equal(6000L, GameData.Instance().playerData.coin);

@@ -86,7 +86,7 @@ public class VipTests : IDisposable
         UICamera.Click(view.transform.Find("privilegeBtn").gameObject);
         PlayerLoop.RunFrames(30);
         VipPrivilegeItem[] items = UIMgr2D.Instance().VipPrivilegeView.vipPrivItems;
-        Assert.Equal(new[] { "Coin Purchase Bonus", "Gem Purchase Bonus", "Hourly Bonus", "Video Bonus" }, items.Select(i => i.nameLabel.text));
+        Assert.Equal(new[] { "Coin Purchase Bonus", "Gem Purchase Bonus", "Hourly Bonus", "Video Bonus", "Hamper Reward Bonus" }, items.Select(i => i.nameLabel.text));
         Assert.Equal(new[] { "x1", "x1.2", "x1.5", "x2", "x2.5", "x3+" }, items[2].betLabels.Select(l => l.text));
         Assert.True(items[2].betLabels[1].transform.GetChild(0).gameObject.activeSelf);
         Assert.Null(PlayerLoop.lastException);
