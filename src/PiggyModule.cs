@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using PeldeRia.VALVIVIO.Framework;
+using PeldeRia.VALVIVIO.Util;
 using com.zenradex.proto;
 
 /// <summary>
@@ -41,7 +43,18 @@ public class PiggyModule : BusinessModule
         _model.Switcher = res.Switcher;
         _endTime = res.EndTime;
         _model.Update();
+        MonoHelper.StartCoroutine(UpdatePiggyBtn());
+    }
 
+    /// <summary>
+    /// The reply may come in the loading scene; the button is shown or hidden once the menu's UIMgr2D is up.
+    /// </summary>
+    private IEnumerator UpdatePiggyBtn()
+    {
+        while (!UIMgr2D.Instance())
+        {
+            yield return null;
+        }
         UIPiggyBtn piggyBtn = UIMgr2D.Instance().menuPanelCtr.piggyBtn;
         if (_model.Switcher)
         {

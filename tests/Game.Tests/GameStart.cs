@@ -44,6 +44,8 @@ public static class GameStart
         Start();
         UICamera.Click(GuestButton());
         RunUntil(() => GameMgr.Instance().IsInMenu() && !GameData.Instance().netData.playOnOffline);
+        PlayerLoop.RunFrames(30);
+        Assert.Null(PlayerLoop.lastException);
     }
 
     public static LoadingPanelCtr LoadingPanel()

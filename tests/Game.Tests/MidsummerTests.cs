@@ -15,18 +15,9 @@ public class MidsummerTests : IDisposable
         PlayerLoop.Reset();
     }
 
-    /// <summary>
-    /// Menu up and the exceptions of the start forgotten: what is asserted is what the page does.
-    /// </summary>
-    static void ToMenu()
-    {
-        GameStart.ToMenu();
-        PlayerLoop.lastException = null;
-    }
-
     static MidsummerView OpenMidsummer()
     {
-        ToMenu();
+        GameStart.ToMenu();
         MidsummerModule module = (MidsummerModule)ModuleManager.Instance.GetModule(ModuleDef.MidsummerModule);
         GameStart.RunUntil(() => module.Model.Inited);
         ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "Show", string.Empty);
@@ -46,7 +37,7 @@ public class MidsummerTests : IDisposable
 
     static EventContentView OpenEvent(object arg)
     {
-        ToMenu();
+        GameStart.ToMenu();
         GameStart.RunUntil(() => ((EventModule)ModuleManager.Instance.GetModule(ModuleDef.EventModule)).Model != null);
         ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "Show", arg);
         PlayerLoop.RunFrames(2);
