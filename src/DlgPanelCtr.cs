@@ -28,6 +28,8 @@ public class DlgPanelCtr : MonoBehaviour
     public FacebookDlgCtr facebookDlgCtr;
     public ChangeNameDlgCtr changeNameDlgCtr;
     public ChangeCountryDlgCtr changeCountryDlgCtr;
+    public OpenHamperDlgCtr OpenHamperDlgCtr;
+    public HamperInfoDlgCtr HamperInfoDlgCtr;
 
     void Awake()
     {
@@ -50,6 +52,8 @@ public class DlgPanelCtr : MonoBehaviour
             Util3D.SetItemVisible(dlgs[i], false);
         }
         Util3D.SetItemVisible(exitDlgCtr, false);
+        Util3D.SetItemVisible(OpenHamperDlgCtr, false);
+        Util3D.SetItemVisible(HamperInfoDlgCtr, false);
     }
 
     /// <summary>
@@ -81,12 +85,15 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(friendAddResultDlgCtr.transform.Find("closeBtn"), friendAddResultDlgCtr.OnClose);
         Bind(facebookDlgCtr.transform.Find("closeBtn"), facebookDlgCtr.OnClose);
         Bind(facebookDlgCtr.transform.Find("connectBtn"), facebookDlgCtr.OnConnect);
+        Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
+        Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
+        Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
     }
 
     /// <summary>
     /// 按钮上有文字（Label 子节点）
     /// </summary>
-    static void Bind(Transform button, EventDelegate.Callback onClick)
+    public static void Bind(Transform button, EventDelegate.Callback onClick)
     {
         button.Find("Label").GetComponent<UILabel>();
         EventDelegate.Add(button.GetComponent<UIButton>().onClick, onClick);
