@@ -30,6 +30,8 @@ public class DlgPanelCtr : MonoBehaviour
     public ChangeCountryDlgCtr changeCountryDlgCtr;
     public OpenHamperDlgCtr OpenHamperDlgCtr;
     public HamperInfoDlgCtr HamperInfoDlgCtr;
+    public FestivalInfoDlgCtr FestivalInfoDlgCtr;
+    public VictoryRewardDlgCtr VictoryRewardDlgCtr;
 
     void Awake()
     {
@@ -46,7 +48,8 @@ public class DlgPanelCtr : MonoBehaviour
         BindButtons();
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
             VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, exitDlgCtr,
-            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr };
+            ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr,
+            FestivalInfoDlgCtr, VictoryRewardDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -88,6 +91,7 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(OpenHamperDlgCtr.transform.Find("openBtn"), OpenHamperDlgCtr.OnOpenHamper);
         Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
         Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
+        Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
     }
 
     /// <summary>

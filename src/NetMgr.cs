@@ -71,6 +71,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res); });
         On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res); UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res); });
         On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res) { UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
     }
 
