@@ -32,6 +32,7 @@ public class DlgPanelCtr : MonoBehaviour
     public HamperInfoDlgCtr HamperInfoDlgCtr;
     public FestivalInfoDlgCtr FestivalInfoDlgCtr;
     public VictoryRewardDlgCtr VictoryRewardDlgCtr;
+    public SlotRuleDlgCtr SlotRuleDlgCtr;
 
     void Awake()
     {
@@ -57,6 +58,7 @@ public class DlgPanelCtr : MonoBehaviour
         Util3D.SetItemVisible(exitDlgCtr, false);
         Util3D.SetItemVisible(OpenHamperDlgCtr, false);
         Util3D.SetItemVisible(HamperInfoDlgCtr, false);
+        Util3D.SetItemVisible(SlotRuleDlgCtr, false);
     }
 
     /// <summary>
@@ -92,6 +94,7 @@ public class DlgPanelCtr : MonoBehaviour
         Bind(OpenHamperDlgCtr.transform.Find("closeBtn"), OpenHamperDlgCtr.OnClose);
         Bind(HamperInfoDlgCtr.transform.Find("closeBtn"), HamperInfoDlgCtr.OnClose);
         Bind(VictoryRewardDlgCtr.transform.Find("closeBtn"), VictoryRewardDlgCtr.OnClose);
+        Bind(SlotRuleDlgCtr.transform.Find("closeBtn"), SlotRuleDlgCtr.OnClose);
     }
 
     /// <summary>

@@ -20,6 +20,7 @@ public class UIMgr2D : MonoBehaviour
     public Slot3dUiCtr slot3dUiCtr;
     public MidsummerView MidsummerView;
     public EventContentView EventContentView;
+    public SlotCtr slotCtr;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
