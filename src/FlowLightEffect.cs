@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 按钮上的流光效果（材质动画），按钮不可用时关掉
+/// 按钮上的流光效果（材质动画）；只用它的 enabled 开关
 /// </summary>
 public class FlowLightEffect : MonoBehaviour
 {

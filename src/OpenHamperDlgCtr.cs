@@ -179,7 +179,7 @@ public class OpenHamperDlgCtr : DoTweenAnimationPanel
         }
         
         update_hand_spirte();
-//TMP         UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.hamperBtn.UpdateUi();
+        UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.hamperBtn.UpdateUi();
 
     }
 }

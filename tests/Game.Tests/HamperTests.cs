@@ -29,7 +29,7 @@ public class HamperTests : IDisposable
     {
         GameStart.ToMenu();
         GameStart.RunUntil(() => Model().OpenHamperBoxCost != null);
-        ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "Show", "");
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.hamperBtn.gameObject);
         UICamera.Click(UIMgr2D.Instance().dlgPanelCtr.OpenHamperDlgCtr.transform.Find("openBtn").gameObject);
         GameStart.RunUntil(() => View().gameObject.activeSelf);
         PlayerLoop.RunFrames(120);
