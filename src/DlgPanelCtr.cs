@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -33,6 +34,12 @@ public class DlgPanelCtr : MonoBehaviour
     public FestivalInfoDlgCtr FestivalInfoDlgCtr;
     public VictoryRewardDlgCtr VictoryRewardDlgCtr;
     public SlotRuleDlgCtr SlotRuleDlgCtr;
+    public FestivalGetPrizeDlgCtr FestivalGetPrizeDlgCtr;
+    public FestivalGetLetterDlgCtr FestivalGetLetterDlgCtr;
+    public FestivalGetMissingLetterDlgCtr FestivalGetMissingLetterDlgCtr;
+    public FestivalSellLetterDlgCtr FestivalSellLetterDlgCtr;
+    public UniverseDlgCtr UniverseDlgCtr;
+    public DDFestivalInfoDlgCtr DDFestivalInfoDlgCtr;
 
     void Awake()
     {
@@ -59,6 +66,50 @@ public class DlgPanelCtr : MonoBehaviour
         Util3D.SetItemVisible(OpenHamperDlgCtr, false);
         Util3D.SetItemVisible(HamperInfoDlgCtr, false);
         Util3D.SetItemVisible(SlotRuleDlgCtr, false);
+        InitFestivalDlgs();
+    }
+
+    /// <summary>
+    /// 场景里节日对话框的内容（没有场景，在这里做）：买字母的十个字母，加减和其他按钮的 onClick；开始时隐藏
+    /// </summary>
+    void InitFestivalDlgs()
+    {
+        FestivalGetLetterDlgCtr.letters = new LetterChangeableItem[Var.CUR_LETTES.Length];
+        for (int i = 0; i < FestivalGetLetterDlgCtr.letters.Length; i++)
+        {
+            GameObject letter = new GameObject("letter" + i);
+            Util3D.SetParent(FestivalGetLetterDlgCtr.content.transform, letter.transform);
+            FestivalGetLetterDlgCtr.letters[i] = letter.AddComponent<LetterChangeableItem>();
+        }
+        List<LetterChangeableItem> changeables = new List<LetterChangeableItem>(FestivalGetLetterDlgCtr.letters);
+        changeables.Add(FestivalSellLetterDlgCtr.letterItem);
+        foreach (LetterChangeableItem item in changeables)
+        {
+            Bind(item.transform.Find("addBtn"), item.OnAdd);
+            Bind(item.transform.Find("subBtn"), item.OnSub);
+        }
+        Bind(FestivalGetPrizeDlgCtr.transform.Find("closeBtn"), FestivalGetPrizeDlgCtr.OnClose);
+        Bind(FestivalGetLetterDlgCtr.transform.Find("closeBtn"), FestivalGetLetterDlgCtr.OnClose);
+        Bind(FestivalGetLetterDlgCtr.transform.Find("moreCoinBtn"), FestivalGetLetterDlgCtr.OnMoreCoin);
+        Bind(FestivalGetLetterDlgCtr.transform.Find("buyBtn"), FestivalGetLetterDlgCtr.OnBuyLetter);
+        Bind(FestivalGetMissingLetterDlgCtr.transform.Find("closeBtn"), FestivalGetMissingLetterDlgCtr.OnClose);
+        Bind(FestivalGetMissingLetterDlgCtr.transform.Find("buyBtn"), FestivalGetMissingLetterDlgCtr.OnBuyMissing);
+        Bind(FestivalGetMissingLetterDlgCtr.transform.Find("openBoxBtn"), FestivalGetMissingLetterDlgCtr.OnOpenBox);
+        Bind(FestivalGetMissingLetterDlgCtr.transform.Find("moreCoinBtn"), FestivalGetMissingLetterDlgCtr.OnMoreCoin);
+        Bind(FestivalSellLetterDlgCtr.transform.Find("closeBtn"), FestivalSellLetterDlgCtr.OnClose);
+        Bind(FestivalSellLetterDlgCtr.transform.Find("maxBtn"), FestivalSellLetterDlgCtr.OnMax);
+        Bind(FestivalSellLetterDlgCtr.transform.Find("exchangeBtn"), FestivalSellLetterDlgCtr.OnExchange);
+        Bind(UniverseDlgCtr.transform.Find("okBtn"), UniverseDlgCtr.OnOk);
+        Bind(UniverseDlgCtr.cancelBtn.transform, UniverseDlgCtr.OnCancel);
+        Bind(DDFestivalInfoDlgCtr.transform.Find("closeBtn"), DDFestivalInfoDlgCtr.OnClose);
+        Bind(DDFestivalInfoDlgCtr.letterBtn.transform, DDFestivalInfoDlgCtr.OnLetter);
+        Bind(DDFestivalInfoDlgCtr.coinBtn.transform, DDFestivalInfoDlgCtr.OnCoin);
+        Bind(FestivalInfoDlgCtr.transform.Find("closeBtn"), FestivalInfoDlgCtr.OnClose);
+        DoTweenAnimationPanel[] dlgs = { FestivalGetPrizeDlgCtr, FestivalGetLetterDlgCtr, FestivalGetMissingLetterDlgCtr, FestivalSellLetterDlgCtr, UniverseDlgCtr, DDFestivalInfoDlgCtr };
+        for (int i = 0; i < dlgs.Length; i++)
+        {
+            Util3D.SetItemVisible(dlgs[i], false);
+        }
     }
 
     /// <summary>

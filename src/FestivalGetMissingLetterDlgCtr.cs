@@ -75,7 +75,7 @@ public class FestivalGetMissingLetterDlgCtr : DoTweenAnimationPanel
     public override void OnClose()
     {
         m_IsVisible = false;
-        base.OnClose();
+        GameMgr.Instance().M_CurSceneCtr.OnBack();
     }
 
     public void OnOpenBox()

@@ -26,7 +26,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
 
     public Transform cardParent;
 
-    public FestivalHamperCard[] cards;
+    public HamperCard[] cards;
 
     public UIButton resetBtn;
     public UIButton startBtn;
@@ -44,7 +44,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
 
     private FestivalModule _module;
 
-    private FestivalHamperModel _model;
+    private HamperModel _model;
 
     private bool registered;
 
@@ -66,7 +66,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
     /// <summary>
     /// Use to record the card that is opening
     /// </summary>
-    private FestivalHamperCard _openingCard;
+    private HamperCard _openingCard;
 
     /// <summary>
     /// Use to record the cost when opening card
@@ -86,7 +86,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
         OpenCard,
     }
 
-    private List<FestivalHamperCard> _waitingBlinkCards = new List<FestivalHamperCard>();
+    private List<HamperCard> _waitingBlinkCards = new List<HamperCard>();
 
 
     public override void ShowIn(float duration = 0.400000006f, object arg = null)
@@ -374,7 +374,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
     {
         for (int i = 0; i < cards.Length; i++)
         {
-            FestivalHamperCard card = cards[i];
+            HamperCard card = cards[i];
 
             Transform t = cards[i].transform;
 
@@ -512,7 +512,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
 	    return flag;
     }
 
-    public void OnOpenCard(FestivalHamperCard card)
+    public void OnOpenCard(HamperCard card)
     {
         handSprite.gameObject.active = false;
         if (!CanOpenCard())
@@ -639,7 +639,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
                             };
                             _openingCard = null;
                         });
-                        foreach (FestivalHamperCard card in _waitingBlinkCards)
+                        foreach (HamperCard card in _waitingBlinkCards)
                         {
                             card.Blink(null);
                         }

@@ -79,6 +79,14 @@ public class FestivalSellLetterDlgCtr : DoTweenAnimationPanel
         }
     }
 
+    /// <summary>
+    /// Closing leaves the panel stack (the dialog was added to it in ShowIn).
+    /// </summary>
+    public override void OnClose()
+    {
+        GameMgr.Instance().M_CurSceneCtr.OnBack();
+    }
+
     void Init(CCItem data)
     {
         _data = data;

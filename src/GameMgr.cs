@@ -92,6 +92,7 @@ public class GameMgr : MonoBehaviour
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.HamperModule);
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.MidsummerModule);
 		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.EventModule);
+		ServiceModule<ModuleManager>.Instance.CreateModule(ModuleDef.FestivalModule);
 	}
 
 	//	当应用程序重新开始时。

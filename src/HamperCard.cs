@@ -24,6 +24,8 @@ public class HamperCard : MonoBehaviour
 
 	private HamperView _hamperView;
 
+	private FestivalHamperView _festivalHamperView;
+
 	private CCHamperItem _data;
 
 	private int _bet;
@@ -68,6 +70,15 @@ public class HamperCard : MonoBehaviour
 		this.backTex.depth = 10;
 		this.HideEffect();
 		this.UpdateUi();
+	}
+
+	/// <summary>
+	/// The festival hamper's cards are the same cards; a click goes to that view.
+	/// </summary>
+	public void Init(CCHamperItem data, FestivalHamperView festivalHamperView)
+	{
+		this.Init(data, (HamperView)null);
+		this._festivalHamperView = festivalHamperView;
 	}
 
 	public void UpdateData(CCHamperItem data)
@@ -267,6 +278,11 @@ public class HamperCard : MonoBehaviour
 			return;
 		}
 		AudioManager.PlaySound_Btn();
+		if (this._festivalHamperView != null)
+		{
+			this._festivalHamperView.OnOpenCard(this);
+			return;
+		}
 		this._hamperView.OnOpenCard(this);
 	}
 }

@@ -56,8 +56,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
         On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
-        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseGetHamper", res); });
-        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.HamperModule, "OnResponseHandleHamper", res); });
+        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res) { ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseGetHamper", res); });
+        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res) { ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseHandleHamper", res); });
         On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
         On<CCPlayer>(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.ParseFrom, OnResponse_PlayerData);
         On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res) { UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res); });
@@ -74,6 +74,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
         On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
         On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityContent", res); });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityExchange", res); });
+        On<CCActivityGoodsDealResponse>(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, CCActivityGoodsDealResponse.ParseFrom, delegate(CCActivityGoodsDealResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityGoodsDeal", res); });
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
         On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
         On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });

@@ -21,6 +21,8 @@ public class UIMgr2D : MonoBehaviour
     public MidsummerView MidsummerView;
     public EventContentView EventContentView;
     public SlotCtr slotCtr;
+    public FestivalView FestivalView;
+    public FestivalHamperView FestivalHamperView;
 
     public UIAtlas SlotAtlas;
     public UIAtlas itemsAltas;
@@ -42,6 +44,36 @@ public class UIMgr2D : MonoBehaviour
         InitHamperView();
         InitMidsummerView();
         InitEventContentView();
+        InitFestivalViews();
+    }
+
+    /// <summary>
+    /// 场景里节日页面和节日美人鱼界面的内容（没有场景，在这里做）：按钮的 onClick，美人鱼的九张牌（同美人鱼界面）；开始时隐藏
+    /// </summary>
+    void InitFestivalViews()
+    {
+        DlgPanelCtr.Bind(FestivalView.transform.Find("closeBtn"), FestivalView.OnClose);
+        DlgPanelCtr.Bind(FestivalView.transform.Find("prizeBtn"), FestivalView.OnPrize);
+        DlgPanelCtr.Bind(FestivalView.transform.Find("infoBtn"), FestivalView.OnInfo);
+        Util3D.SetItemVisible(FestivalView, false);
+
+        FestivalHamperView view = FestivalHamperView;
+        view.cards = new HamperCard[9];
+        for (int i = 0; i < view.cards.Length; i++)
+        {
+            GameObject card = new GameObject("card" + i);
+            Util3D.SetParent(view.cardParent, card.transform);
+            card.transform.localPosition = new Vector3((i % 3 - 1) * 220f, (1 - i / 3) * 280f, 0f);
+            view.cards[i] = card.AddComponent<HamperCard>();
+        }
+        view.startBtn.transform.parent = view.bottomGroup.transform;
+        view.costLabel.transform.parent = view.transform.Find("costGroup/costBg");
+        DlgPanelCtr.Bind(view.resetBtn.transform, view.OnReset);
+        DlgPanelCtr.Bind(view.startBtn.transform, view.OnStart);
+        DlgPanelCtr.Bind(view.transform.Find("closeBtn"), view.OnClose);
+        DlgPanelCtr.Bind(view.transform.Find("infoBtn"), view.OnInfo);
+        DlgPanelCtr.Bind(view.transform.Find("moreGemBtn"), view.OnMoreGem);
+        Util3D.SetItemVisible(view, false);
     }
 
     /// <summary>

@@ -3,6 +3,7 @@
 // A later issue adds its api to the table and its handler below.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using com.zenradex.proto;
 
 public static partial class GameServer
@@ -28,6 +29,7 @@ public static partial class GameServer
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
         { ApiCode.API_GET_REWARD_REQUEST, GetReward },
         { ApiCode.API_GET_PIGGY_STATE_REQUEST, GetPiggyState },
+        { ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST, ActivityGoodsDeal },
     };
 
     /// <summary>
@@ -175,8 +177,9 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// A row of the ActivityExchangeConfig table of that activity: takes its cost ("type%id%num")
-    /// and gives its items, up to m_TopLimit times. Refused, the reply carries no items.
+    /// A row of the ActivityExchangeConfig table of that activity: takes its costs ("type%id%num",
+    /// several joined by "%%", as a festival word's letters) and gives its items, up to m_TopLimit
+    /// times. Refused (a cost not covered), the reply carries no items.
     /// </summary>
     static Reply HandleActivityExchange(byte[] body)
     {
@@ -187,11 +190,11 @@ public static partial class GameServer
         player.exchangeTimes.TryGetValue(req.ExchangeId.ToString(), out times);
         if (row != null && Table.Int(row, "m_ActivityId") == req.ActivityId && times < Table.Int(row, "m_TopLimit"))
         {
-            int[] cost = Array.ConvertAll(row["m_CostItem"].Split('%'), int.Parse);
-            if (player.Count(cost[0], cost[1]) >= cost[2])
+            int[][] costs = Array.ConvertAll(row["m_CostItem"].Split("%%"), c => Array.ConvertAll(c.Split('%'), int.Parse));
+            if (costs.All(c => player.Count(c[0], c[1]) >= costs.Where(d => d[0] == c[0] && d[1] == c[1]).Sum(d => d[2])))
             {
                 int[] gain = Array.ConvertAll(row["m_ExchangeItems"].Split('%'), int.Parse);
-                player.Add(cost[0], cost[1], -cost[2]);
+                foreach (int[] cost in costs) player.Add(cost[0], cost[1], -cost[2]);
                 player.Add(gain[0], gain[1], gain[2]);
                 player.exchangeTimes[req.ExchangeId.ToString()] = ++times;
                 res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).SetPreNum(gain[2]).Build());
@@ -205,7 +208,7 @@ public static partial class GameServer
     /// The festival's or the normal event's state, its end counted from the server's start. Redeem
     /// (normal event) gives each EventRewards row named that belongs to the event and whose progress
     /// reached m_TargetNum, once; the others are left as they are. The reply carries the state after
-    /// the request.
+    /// the request. The festival's lists the letters owned (item 2003).
     /// </summary>
     static Reply HandleActivityContent(byte[] body)
     {
@@ -227,6 +230,11 @@ public static partial class GameServer
                 int times;
                 player.exchangeTimes.TryGetValue(row["m_Id"], out times);
                 if (Table.Int(row, "m_ActivityId") == festival.id) res.AddExchangeDataItems(CCActivityExchangeDataItem.CreateBuilder().SetId(Table.Int(row, "m_Id")).SetExhangeTimes(times).Build());
+            }
+            for (int id = 0; id < Var.CUR_LETTES.Length; id++)
+            {
+                int num = (int)player.Count(Var.FESTIVAL_ITEM_TYPE_ALPHABET, id);
+                if (num > 0) res.AddItems(CCItem.CreateBuilder().SetType(Var.FESTIVAL_ITEM_TYPE_ALPHABET).SetId(id).SetNum(num).Build());
             }
         }
         else if (req.ActivityType == (int)eActivityType.eActivityNormalEvent)
@@ -259,24 +267,26 @@ public static partial class GameServer
     /// <summary>
     /// Type 0 opens a box: takes boxCost vouchers (item 1000) and deals the cards anew; 1 (or a box
     /// the vouchers don't cover) answers with the state as it is: the dealt cards in the order
-    /// they open, the last one opened (-1: none), the costs and the vouchers.
+    /// they open, the last one opened (-1: none), the costs and the vouchers. An activity id names
+    /// the festival's hamper (its vouchers are item 2001); the reply carries it back.
     /// </summary>
     static Reply GetHamper(byte[] body)
     {
         CCGetHamperRequest req = CCGetHamperRequest.ParseFrom(body);
-        Player.Hamper hamper = player.hamper;
+        Player.Hamper hamper = req.ActivityId == 0 ? player.hamper : player.festivalHamper;
+        int voucher = req.ActivityId == 0 ? Var.ITEM_TYPE_HAMPER_COIN : Var.FESTIVAL_ITEM_TYPE_HAMPER_COIN;
         int type = Var.GET_HAMPER_TYPE_SYNC;
-        if (req.Type == Var.GET_HAMPER_TYPE_OPEN_BOX && player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0) >= hamper.boxCost)
+        if (req.Type == Var.GET_HAMPER_TYPE_OPEN_BOX && player.Count(voucher, 0) >= hamper.boxCost)
         {
-            player.Add(Var.ITEM_TYPE_HAMPER_COIN, 0, -hamper.boxCost);
+            player.Add(voucher, 0, -hamper.boxCost);
             Deal(hamper);
             type = Var.GET_HAMPER_TYPE_OPEN_BOX;
         }
         CCGetHamperResponse.Builder res = CCGetHamperResponse.CreateBuilder().SetType(type).SetStep(hamper.opened - 1)
             .SetOpenCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.openCost).Build())
             .SetRefreshCost(CCItem.CreateBuilder().SetType(1).SetNum(hamper.refreshCost).Build())
-            .SetHamperCoin((int)player.Count(Var.ITEM_TYPE_HAMPER_COIN, 0))
-            .SetHamperBoxCost(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_HAMPER_COIN).SetNum(hamper.boxCost).Build());
+            .SetHamperCoin((int)player.Count(voucher, 0)).SetActivityId(req.ActivityId)
+            .SetHamperBoxCost(CCItem.CreateBuilder().SetType(voucher).SetNum(hamper.boxCost).Build());
         foreach (int i in hamper.order) res.AddItems(HamperItem(hamper.cards[i], hamper.cards[i].num));
         return Answer(ApiCode.API_GET_HAMPER_RESPONSE, res.Build());
     }
@@ -285,14 +295,15 @@ public static partial class GameServer
     /// Type 0 opens the next card of the box for openCost gems: a multiplier (type 400) multiplies
     /// the bet, any other card gives its item times the bet and the bet goes back to 1. 1 deals the
     /// cards anew for refreshCost gems (the reply lists them); 2 drops the box. An open or a deal
-    /// with no box, no card left or too few gems is answered as a drop, and changes nothing.
+    /// with no box, no card left or too few gems is answered as a drop, and changes nothing. An
+    /// activity id names the festival's hamper; the reply carries it back.
     /// </summary>
     static Reply HandleHamper(byte[] body)
     {
         CCHandleHamperRequest req = CCHandleHamperRequest.ParseFrom(body);
-        Player.Hamper hamper = player.hamper;
+        Player.Hamper hamper = req.ActivityId == 0 ? player.hamper : player.festivalHamper;
         int type = req.Type;
-        CCHandleHamperResponse.Builder res = CCHandleHamperResponse.CreateBuilder();
+        CCHandleHamperResponse.Builder res = CCHandleHamperResponse.CreateBuilder().SetActivityId(req.ActivityId);
         if (type == Var.HANDLE_HAMPER_TYPE_OPEN && hamper.opened < hamper.order.Count && player.gems >= hamper.openCost)
         {
             player.gems -= hamper.openCost;
@@ -544,5 +555,42 @@ public static partial class GameServer
             if (r < 0) return i;
         }
         return weights.Length - 1;
+    }
+
+    /// <summary>
+    /// Buys or sells festival goods: each ActivityGoodsPriceConfig row named (of that activity)
+    /// taken its count times, its cost paid and its item given. All or nothing: a cost not covered
+    /// answers result 1 (RESULT_ERR_COIN_NOT_EH) and changes nothing. The reply lists what was
+    /// given and what was paid.
+    /// </summary>
+    static Reply ActivityGoodsDeal(byte[] body)
+    {
+        CCActivityGoodsDealRequest req = CCActivityGoodsDealRequest.ParseFrom(body);
+        CCActivityGoodsDealResponse.Builder res = CCActivityGoodsDealResponse.CreateBuilder();
+        List<int[]> gains = new List<int[]>(), costs = new List<int[]>();
+        for (int i = 0; i < req.PriceIdsCount && i < req.NumsCount; i++)
+        {
+            Dictionary<string, string> row = Table.Find("ActivityGoodsPriceConfig", "m_Id", req.GetPriceIds(i).ToString());
+            if (row == null || Table.Int(row, "m_ActivityId") != req.ActivityId || req.GetNums(i) <= 0) return Answer(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, res.SetResult(6).Build());
+            int[] gain = Array.ConvertAll(row["m_Item"].Split('%'), int.Parse);
+            int[] cost = Array.ConvertAll(row["m_CostItem"].Split('%'), int.Parse);
+            gains.Add(new[] { gain[0], gain[1], gain[2] * req.GetNums(i) });
+            costs.Add(new[] { cost[0], cost[1], cost[2] * req.GetNums(i) });
+        }
+        if (!costs.All(c => player.Count(c[0], c[1]) >= costs.Where(d => d[0] == c[0] && d[1] == c[1]).Sum(d => d[2])))
+        {
+            return Answer(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, res.SetResult(Var.RESULT_ERR_COIN_NOT_EH).Build());
+        }
+        foreach (int[] cost in costs)
+        {
+            player.Add(cost[0], cost[1], -cost[2]);
+            res.AddCostItems(CCItem.CreateBuilder().SetType(cost[0]).SetId(cost[1]).SetNum(cost[2]).Build());
+        }
+        foreach (int[] gain in gains)
+        {
+            player.Add(gain[0], gain[1], gain[2]);
+            res.AddItems(CCItemEx.CreateBuilder().SetType(gain[0]).SetId(gain[1]).SetNum(gain[2]).SetPreNum(gain[2]).Build());
+        }
+        return Answer(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, res.SetResult(Var.RESULT_OK).Build());
     }
 }

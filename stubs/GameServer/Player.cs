@@ -55,6 +55,10 @@ public class Player
     public List<FriendAddResult> friendAddResults = new List<FriendAddResult>();
     public Hamper hamper = new Hamper();
     /// <summary>
+    /// The festival's hamper (its vouchers are item 2001).
+    /// </summary>
+    public Hamper festivalHamper = new Hamper();
+    /// <summary>
     /// The promotions on offer (none unless player.json lists some).
     /// </summary>
     public List<Promotion> promotions = new List<Promotion>();

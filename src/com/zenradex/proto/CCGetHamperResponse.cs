@@ -74,6 +74,15 @@ namespace com.zenradex.proto {
       get { return hamperBoxCost_ ?? global::com.zenradex.proto.CCItem.DefaultInstance; }
     }
     
+    private bool hasActivityId;
+    private int activityId_;
+    public bool HasActivityId {
+      get { return hasActivityId; }
+    }
+    public int ActivityId {
+      get { return activityId_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasType) {
         output.WriteInt32(1, "type", Type);
@@ -95,6 +104,9 @@ namespace com.zenradex.proto {
       }
       if (hasHamperBoxCost) {
         output.WriteMessage(7, "hamper_box_cost", HamperBoxCost);
+      }
+      if (hasActivityId) {
+        output.WriteInt32(8, "activity_id", ActivityId);
       }
     }
     
@@ -125,6 +137,9 @@ namespace com.zenradex.proto {
         }
         if (hasHamperBoxCost) {
           size += pb::CodedOutputStream.ComputeMessageSize(7, HamperBoxCost);
+        }
+        if (hasActivityId) {
+          size += pb::CodedOutputStream.ComputeInt32Size(8, ActivityId);
         }
         memoizedSerializedSize = size;
         return size;
@@ -193,6 +208,9 @@ namespace com.zenradex.proto {
         if (other.HasHamperBoxCost) {
           SetHamperBoxCost(result.hasHamperBoxCost ? result.hamperBoxCost_.ToBuilder().MergeFrom(other.HamperBoxCost).BuildPartial() : other.HamperBoxCost);
         }
+        if (other.HasActivityId) {
+          SetActivityId(other.ActivityId);
+        }
         return this;
       }
       
@@ -255,6 +273,10 @@ namespace com.zenradex.proto {
               SetHamperBoxCost(subBuilder.BuildPartial());
               break;
             }
+            case 64: {
+              result.hasActivityId = input.ReadInt32(ref result.activityId_);
+              break;
+            }
           }
         }
         return this;
@@ -309,6 +331,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasHamperBoxCost = true;
         result.hamperBoxCost_ = value;
+        return this;
+      }
+      
+      public Builder SetActivityId(int value) {
+        PrepareBuilder();
+        result.hasActivityId = true;
+        result.activityId_ = value;
         return this;
       }
     }

@@ -85,6 +85,17 @@ namespace com.zenradex.proto {
       get { return winCnt_; }
     }
     
+    private pbc::PopsicleList<global::com.zenradex.proto.CCItem> items_ = new pbc::PopsicleList<global::com.zenradex.proto.CCItem>();
+    public scg::IList<global::com.zenradex.proto.CCItem> ItemsList {
+      get { return items_; }
+    }
+    public int ItemsCount {
+      get { return items_.Count; }
+    }
+    public global::com.zenradex.proto.CCItem GetItems(int index) {
+      return items_[index];
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasActivityType) {
         output.WriteInt32(1, "activity_type", ActivityType);
@@ -109,6 +120,9 @@ namespace com.zenradex.proto {
       }
       if (hasWinCnt) {
         output.WriteInt32(8, "win_cnt", WinCnt);
+      }
+      if (items_.Count > 0) {
+        output.WriteMessageArray(9, "items", items_);
       }
     }
     
@@ -143,6 +157,9 @@ namespace com.zenradex.proto {
         if (hasWinCnt) {
           size += pb::CodedOutputStream.ComputeInt32Size(8, WinCnt);
         }
+        foreach (global::com.zenradex.proto.CCItem element in ItemsList) {
+          size += pb::CodedOutputStream.ComputeMessageSize(9, element);
+        }
         memoizedSerializedSize = size;
         return size;
       }
@@ -154,6 +171,7 @@ namespace com.zenradex.proto {
     private CCHandleActivityContentResponse MakeReadOnly() {
       contentDataItems_.MakeReadOnly();
       exchangeDataItems_.MakeReadOnly();
+      items_.MakeReadOnly();
       return this;
     }
     
@@ -214,6 +232,9 @@ namespace com.zenradex.proto {
         if (other.HasWinCnt) {
           SetWinCnt(other.WinCnt);
         }
+        if (other.items_.Count != 0) {
+          result.items_.Add(other.items_);
+        }
         return this;
       }
       
@@ -263,6 +284,10 @@ namespace com.zenradex.proto {
             }
             case 64: {
               result.hasWinCnt = input.ReadInt32(ref result.winCnt_);
+              break;
+            }
+            case 74: {
+              input.ReadMessageArray(tag, field_name, result.items_, global::com.zenradex.proto.CCItem.DefaultInstance, extensionRegistry);
               break;
             }
           }
@@ -323,6 +348,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasWinCnt = true;
         result.winCnt_ = value;
+        return this;
+      }
+      
+      public Builder AddItems(global::com.zenradex.proto.CCItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.items_.Add(value);
         return this;
       }
     }

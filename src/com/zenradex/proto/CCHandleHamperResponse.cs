@@ -38,6 +38,15 @@ namespace com.zenradex.proto {
       return items_[index];
     }
     
+    private bool hasActivityId;
+    private int activityId_;
+    public bool HasActivityId {
+      get { return hasActivityId; }
+    }
+    public int ActivityId {
+      get { return activityId_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasType) {
         output.WriteInt32(1, "type", Type);
@@ -47,6 +56,9 @@ namespace com.zenradex.proto {
       }
       if (items_.Count > 0) {
         output.WriteMessageArray(3, "items", items_);
+      }
+      if (hasActivityId) {
+        output.WriteInt32(4, "activity_id", ActivityId);
       }
     }
     
@@ -65,6 +77,9 @@ namespace com.zenradex.proto {
         }
         foreach (global::com.zenradex.proto.CCHamperItem element in ItemsList) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
+        }
+        if (hasActivityId) {
+          size += pb::CodedOutputStream.ComputeInt32Size(4, ActivityId);
         }
         memoizedSerializedSize = size;
         return size;
@@ -121,6 +136,9 @@ namespace com.zenradex.proto {
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
+        if (other.HasActivityId) {
+          SetActivityId(other.ActivityId);
+        }
         return this;
       }
       
@@ -157,6 +175,10 @@ namespace com.zenradex.proto {
               input.ReadMessageArray(tag, field_name, result.items_, global::com.zenradex.proto.CCHamperItem.DefaultInstance, extensionRegistry);
               break;
             }
+            case 32: {
+              result.hasActivityId = input.ReadInt32(ref result.activityId_);
+              break;
+            }
           }
         }
         return this;
@@ -181,6 +203,13 @@ namespace com.zenradex.proto {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.items_.Add(value);
+        return this;
+      }
+      
+      public Builder SetActivityId(int value) {
+        PrepareBuilder();
+        result.hasActivityId = true;
+        result.activityId_ = value;
         return this;
       }
     }
