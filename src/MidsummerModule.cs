@@ -28,6 +28,11 @@ public class MidsummerModule : BusinessModule
         get { return _model; }
     }
 
+    public bool CanShowFestival
+    {
+        get { return _canShowFestival; }
+    }
+
     public override void Create(object args = null)
     {
         base.Create(args);
@@ -63,6 +68,11 @@ public class MidsummerModule : BusinessModule
         _model.ExchangeDataItems.Clear();
         _model.ExchangeDataItems.AddRange(res.ExchangeDataItemsList);
         _model.CoinNum = res.CoinNum;
+        _canShowFestival = res.EndTime > TimeUtil.CurrentTimeMills_Server();
+        if (UIMgr2D.Instance())
+        {
+            UIMgr2D.Instance().UpdateUI_Menu();
+        }
 
         this.Log("OnResponse_ActivityContent() festival {0}, coins {1}", _festivalId, _model.CoinNum);
         Event(MidsummerEventsDef.OnReceiveData).Invoke(res);

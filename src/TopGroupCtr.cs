@@ -1,7 +1,8 @@
+using PeldeRia.VALVIVIO.Framework;
 using UnityEngine;
 
 /// <summary>
-/// 菜单顶栏：玩家名字、等级、金币；离线时的连接按钮
+/// 菜单顶栏：玩家名字、等级、金币；离线时的连接按钮；节日入口（节日开着时显示）
 /// </summary>
 public class TopGroupCtr : DoTweenAnimationPanel
 {
@@ -11,10 +12,12 @@ public class TopGroupCtr : DoTweenAnimationPanel
 
     public ConnectBtn connectBtn;
     public PromotBtn PromotBtn;
+    public UIButton festivalBtn;
 
     void Awake()
     {
         EventDelegate.Add(connectBtn.connectBtn.onClick, connectBtn.OnConnect);
+        EventDelegate.Add(festivalBtn.onClick, delegate { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "Show", string.Empty); });
     }
 
     public void UpdateUI()
@@ -24,6 +27,8 @@ public class TopGroupCtr : DoTweenAnimationPanel
         lv_UILabel.text = "Lv." + playerData.lv;
         coin_UILabel.text = playerData.coin.ToString();
         connectBtn.UpdateUI();
+        MidsummerModule midsummer = ModuleManager.Instance.GetModule(ModuleDef.MidsummerModule) as MidsummerModule;
+        Util3D.SetItemVisible(festivalBtn, midsummer != null && midsummer.CanShowFestival);
     }
 
     public void Show()

@@ -55,7 +55,7 @@ public class MidsummerTests : IDisposable
         Assert.Equal("(0/2)", Label(view, "taskScrollView/MidsummerTaskItem002/progressLabel"));
         Assert.Equal("500", Label(view, "taskPanel/coinNumLabel"));
         Assert.StartsWith("26:0", Label(view, "taskPanel/leftTimeLabel"));
-        Assert.Equal("(4/10)", Label(view, "getCoinGrid/MidsummerGetCoinLimitItem000/progressLabel"));
+        Assert.Equal("(4/10)", Label(view, "getCoinGrid/MidsummerGetCoinLimitItem061/progressLabel"));
         Assert.Null(PlayerLoop.lastException);
     }
 
