@@ -17,7 +17,17 @@ public class TopGroupCtr : DoTweenAnimationPanel
     void Awake()
     {
         EventDelegate.Add(connectBtn.connectBtn.onClick, connectBtn.OnConnect);
-        EventDelegate.Add(festivalBtn.onClick, delegate { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "Show", string.Empty); });
+        EventDelegate.Add(festivalBtn.onClick, OnFestival);
+    }
+
+    /// <summary>
+    /// 节日入口：字母节日（FestivalModule 收到了它的活动）开着时打开它的页面，否则打开仲夏节日页面
+    /// </summary>
+    void OnFestival()
+    {
+        FestivalModule festival = ModuleManager.Instance.GetModule(ModuleDef.FestivalModule) as FestivalModule;
+        string module = festival != null && festival.FestivalId >= 0 ? ModuleDef.FestivalModule : ModuleDef.MidsummerModule;
+        ModuleManager.Instance.SendMessage(module, "Show", string.Empty);
     }
 
     public void UpdateUI()
