@@ -35,9 +35,8 @@ public class FestivalTests : IDisposable
         Environment.SetEnvironmentVariable("GAME_SERVER_PLAYER", Path.Combine(AppContext.BaseDirectory, "festival.json"));
         GameStart.ToMenu();
         GameStart.RunUntil(() => Module().FestivalId == 5);
-        // the start's exceptions forgotten (a login reply may come before the menu): what is asserted is what the festival does
-        PlayerLoop.lastException = null;
-        ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "Show", string.Empty);
+        // the menu's festival entry
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.topGroupCtr.festivalBtn.gameObject);
         PlayerLoop.RunFrames(30);
         return UIMgr2D.Instance().FestivalView;
     }

@@ -20,7 +20,8 @@ public class MidsummerTests : IDisposable
         GameStart.ToMenu();
         MidsummerModule module = (MidsummerModule)ModuleManager.Instance.GetModule(ModuleDef.MidsummerModule);
         GameStart.RunUntil(() => module.Model.Inited);
-        ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "Show", string.Empty);
+        // the menu's festival entry
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.topGroupCtr.festivalBtn.gameObject);
         PlayerLoop.RunFrames(30);
         return UIMgr2D.Instance().MidsummerView;
     }
