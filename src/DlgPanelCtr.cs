@@ -31,6 +31,7 @@ public class DlgPanelCtr : MonoBehaviour
     public ChangeCountryDlgCtr changeCountryDlgCtr;
     public LeaveDlgCtr leaveDlgCtr;
     public RankResultDlgCtr rankResultDlgCtr;
+    public RankRuleDlgCtr rankRuleDlgCtr;
     public OpenHamperDlgCtr OpenHamperDlgCtr;
     public HamperInfoDlgCtr HamperInfoDlgCtr;
     public FestivalInfoDlgCtr FestivalInfoDlgCtr;
@@ -69,8 +70,26 @@ public class DlgPanelCtr : MonoBehaviour
         Util3D.SetItemVisible(HamperInfoDlgCtr, false);
         Util3D.SetItemVisible(leaveDlgCtr, false);
         Util3D.SetItemVisible(rankResultDlgCtr, false);
+        Util3D.SetItemVisible(rankRuleDlgCtr, false);
         Util3D.SetItemVisible(SlotRuleDlgCtr, false);
         InitFestivalDlgs();
+        InitRankRuleDlg();
+    }
+
+    /// <summary>
+    /// 场景里排行榜规则窗体的两个选项卡按钮各是一个（没有场景，在这里做；按钮的回调由窗体的 Awake
+    /// 挂上），关闭按钮的 onClick
+    /// </summary>
+    void InitRankRuleDlg()
+    {
+        if (rankRuleDlgCtr.ruleBtn == rankRuleDlgCtr.overviewBtn)
+        {
+            rankRuleDlgCtr.ruleBtn = ((GameObject)Instantiate(rankRuleDlgCtr.overviewBtn.gameObject)).GetComponent<SimpleBtn>();
+            rankRuleDlgCtr.ruleBtn.name = "ruleBtn";
+            rankRuleDlgCtr.ruleBtn.transform.parent = rankRuleDlgCtr.transform;
+            rankRuleDlgCtr.gameObject.SendMessage("Awake");
+        }
+        Bind(rankRuleDlgCtr.transform.Find("closeBtn"), rankRuleDlgCtr.OnClose);
     }
 
     /// <summary>
@@ -211,6 +230,15 @@ public class DlgPanelCtr : MonoBehaviour
     {
         GameMgr.Instance().M_CurSceneCtr.AddPanel(rankResultDlgCtr);
         rankResultDlgCtr.ShowIn(0.5f, type);
+    }
+
+    /// <summary>
+    /// 排行榜的规则，type 1世界，2地区，4联赛（联赛的等级和奖励）
+    /// </summary>
+    public void ShowRankRuleDlg(int type)
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(rankRuleDlgCtr);
+        rankRuleDlgCtr.ShowIn(0.5f, type);
     }
 
     public void ShowCueDlg(int cueId)

@@ -873,8 +873,9 @@ public class WeekScoreStatis{
 				selfRank = int.MaxValue;
 			}
 		} else {
-			// Inside the visible range the own entry is inserted at its rank, clamped to the list
-			// length.
+			// Inside the visible range the own entry (the server's, found above) is moved to its
+			// rank, clamped to the list length.
+			this.items.Remove (selfItem);
 			int count = (int)Mathf.Clamp (selfRank, 0, this.items.Count);
 			this.items.Insert (count, selfItem);
 		}

@@ -33,6 +33,7 @@ public class LoginManager
 				gameData.playerData.name = res.Player.Name;
 				gameData.playerData.lv = res.Player.Lv;
 				gameData.playerData.coin = res.Player.Coin;
+				gameData.playerData.league_lv = res.Player.LeagueLv;
 				gameData.playerData.VipData.Update (res.Player.VipData);
 				gameData.playerData.other_data.Update (res.Player.OtherData);
 				if (GlobalEvent.onUpdateVipData != null) {

@@ -137,8 +137,8 @@ public class MenuPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 排行榜：向服务器要排行榜；上周的榜单（依次世界、地区、联赛）有奖可领时显示它的结果。
-    /// src 里没有排行榜面板
+    /// 排行榜：向服务器要排行榜；上周的榜单（依次世界、地区、联赛）有奖可领时显示它的结果，
+    /// 否则打开排行榜
     /// </summary>
     public void OnRankShow()
     {
@@ -153,7 +153,9 @@ public class MenuPanelCtr : MonoBehaviour
                     return;
                 }
             }
-            Debug.LogWarning("[MenuPanelCtr] no rank panel");
+            RankGroupCtr rankGroupCtr = UIMgr2D.Instance().infPanelCtr.rankGroupCtr;
+            GameMgr.Instance().M_MenuSceneCtr.AddPanel(rankGroupCtr);
+            rankGroupCtr.ShowIn(0.5f);
         });
     }
 

@@ -60,6 +60,7 @@ public static partial class GameServer
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
+                    .SetLeagueLv(player.leagueLv)
                     .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
                         .SetSpinBonusItemType(player.spinSlot >= 0 ? 1 : 0).SetSpinBonusItemSpinId(Math.Max(player.spinSlot, 0)).SetSpinBet(player.spinBet)
                         .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());

@@ -70,6 +70,15 @@ namespace com.zenradex.proto {
       get { return otherData_ ?? global::com.zenradex.proto.CCOtherData.DefaultInstance; }
     }
     
+    private bool hasLeagueLv;
+    private int leagueLv_;
+    public bool HasLeagueLv {
+      get { return hasLeagueLv; }
+    }
+    public int LeagueLv {
+      get { return leagueLv_; }
+    }
+    
     public override void WriteTo(pb::ICodedOutputStream output) {
       if (hasAssetData) {
         output.WriteMessage(1, "asset_data", AssetData);
@@ -91,6 +100,9 @@ namespace com.zenradex.proto {
       }
       if (hasOtherData) {
         output.WriteMessage(7, "other_data", OtherData);
+      }
+      if (hasLeagueLv) {
+        output.WriteInt32(8, "league_lv", LeagueLv);
       }
     }
     
@@ -121,6 +133,9 @@ namespace com.zenradex.proto {
         }
         if (hasOtherData) {
           size += pb::CodedOutputStream.ComputeMessageSize(7, OtherData);
+        }
+        if (hasLeagueLv) {
+          size += pb::CodedOutputStream.ComputeInt32Size(8, LeagueLv);
         }
         memoizedSerializedSize = size;
         return size;
@@ -189,6 +204,9 @@ namespace com.zenradex.proto {
         if (other.HasOtherData) {
           SetOtherData(result.hasOtherData ? result.otherData_.ToBuilder().MergeFrom(other.OtherData).BuildPartial() : other.OtherData);
         }
+        if (other.HasLeagueLv) {
+          SetLeagueLv(other.LeagueLv);
+        }
         return this;
       }
       
@@ -251,6 +269,10 @@ namespace com.zenradex.proto {
               SetOtherData(subBuilder.BuildPartial());
               break;
             }
+            case 64: {
+              result.hasLeagueLv = input.ReadInt32(ref result.leagueLv_);
+              break;
+            }
           }
         }
         return this;
@@ -306,6 +328,13 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasOtherData = true;
         result.otherData_ = value;
+        return this;
+      }
+      
+      public Builder SetLeagueLv(int value) {
+        PrepareBuilder();
+        result.hasLeagueLv = true;
+        result.leagueLv_ = value;
         return this;
       }
     }
