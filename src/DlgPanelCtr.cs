@@ -71,6 +71,36 @@ public class DlgPanelCtr : MonoBehaviour
         Util3D.SetItemVisible(rankResultDlgCtr, false);
         Util3D.SetItemVisible(SlotRuleDlgCtr, false);
         InitFestivalDlgs();
+        InitPiggyInfoDlg();
+    }
+
+    /// <summary>
+    /// 存钱罐说明窗体的等级表：Piggy 表每个等级一行 levelN（等级、存钱上限、每局从入场费存入的比例和上限），
+    /// 当前等级那行由 PiggyInfoDlgCtr 标亮
+    /// </summary>
+    void InitPiggyInfoDlg()
+    {
+        string[] names = { "levelLabel", "coinLabel", "feeLabel", "feeMaxLabel" };
+        UILabel[][] rows = new UILabel[7][];
+        for (int level = 0; level < rows.Length; level++)
+        {
+            PiggyData data = PiggyData.GetDataByLevel(level);
+            string[] texts = data == null ? new string[0] : new string[] { data.m_Level.ToString(), data.RewardLimitItem.Num.ToString(),
+                Mathf.RoundToInt(data.m_EntryFeeP * 100) + "%", data.m_EntryFeeMax.ToString() };
+            rows[level] = new UILabel[texts.Length];
+            for (int i = 0; i < texts.Length; i++)
+            {
+                rows[level][i] = PiggyInfoDlgCtr.transform.Find("level" + level + "/" + names[i]).GetComponent<UILabel>();
+                rows[level][i].text = texts[i];
+            }
+        }
+        PiggyInfoDlgCtr.level0Labels = rows[0];
+        PiggyInfoDlgCtr.level1Labels = rows[1];
+        PiggyInfoDlgCtr.level2Labels = rows[2];
+        PiggyInfoDlgCtr.level3Labels = rows[3];
+        PiggyInfoDlgCtr.level4Labels = rows[4];
+        PiggyInfoDlgCtr.level5Labels = rows[5];
+        PiggyInfoDlgCtr.level6Labels = rows[6];
     }
 
     /// <summary>

@@ -33,6 +33,21 @@ public class PromotionDlgCtr : MonoBehaviour
     }
 
     /// <summary>
+    /// 窗体名（去掉 "(Clone)"）是 PromotionArt 表的 m_DlgName，那一行的 m_Id 是这个促销的 id
+    /// </summary>
+    void Awake()
+    {
+        string dlgName = name.Replace("(Clone)", string.Empty);
+        for (int i = 0; i < PromotionArtData.NUM; i++)
+        {
+            if (PromotionArtData.GetPromotionArtData(i).m_DlgName == dlgName)
+            {
+                id = PromotionArtData.GetPromotionArtData(i).m_Id;
+            }
+        }
+    }
+
+    /// <summary>
     /// leftTime 为剩余的毫秒数
     /// </summary>
     public void Init(int id, int subId, int type, long leftTime, List<Promotion> promotions, PromotionPanelCtr panelCtr)

@@ -10,6 +10,17 @@ public class VipRewardNumCtr : MonoBehaviour
     public UILabel finalNumLabel;
     public UILabel[] labels;
 
+    /// <summary>
+    /// 公式的几段（基数、倍率、结果），Layout 按这个顺序从左到右排
+    /// </summary>
+    void Awake()
+    {
+        if (labels.Length == 0)
+        {
+            labels = new UILabel[] { baseNumLabel, ratioLabel, finalNumLabel };
+        }
+    }
+
     public void UpdateUi(int baseNum, float vipRatio, int finalNum)
     {
         this.LogError("BaseNum: {0}, vipRatio: {1}, finalNum: {2}", baseNum, vipRatio, finalNum);

@@ -66,13 +66,18 @@ public class DownloadTests : IDisposable
     // The promotion reply as the server gives it: one offer whose file is served at /PromotDlg_Cue.zip.
     void AnswerOnePromotion(byte[] zip)
     {
-        served["/PromotDlg_Cue.zip"] = zip;
-        CCPromotionSubItem sub = CCPromotionSubItem.CreateBuilder().SetSubId(0).SetLeftTime(60000)
-            .SetResourceUrl(url + "PromotDlg_Cue.zip").SetMd5(MD5Of(zip)).SetResourceName("PromotDlg_Cue")
-            .AddObjects(CCPromotionObject.CreateBuilder().SetObjectId(0).SetPrice(2).SetBillPrice("promo_cue").Build()).Build();
-        CCPromotionItem item = CCPromotionItem.CreateBuilder().SetId(0).SetType(0).AddSubItems(sub).Build();
-        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0).AddItems(item).Build());
+        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0).AddItems(Offer(0, "PromotDlg_Cue", zip, 2)).Build());
         GameStart.RunUntil(() => Panel().HasPromot());
+    }
+
+    // A promotion (id: its PromotionArt row) of one offer at price, its file served at /<name>.zip.
+    CCPromotionItem Offer(int id, string name, byte[] zip, int price)
+    {
+        served["/" + name + ".zip"] = zip;
+        CCPromotionSubItem sub = CCPromotionSubItem.CreateBuilder().SetSubId(0).SetLeftTime(60000)
+            .SetResourceUrl(url + name + ".zip").SetMd5(MD5Of(zip)).SetResourceName(name)
+            .AddObjects(CCPromotionObject.CreateBuilder().SetObjectId(0).SetPrice(price).SetBillPrice("promo_" + id).Build()).Build();
+        return CCPromotionItem.CreateBuilder().SetId(id).SetType(id).AddSubItems(sub).Build();
     }
 
     static PromotionPanelCtr Panel()
@@ -94,6 +99,19 @@ public class DownloadTests : IDisposable
 
         Assert.Equal(zip, File.ReadAllBytes(LocalZip()));
         Assert.Equal("$2", Panel().promotionDlgCtrs[0].price_UILabel.text);
+    }
+
+    [Fact]
+    public void TwoPromotionsAreBothShown()
+    {
+        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0)
+            .AddItems(Offer(0, "PromotDlg_Cue", Zip("PromotDlg_Cue.assetbundle"), 2))
+            .AddItems(Offer(1, "PromotDlg_Coin", Zip("PromotDlg_Coin.assetbundle"), 5)).Build());
+        GameStart.RunUntil(() => Panel().promotionDlgCtrs.Count == 2);
+        PlayerLoop.RunFrames(30);
+
+        Assert.Equal(new[] { "0 $2", "1 $5" }, Panel().promotionDlgCtrs.ConvertAll(d => d.Id + " " + d.price_UILabel.text));
+        Assert.Null(PlayerLoop.lastException);
     }
 
     [Fact]

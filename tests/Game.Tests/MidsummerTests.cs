@@ -57,6 +57,7 @@ public class MidsummerTests : IDisposable
         Assert.Equal("500", Label(view, "taskPanel/coinNumLabel"));
         Assert.StartsWith("26:0", Label(view, "taskPanel/leftTimeLabel"));
         Assert.Equal("(4/10)", Label(view, "getCoinGrid/MidsummerGetCoinLimitItem061/progressLabel"));
+        Assert.False(view.transform.Find("waitingObj").gameObject.activeSelf);
         Assert.Null(PlayerLoop.lastException);
     }
 
@@ -70,11 +71,34 @@ public class MidsummerTests : IDisposable
         GameStart.RunUntil(() => dlg.okBtn.activeSelf);
 
         Assert.Equal(new[] { "Get Reward Successfully!", "Coin_icon2", "x5000" }, new[] { dlg.operation_UILabel.text, dlg.itemIcon_UISprite.spriteName, dlg.VipRewardNumCtr.finalNumLabel.text });
+        Assert.False(dlg.VipRewardNumCtr.baseNumLabel.gameObject.activeSelf);
         Assert.Equal(10000L, GameData.Instance().playerData.coin);
         Assert.Equal("400", Label(view, "taskPanel/coinNumLabel"));
         Assert.False(Task(view, 0).CanGetReward);
         Assert.True(view.transform.Find("taskScrollView/MidsummerTaskItem000/rewardGotSprite").GetComponent<UISprite>().enabled);
         Assert.Equal("(1/2)", Label(view, "taskScrollView/MidsummerTaskItem002/progressLabel"));
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void TheStageRewardIsClaimedOnceTheStagesTasksAre()
+    {
+        MidsummerView view = OpenMidsummer();
+        OperationResponseDlgCtr dlg = UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr;
+        for (int i = 0; i < 2; i++)
+        {
+            UICamera.Click(Task(view, i).gameObject);
+            GameStart.RunUntil(() => dlg.okBtn.activeSelf);
+            UICamera.Click(dlg.okBtn);
+            GameStart.RunUntil(() => !dlg.gameObject.activeSelf);
+        }
+        Assert.True(Task(view, 2).CanGetReward);
+
+        UICamera.Click(Task(view, 2).gameObject);
+        GameStart.RunUntil(() => dlg.okBtn.activeSelf);
+
+        Assert.Equal(new[] { "Get Reward Successfully!", "Table4" }, new[] { dlg.operation_UILabel.text, dlg.itemIcon_UISprite.spriteName });
+        Assert.True(view.transform.Find("taskScrollView/MidsummerTaskItem002/rewardGotSprite").GetComponent<UISprite>().enabled);
         Assert.Null(PlayerLoop.lastException);
     }
 

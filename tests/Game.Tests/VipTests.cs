@@ -115,6 +115,9 @@ public class VipTests : IDisposable
         UICamera.Click(piggy.gameObject);
         PlayerLoop.RunFrames(30);
         Assert.True(Dlgs().PiggyInfoDlgCtr.gameObject.activeSelf);
+        // the Piggy table's rows, the player's level (1) lit
+        Assert.Equal(new[] { "1", "200000", "5%", "2000" }, Array.ConvertAll(Dlgs().PiggyInfoDlgCtr.level1Labels, l => l.text));
+        Assert.Equal(new[] { Color.white, new Color(0.32941177f, 1, 0.6509804f) }, new[] { Dlgs().PiggyInfoDlgCtr.level0Labels[0].color, Dlgs().PiggyInfoDlgCtr.level1Labels[0].color });
         UICamera.Click(Dlgs().PiggyInfoDlgCtr.transform.Find("closeBtn").gameObject);
         PlayerLoop.RunFrames(60);
         Assert.False(Dlgs().PiggyInfoDlgCtr.gameObject.activeSelf);

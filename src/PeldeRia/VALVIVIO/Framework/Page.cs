@@ -1,7 +1,7 @@
 namespace PeldeRia.VALVIVIO.Framework
 {
     /// <summary>
-    /// 模块的全屏页面：每次 ShowIn 先 Init（_inited 供子类只做一次的初始化）再淡入显示。
+    /// 模块的全屏页面：每次 ShowIn 先显示并淡入，再 Init（_inited 供子类只做一次的初始化），Init 设的状态不被显示覆盖。
     /// </summary>
     public class Page : DoTweenAnimationPanel
     {
@@ -9,12 +9,12 @@ namespace PeldeRia.VALVIVIO.Framework
 
         public override void ShowIn(float duration = 0.4f, object arg = null)
         {
-            Init();
             base.ShowIn(duration, arg);
+            Init();
         }
 
         /// <summary>
-        /// 每次打开时、内容显示前调用
+        /// 每次打开时、页面显示后调用
         /// </summary>
         protected virtual void Init()
         {
