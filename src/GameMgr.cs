@@ -69,6 +69,7 @@ public class GameMgr : MonoBehaviour
 
 		Platform.onBillingOver += OnBillingOver;
 		Platform.onVideoOver += OnVideoOver;
+		Platform.onFacebookLinkOver += OnFacebookLinkOver;
 	}
 
 	void OnDestroy()
@@ -77,6 +78,7 @@ public class GameMgr : MonoBehaviour
 		{
 			Platform.onBillingOver -= OnBillingOver;
 			Platform.onVideoOver -= OnVideoOver;
+			Platform.onFacebookLinkOver -= OnFacebookLinkOver;
 		}
 	}
 
@@ -222,6 +224,15 @@ public class GameMgr : MonoBehaviour
 		}
 		UIMgr2D.Instance().dlgPanelCtr.ShowFreeBonusDlg(CCGetRewardRequest.Type.VIDEO);
 		NetMgr.Instance().GetRewardRequest(CCGetRewardRequest.Type.VIDEO);
+	}
+
+	/// <summary>
+	/// 绑定 Facebook 时登录了 Facebook：向服务器绑定，操作窗体显示结果
+	/// </summary>
+	void OnFacebookLinkOver(string facebookId, string facebookToken)
+	{
+		UIMgr2D.Instance().dlgPanelCtr.ShowOperationgResponseDlg(Var.OPERATION_FACEBOOK_LINK);
+		NetMgr.Instance().FacebookLinkRequest(facebookId, facebookToken);
 	}
 
 	public void PauseGame()

@@ -35,11 +35,12 @@ public class LoadingSceneController : MonoBehaviour
     void AfterLogin()
     {
         GameData gameData = GameData.Instance();
-        // Facebook 登录成功后用 Facebook 账户
+        // Facebook 登录成功后用 Facebook 账户（和它的名字）
         if (!string.IsNullOrEmpty(loadingPanelCtr.FacebookId))
         {
             gameData.SwitchToFacebookPlayer(gameData.FacebookPlayer.Id, gameData.FacebookPlayer.Token, loadingPanelCtr.FacebookId, false);
             gameData.FacebookPlayer.SetToken(loadingPanelCtr.FacebookToken);
+            gameData.FacebookPlayer.FacebookName = Platform.GetFacebookName();
             if (GlobalEvent.onFacebookConnected != null) GlobalEvent.onFacebookConnected();
         }
 

@@ -421,6 +421,14 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         Send(ApiCode.API_CHANGE_USER_NAME_REQUEST, CCChangeUserNameRequest.CreateBuilder().SetName(name).Build());
     }
 
+    /// <summary>
+    /// 把登录了的 Facebook 账号绑到玩家上，回应在操作窗体显示（OnResponse_FacebookLink）
+    /// </summary>
+    public void FacebookLinkRequest(string facebookId, string facebookToken)
+    {
+        Send(ApiCode.API_FACEBOOK_LINK_REQUEST, CCFacebookLinkRequest.CreateBuilder().SetFacebookId(facebookId).SetFacebookToken(facebookToken).Build());
+    }
+
     public void FriendMatchRequest_Request(string userId, int modeId)
     {
         Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetUserId(userId).SetModeId(modeId).Build());

@@ -24,6 +24,7 @@ public static partial class GameServer
         { ApiCode.API_GET_FRIENDS_REQUEST, GetFriends },
         { ApiCode.API_FRIEND_MATCH_REQUEST, FriendMatch },
         { ApiCode.API_CHANGE_USER_NAME_REQUEST, ChangeUserName },
+        { ApiCode.API_FACEBOOK_LINK_REQUEST, FacebookLink },
         { ApiCode.API_VIP_TRANSFER_SHOWN_REQUEST, VipTransferShown },
         { ApiCode.API_BUY_ITEM_REQUEST, BuyItem },
         { ApiCode.API_PROMOTION_REQUEST, Promotions },
@@ -410,6 +411,29 @@ public static partial class GameServer
     {
         player.name = CCChangeUserNameRequest.ParseFrom(body).Name;
         return null;
+    }
+
+    /// <summary>
+    /// Links the Facebook id to the player; the first link of the player pays its reward
+    /// (Var.FIRST_LINK_FACEBOOK_REWARDNUM of item type Var.FIRST_LINK_FACEBOOK_REWARDTYPE), once.
+    /// Result 101: that id is linked already.
+    /// </summary>
+    static Reply FacebookLink(byte[] body)
+    {
+        CCFacebookLinkRequest req = CCFacebookLinkRequest.ParseFrom(body);
+        CCFacebookLinkResponse.Builder res = CCFacebookLinkResponse.CreateBuilder();
+        if (req.FacebookId == player.facebookId)
+        {
+            return Answer(ApiCode.API_FACEBOOK_LINK_RESPONSE, res.SetResult(Var.RESULT_OK_FACEBOOK_ALREADY_LINKED).Build());
+        }
+        player.facebookId = req.FacebookId;
+        res.SetResult(0).SetIsReward(!player.facebookLinkRewarded);
+        if (!player.facebookLinkRewarded)
+        {
+            player.Add(Var.FIRST_LINK_FACEBOOK_REWARDTYPE, 0, Var.FIRST_LINK_FACEBOOK_REWARDNUM);
+            player.facebookLinkRewarded = true;
+        }
+        return Answer(ApiCode.API_FACEBOOK_LINK_RESPONSE, res.Build());
     }
 
     /// <summary>

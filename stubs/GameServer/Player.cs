@@ -9,6 +9,10 @@ public class Player
     public string id;
     public string token;
     public string facebookId;
+    /// <summary>
+    /// Whether the reward of the first Facebook link was paid.
+    /// </summary>
+    public bool facebookLinkRewarded;
     public string name;
     public int level;
     public int exp;

@@ -2,7 +2,9 @@
 // video ads, ad views, Facebook sign-in, toasts, rating, store links, cross-promotion, analytics.
 // No phone here: billing answers not paid, no video ad is available, Facebook reports not signed
 // in, ad views show nothing; toasts, analytics, rating and store links are written to standard
-// output. Only a test's own call changes an answer (billingPaid, videoAvailable).
+// output. Billing changes only by a test's own call (billingPaid). Settings (environment variables):
+// PLATFORM_VIDEO=1 makes a video ad available, watched to the end when played;
+// PLATFORM_FACEBOOK_ACCOUNT=id:name names the stand-in Facebook account that signs in.
 using System;
 
 public class Platform
@@ -10,8 +12,14 @@ public class Platform
     /// <summary>Test switch: what the store answers to Billing. Not paid unless a test sets it.</summary>
     public static bool billingPaid = false;
 
-    /// <summary>Test switch: whether a rewarded video ad is ready. None unless a test sets it.</summary>
-    public static bool videoAvailable = false;
+    /// <summary>Whether a rewarded video ad is ready: the setting PLATFORM_VIDEO=1, or a test's switch.</summary>
+    public static bool videoAvailable = Environment.GetEnvironmentVariable("PLATFORM_VIDEO") == "1";
+
+    /// <summary>
+    /// The stand-in Facebook account that signs in, "id:name" (the setting PLATFORM_FACEBOOK_ACCOUNT,
+    /// or a test's); none: nobody signs in.
+    /// </summary>
+    public static string facebookAccount = Environment.GetEnvironmentVariable("PLATFORM_FACEBOOK_ACCOUNT");
 
     /// <summary>The store's answer to Billing(sku): the sku and whether it was paid.</summary>
     public static event Action<string, bool> onBillingOver;
@@ -42,13 +50,37 @@ public class Platform
         }
     }
 
+    /// <summary>An account link (FacebookLink with no callback) signed in: the user id and token.</summary>
+    public static event Action<string, string> onFacebookLinkOver;
+
     /// <summary>
-    /// Facebook sign-in (login true) or account link (login false). Nobody signs in here, so the
-    /// callback, which takes the user id and token of a signed-in user, is never called.
+    /// Facebook sign-in (login true) or account link (login false). With an account set it signs in:
+    /// the callback, else onFacebookLinkOver, gets the user id and a token; with none, nothing.
     /// </summary>
     public static void FacebookLink(bool login, Action<string, string> callback)
     {
-        Console.WriteLine("[Platform] FacebookLink: not signed in");
+        if (string.IsNullOrEmpty(facebookAccount))
+        {
+            Console.WriteLine("[Platform] FacebookLink: not signed in");
+            return;
+        }
+        string id = facebookAccount.Split(':')[0];
+        Console.WriteLine("[Platform] FacebookLink: signed in as " + facebookAccount);
+        if (callback != null)
+        {
+            callback(id, "fbtoken_" + id);
+        }
+        else if (onFacebookLinkOver != null)
+        {
+            onFacebookLinkOver(id, "fbtoken_" + id);
+        }
+    }
+
+    /// <summary>The signed-in Facebook user's name (empty when nobody signs in).</summary>
+    public static string GetFacebookName()
+    {
+        int colon = string.IsNullOrEmpty(facebookAccount) ? -1 : facebookAccount.IndexOf(':');
+        return colon < 0 ? string.Empty : facebookAccount.Substring(colon + 1);
     }
 
     public static void ShowFeatureView()

@@ -6,6 +6,7 @@ public class FriendsTests : IDisposable
 {
     public void Dispose()
     {
+        Platform.facebookAccount = null;
         GameServer.Stop();
         PlayerLoop.Reset();
     }
@@ -35,14 +36,36 @@ public class FriendsTests : IDisposable
     public void AFacebookNameIsCleanedAndShownInTheMenu()
     {
         RenvoRa.TcpClient.port = GameServer.Start(0);
+        Platform.facebookAccount = "1000123:Pool Shit";
         GameStart.Start();
-        // what a Facebook sign-in gives (the stand-in signs nobody in)
-        GameData.Instance().FacebookPlayer.FacebookName = "Pool Shit";
-        GlobalEvent.onFacebookConnected();
-        UICamera.Click(GameStart.GuestButton());
+        UICamera.Click(GameStart.LoadingPanel().facebookLoginButton.gameObject);
         GameStart.RunUntil(() => GameMgr.Instance().IsInMenu() && !GameData.Instance().netData.playOnOffline);
 
         Assert.Equal("Pool ****", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.name_UILabel.text);
+    }
+
+    [Fact]
+    public void TheFacebookLinkPaysItsRewardOnce()
+    {
+        Platform.facebookAccount = "1000123:Pool Fan";
+        GameStart.ToMenu();
+        OperationResponseDlgCtr dlg = Dlgs().operationResponseDlgCtr;
+        UICamera.Click(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.friendBtn.gameObject);
+        string[][] shown = new string[2][];
+        for (int i = 0; i < 2; i++)
+        {
+            UICamera.Click(UIMgr2D.Instance().FriendDlgCtr.facebookBtn.gameObject);
+            PlayerLoop.RunFrames(60);
+            UICamera.Click(Dlgs().facebookDlgCtr.transform.Find("connectBtn").gameObject);
+            GameStart.RunUntil(() => dlg.okBtn.activeSelf);
+            shown[i] = new[] { dlg.operation_UILabel.text, dlg.VipRewardNumCtr.gameObject.activeSelf ? dlg.VipRewardNumCtr.finalNumLabel.text : dlg.result_UILabel.text, GameData.Instance().playerData.gem.ToString() };
+            UICamera.Click(dlg.okBtn);
+            GameStart.RunUntil(() => !dlg.gameObject.activeSelf);
+        }
+
+        Assert.Equal(new[] { "Link Successfully!", "x25", "55" }, shown[0]);
+        Assert.Equal(new[] { "Link Successfully!", "Already Linked.", "55" }, shown[1]);
+        Assert.Null(PlayerLoop.lastException);
     }
 
     [Fact]
