@@ -27,6 +27,14 @@ public class DoTweenAnimationPanel : MonoBehaviour
     }
 
     /// <summary>
+    /// 淡出动画还在播
+    /// </summary>
+    public bool M_HidingOut
+    {
+        get { return m_HideOutSequence != null && m_HideOutSequence.IsPlaying(); }
+    }
+
+    /// <summary>
     /// 显示时的位置（MoveIn 移到这里）
     /// </summary>
     protected Vector3 startPot;

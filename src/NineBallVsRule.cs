@@ -2,7 +2,7 @@
 /// 9 球: balls 1-9 racked in a diamond. The cue ball must first hit the lowest ball on the table;
 /// any ball potted on a legal shot keeps the shooter at the table, and the 9 potted legally wins
 /// (potted on a foul it loses). The shot after the break may be a push-out, after which the other
-/// player shoots or gives the turn back.
+/// player takes the table.
 /// </summary>
 public class NineBallVsRule : VSRule
 {
@@ -67,7 +67,7 @@ public class NineBallVsRule : VSRule
 
 	/// <summary>
 	/// Push-out: offered on the shot after the break, and after a push-out the other player
-	/// chooses (state 3); any other shot ends it.
+	/// is at the table (state 3); any other shot ends it.
 	/// </summary>
 	public override void onRoundOver(RoundState roundstate, PoolBall[] balls, PoolHole[] holes)
 	{
@@ -89,18 +89,4 @@ public class NineBallVsRule : VSRule
 		}
 	}
 
-	/// <summary>
-	/// After the opponent's push-out the player hands the table back instead of shooting.
-	/// </summary>
-	public void giveUpTurn(RoundState roundstate)
-	{
-		GameRoundState state = (GameRoundState)roundstate;
-		if (state.state != 1 || state.pushOutState != 3)
-		{
-			return;
-		}
-		tip(Dsp.GIVEUP_STRICK);
-		state.pushOutState = 0;
-		switchPlayer();
-	}
 }

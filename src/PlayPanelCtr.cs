@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 游戏面板：双方信息、帮助提示、球槽、击球方向微调、聊天按钮和聊天面板。开局时 Show，回到菜单时 Hide；
+/// 游戏面板：双方信息、帮助提示、球槽、击球方向微调、力度条、聊天按钮和聊天面板。开局时 Show，回到菜单时 Hide；
 /// 球桌（PoolCtr）的提示、进球和换人在这里显示
 /// </summary>
 public class PlayPanelCtr : MonoBehaviour
@@ -10,6 +10,7 @@ public class PlayPanelCtr : MonoBehaviour
     public HelpInfoGroupCtr helpInfoGroupCtr;
     public BallSlotMgr ballSlotMgr;
     public FineAdjustDirCtr fineAdjustDirCtr;
+    public PowerBarCtr powerBarCtr;
     public UIButton chatBtn;
     public ChatGroupCtr chatGroupCtr;
 

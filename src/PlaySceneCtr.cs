@@ -106,4 +106,12 @@ public class PlaySceneCtr : SceneCtr
         poolCtr.Aim(aimAngle);
         return true;
     }
+
+    /// <summary>
+    /// 击球（力度条松开时）：沿击球方向，power（0..1）的力度；球桌不接受时（不是自己击球、球还在动、没有力度）false
+    /// </summary>
+    public bool Shoot(float power)
+    {
+        return poolCtr.enabled && poolCtr.Strike(aimAngle, power, 0f, 0f);
+    }
 }

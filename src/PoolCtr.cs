@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// 球桌控制器, the play scene's poolCtr: owns the PoolTable and its rule, runs the table each
-/// frame, strikes with the cue's force and spin, keeps the shot clock (and the timed mode's
-/// clock), re-racks, plays the AI's turns and hands the rule's events to the play screen.
+/// frame, strikes with the cue's force and spin, keeps the shot clock, re-racks, plays the AI's
+/// turns and hands the rule's events to the play screen.
 /// Angles are in radians, table units as PoolRule's.
 /// </summary>
 public class PoolCtr : MonoBehaviour, RuleListener
@@ -25,10 +25,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
     public event Action<int> onPotBall;
     //	the player now at the table (0 or 1), after a switch or a kept turn
     public event Action<int> onTurn;
-    //	the balls have stopped and the shot is judged
-    public event Action onShotOver;
-    //	the game is over: the winner (0 or 1), or -1 for the timed mode
-    public event Action<int> onGameOver;
 
     private PoolTable poolTable;
     private PoolRule rule;
@@ -37,8 +33,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
     private bool gameOver;
     //	seconds the shooter has been at the table
     private float shotTime;
-    //	timed mode: milliseconds not yet taken off the clock
-    private float clockMs;
     private float aiWait;
 
     public PoolTable Table
@@ -56,27 +50,15 @@ public class PoolCtr : MonoBehaviour, RuleListener
         StartGame(new NineBallVsRule(), vsAI);
     }
 
-    public void StartTimed(int difficulty, bool practice)
-    {
-        TimeRule timeRule = new TimeRule();
-        timeRule.difficulty = difficulty;
-        timeRule.isPractice = practice;
-        StartGame(timeRule, false);
-    }
-
     /// <summary>
     /// A new game on a fresh rack. With vsAI player 2 is played by the AI.
     /// </summary>
-    public void StartGame(PoolRule rule, bool vsAI)
+    private void StartGame(VSRule rule, bool vsAI)
     {
         this.rule = rule;
         this.vsAI = vsAI;
-        VSRule vsRule = rule as VSRule;
-        if (vsRule != null)
-        {
-            vsRule.SetListener(this);
-            vsRule.playerTypes[1] = vsAI ? 1 : 0;
-        }
+        rule.SetListener(this);
+        rule.playerTypes[1] = vsAI ? 1 : 0;
         poolTable = new PoolTable();
         poolTable.setRule(rule);
         poolTable.reset();
@@ -91,12 +73,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
         lastState = poolTable.getRoundState().state;
         gameOver = false;
         shotTime = 0f;
-        clockMs = 0f;
         aiWait = 0f;
-        if (vsRule != null)
-        {
-            Tip(Dsp.PLAY_BREAKING);
-        }
+        Tip(Dsp.PLAY_BREAKING);
     }
 
     void Update()
@@ -122,10 +100,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
         {
             gameOver = true;
             GameData.Instance().runningData.winId = state.winner;
-            if (onGameOver != null)
-            {
-                onGameOver(state.winner);
-            }
             return;
         }
         if (IsAITurn())
@@ -142,24 +116,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
     private void UpdateClock(RoundState state, float dt)
     {
         RunningData running = GameData.Instance().runningData;
-        if (rule is TimeRule)
-        {
-            if (state.counttime)
-            {
-                clockMs += dt * 1000f;
-                int ms = (int)clockMs;
-                clockMs -= ms;
-                state.restTime -= ms;
-                state.totalGameTime += ms;
-                state.roundTime += ms;
-                if (state.restTime <= 0)
-                {
-                    rule.onTimeOver(state, poolTable.balls);
-                }
-            }
-            running.play1Score = state.playerScore[0];
-        }
-        else if (state.state == 1 && state.counttime)
+        if (state.state == 1 && state.counttime)
         {
             shotTime += dt;
             if (shotTime >= Var.ROUNDTIME)
@@ -175,32 +132,13 @@ public class PoolCtr : MonoBehaviour, RuleListener
     private void OnShotOver(RoundState state)
     {
         shotTime = 0f;
-        if (rule is TimeRule)
+        VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
+        gameRoundState.callPocket_HoleId = -1;
+        if (gameRoundState.needResetBalls)
         {
-            // 一盘打完: score the rack by its time, then rack again
-            if (state.state != 4 && poolTable.getAvailableBallCount() <= 1)
-            {
-                TimeRule timeRule = (TimeRule)rule;
-                timeRule.addHonorScore(state, timeRule.getHonorType(state));
-                rule.resetBalls(poolTable.balls, poolTable.holes);
-                rule.newMatch(state, poolTable.balls, poolTable.holes);
-                poolTable.IsFirstShoot = true;
-            }
-        }
-        else
-        {
-            VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
-            gameRoundState.callPocket_HoleId = -1;
-            if (gameRoundState.needResetBalls)
-            {
-                rule.resetBalls(poolTable.balls, poolTable.holes);
-                rule.newMatch(state, poolTable.balls, poolTable.holes);
-                poolTable.IsFirstShoot = true;
-            }
-        }
-        if (onShotOver != null)
-        {
-            onShotOver();
+            rule.resetBalls(poolTable.balls, poolTable.holes);
+            rule.newMatch(state, poolTable.balls, poolTable.holes);
+            poolTable.IsFirstShoot = true;
         }
     }
 
@@ -213,26 +151,20 @@ public class PoolCtr : MonoBehaviour, RuleListener
     }
 
     /// <summary>
-    /// Guideline length from the cue ball along angle; IsValidAim tells whether the first ball
-    /// it meets is a legal one.
+    /// Guideline length from the cue ball along angle.
     /// </summary>
     public float Aim(float angle)
     {
         return poolTable.calcAimTarget(angle);
     }
 
-    public bool IsValidAim()
-    {
-        return poolTable.IsValidAimBall();
-    }
-
     /// <summary>
     /// The player's shot: power 0..1 of the cue's force, spinX / spinY -1..1 where the cue meets
-    /// the ball (spinY &gt; 0 draws). False when it is not the player's shot.
+    /// the ball (spinY &gt; 0 draws). False when it is not the player's shot or there is no power.
     /// </summary>
     public bool Strike(float angle, float power, float spinX, float spinY)
     {
-        if (poolTable == null || IsAITurn())
+        if (poolTable == null || power <= 0f || IsAITurn())
         {
             return false;
         }
@@ -254,33 +186,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
         return state.state == 2;
     }
 
-    /// <summary>
-    /// Ball in hand (or the practice mode's placing): puts the cue ball at (x, y) if the spot is
-    /// free. False when the player may not move it or the spot is taken.
-    /// </summary>
-    public bool PlaceCueBall(float x, float y)
-    {
-        RoundState state = poolTable.getRoundState();
-        if (IsAITurn() || !(state.state == 3 || (state.state == 1 && state.isFreeBall)))
-        {
-            return false;
-        }
-        PoolBall ball0 = poolTable.balls[0];
-        float oldX = ball0.x;
-        float oldY = ball0.y;
-        ball0.SetPosition(x, y);
-        if (rule.checkFreeballArea(state, ball0))
-        {
-            ball0.SetPosition(oldX, oldY);
-            return false;
-        }
-        if (state.state == 3)
-        {
-            state.state = 1;
-        }
-        return true;
-    }
-
     //	8 球: the pocket called for the 8 on the next shot (PoolTable.holes index)
     public void CallPocket(int holeId)
     {
@@ -288,28 +193,6 @@ public class PoolCtr : MonoBehaviour, RuleListener
         if (state != null)
         {
             state.callPocket_HoleId = holeId;
-        }
-    }
-
-    //	9 球: declares the next shot a push-out, when one may be declared
-    public bool PushOut()
-    {
-        VSRule.GameRoundState state = poolTable.getRoundState() as VSRule.GameRoundState;
-        if (state == null || state.state != 1 || state.pushOutState != 1)
-        {
-            return false;
-        }
-        state.pushOutState = 2;
-        return true;
-    }
-
-    //	9 球: after the opponent's push-out, hands the table back
-    public void GiveUpTurn()
-    {
-        NineBallVsRule nineBallRule = rule as NineBallVsRule;
-        if (nineBallRule != null && !IsAITurn())
-        {
-            nineBallRule.giveUpTurn(poolTable.getRoundState());
         }
     }
 
@@ -386,7 +269,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
     {
         if (player == 0)
         {
-            return vsAI || rule.getPlayerCount() == 1 ? Dsp.PLAY_SELF : Dsp.PLAY_ONE;
+            return vsAI ? Dsp.PLAY_SELF : Dsp.PLAY_ONE;
         }
         return vsAI ? Dsp.PLAY_OPPO : Dsp.PLAY_TWO;
     }

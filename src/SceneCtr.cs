@@ -27,11 +27,12 @@ public class SceneCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 返回：栈顶面板 IOnBackHide 返回 true 时出栈，下一个面板 IOnBackShow；false 时面板留下
+    /// 返回：栈顶面板 IOnBackHide 返回 true 时出栈，下一个面板 IOnBackShow；false 时面板留下。
+    /// 栈里的面板还在淡出（刚换了面板）时不返回
     /// </summary>
     public virtual void OnBack()
     {
-        if (m_Panels.Count == 0)
+        if (m_Panels.Count == 0 || m_Panels.Exists(panel => panel.M_HidingOut))
         {
             return;
         }

@@ -43,7 +43,7 @@ public abstract class VSRule : PoolRule
         public int campstate;
         //	VsModeData.m_Rule
         public int rule;
-        //	0 none, 1 a push-out may be declared, 2 this shot is a push-out, 3 after a push-out (shoot or give up)
+        //	0 none, 1 a push-out may be declared, 2 this shot is a push-out, 3 after a push-out (the other player at the table)
         public int pushOutState;
         //	pocket called for the 8, -1 none
         public int callPocket_HoleId = -1;

@@ -27,4 +27,20 @@ public class DynamicTipWidgetTests
         Assert.Equal("Foul", tip.dsp.text);
         Assert.True(tip.gameObject.activeSelf);
     }
+
+    // The play screen's rule messages: the second reaches the label once the first has faded out.
+    [Fact]
+    public void SecondRuleMessageShowsAfterTheFirstHid()
+    {
+        PlayerLoop.Reset();
+        InfPanelCtr inf = new GameObject("infPanelCtr").AddComponent<InfPanelCtr>();
+        inf.ShowGameTip(Dsp.PLAY_FOUL_TIMEOUT);
+        inf.ShowGameTip(Dsp.PLAY_SOLIDE);
+        PlayerLoop.RunFrames(2);
+        Assert.Equal("Time is out", inf.gameTip.dsp.text);
+
+        PlayerLoop.RunFrames(60);
+        Assert.Equal("You are solids", inf.gameTip.dsp.text);
+        Assert.True(inf.gameTip.gameObject.activeSelf);
+    }
 }

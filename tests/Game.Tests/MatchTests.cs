@@ -43,6 +43,36 @@ public class MatchTests : IDisposable
     }
 
     [Fact]
+    public void ThePowerBarStrikesOnThePlayersTurnOnlyAndNotWithoutPower()
+    {
+        StartGameAgainstTheAI();
+        PoolTable table = GameMgr.Instance().M_PlaySceneCtr.poolCtr.Table;
+        RoundState state = table.getRoundState();
+        PowerBarCtr bar = Play().powerBarCtr;
+
+        UICamera.Drag(bar.gameObject, new Vector2(0, 0));
+        PlayerLoop.RunFrame();
+        Assert.Equal(1, state.state);
+
+        // a full pull: the cue ball runs at the rack; the illegal break passes the table to the AI
+        UICamera.Drag(bar.gameObject, new Vector2(0, -300));
+        Assert.Equal(0f, bar.power_UISlider.value);
+        PlayerLoop.RunFrame();
+        Assert.Equal(2, state.state);
+        Assert.True(table.balls[0].vx > 0f);
+        while (state.state == 2)
+        {
+            PlayerLoop.RunFrame();
+        }
+        Assert.Equal(new[] { 1, 1 }, new[] { state.state, state.currentPlayer });
+
+        UICamera.Drag(bar.gameObject, new Vector2(0, -300));
+        PlayerLoop.RunFrame();
+        Assert.Equal(new object[] { 1, 0f }, new object[] { state.state, table.balls[0].vx });
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
     public void LeavingAGameReturnsToTheMenu()
     {
         StartGameAgainstTheAI();

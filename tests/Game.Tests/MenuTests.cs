@@ -81,6 +81,22 @@ public class MenuTests : IDisposable
     }
 
     [Fact]
+    public void TheBackKeyWaitsForTheMainMenuToSlideOut()
+    {
+        GameStart.ToMenu();
+        UICamera.Click(Menu().menuMainGroupCtr.mainGroupDragCtr.containerTf.Find("5_Offline8Ball").GetComponent<MainGroupBtn>().btn.gameObject);
+        PlayerLoop.RunFrames(30);
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(90);
+        Assert.True(Menu().offLineModesCtr.gameObject.activeSelf);
+
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(90);
+        Assert.True(Menu().menuMainGroupCtr.gameObject.activeSelf);
+        Assert.False(Menu().offLineModesCtr.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void OfflineAgainstTheAIStartsAnEightBallGameAndBackOpensTheExitDialog()
     {
         GameStart.ToMenu();

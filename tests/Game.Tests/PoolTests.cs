@@ -99,25 +99,6 @@ public class PoolTests
     }
 
     [Fact]
-    public void TimedGameEndsWhenTheClockRunsOut()
-    {
-        PlayerLoop.Reset();
-        PoolCtr poolCtr = new GameObject("pool").AddComponent<PoolCtr>();
-        int winner = -2;
-        poolCtr.onGameOver += w => winner = w;
-        poolCtr.StartTimed(0, false);
-        poolCtr.Table.getRoundState().restTime = 1000;
-
-        PlayerLoop.RunFrames(50);
-        Assert.Equal(1, poolCtr.Table.getRoundState().state);
-        PlayerLoop.RunFrames(20);
-
-        Assert.Equal(4, poolCtr.Table.getRoundState().state);
-        Assert.Equal(-1, winner);
-        Assert.False(poolCtr.Strike(0f, 1f, 0f, 0f));
-    }
-
-    [Fact]
     public void EightBallEarlyEightLosesAndScratchGivesBallInHand()
     {
         PoolTable table = NewTable(new EightBallVsRule());
