@@ -119,6 +119,17 @@ public class MenuPanelCtr : MonoBehaviour
     }
 
     /// <summary>
+    /// 匹配到了对手（服务器的 new match）：关掉等待和菜单，在球桌上和对手开一局网络对战
+    /// </summary>
+    public void OnResponse_NewMatch(com.zenradex.proto.CCNewMatchResponse res)
+    {
+        UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Hide();
+        GameMgr.Instance().M_MenuSceneCtr.HideAllUI();
+        Util3D.SetItemVisible(this, false, false);
+        GameMgr.Instance().M_PlaySceneCtr.StartNetGame(res);
+    }
+
+    /// <summary>
     /// 推桌子：打开推广游戏的商店页
     /// </summary>
     public void OnPushBowling()

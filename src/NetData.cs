@@ -15,8 +15,14 @@ public class NetData
 
     public RankData rankData;
 
+    /// <summary>
+    /// 巡回赛各房间的玩家（服务器的 API_TOUR_STATE_RESPONSE）
+    /// </summary>
+    public TourData tourData;
+
     public NetData()
     {
         rankData = new RankData();
+        tourData = new TourData();
     }
 }

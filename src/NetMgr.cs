@@ -80,6 +80,12 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
         On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
         On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });
+        On<CCNewMatchResponse>(ApiCode.API_NEW_MATCH_RESPONSE, CCNewMatchResponse.ParseFrom, delegate(CCNewMatchResponse res) { UIMgr2D.Instance().menuPanelCtr.OnResponse_NewMatch(res); });
+        On<CCShootStatus>(ApiCode.API_PVP_NEW_SHOOT_RESPONSE, CCShootStatus.ParseFrom, delegate(CCShootStatus res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res); });
+        On<CCRoundResultStatus>(ApiCode.API_ROUND_RESULT_RESPONSE, CCRoundResultStatus.ParseFrom, delegate(CCRoundResultStatus res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res); });
+        On<CCEnforceGameOverResponse>(ApiCode.API_ENFORCE_GAME_OVER_RESPONSE, CCEnforceGameOverResponse.ParseFrom, delegate(CCEnforceGameOverResponse res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnEnforceGameOver(res.Des); });
+        On<CCChatRequest>(ApiCode.API_CHAT_RESPONSE, CCChatRequest.ParseFrom, delegate(CCChatRequest res) { UIMgr2D.Instance().playPanelCtr.roleGroupCtr.playRole2Ctr.Chat(res.Id, res.PackId); });
+        On<CCTourRoomStateResponse>(ApiCode.API_TOUR_STATE_RESPONSE, CCTourRoomStateResponse.ParseFrom, delegate(CCTourRoomStateResponse res) { GameData.Instance().netData.tourData.Update(res); });
         On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res) { SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res); });
     }
 
@@ -476,6 +482,35 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     public void GetWeekRankRewardRequest(int type)
     {
         Send(ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST, CCGetWeekRankRewardRequest.CreateBuilder().SetType(type).Build());
+    }
+
+    /// <summary>
+    /// 在线匹配一张 VsMode 球台（它的 id）：服务器配到对手时回 new match（API_NEW_MATCH_RESPONSE）
+    /// </summary>
+    public void MatchRequest(int modeId)
+    {
+        Send(ApiCode.API_MATCH_REQUEST, CCMatchRequest.CreateBuilder().SetModeId(modeId).Build());
+    }
+
+    public void MatchQuitRequest()
+    {
+        Send(ApiCode.API_MATCH_QUIT_REQUEST, null);
+    }
+
+    /// <summary>
+    /// 网络对战的一杆：服务器转给对手（API_PVP_NEW_SHOOT_RESPONSE）
+    /// </summary>
+    public void NewShootRequest(CCShootStatus shoot)
+    {
+        Send(ApiCode.API_NEW_SHOOT_REQUEST, shoot);
+    }
+
+    /// <summary>
+    /// 请服务器检查这一杆：回合结果（API_ROUND_RESULT_RESPONSE）发给双方
+    /// </summary>
+    public void RoundResultRequest(CCVerifyRequestStatus request)
+    {
+        Send(ApiCode.API_ROUND_RESULT_REQUEST, request);
     }
 
     public void Leave(Leave_IsPlaying isPlaying)

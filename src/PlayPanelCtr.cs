@@ -42,7 +42,7 @@ public class PlayPanelCtr : MonoBehaviour
         chatGroupCtr.Hide();
         roleGroupCtr.Init();
         ballSlotMgr.Init();
-        OnTurn(0);
+        OnTurn(GameMgr.Instance().M_PlaySceneCtr.poolCtr.Table.getRoundState().currentPlayer);
     }
 
     public void Hide()
@@ -75,8 +75,8 @@ public class PlayPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 换人（playId 0 为自己）：高亮击球方；分了全色/花色后，击球方那一组的球槽亮；对手是电脑时，
-    /// 电脑击球时微调变灰
+    /// 换人（playId 0 为自己）：高亮击球方；分了全色/花色后，击球方那一组的球槽亮；对手是电脑或网络对手时，
+    /// 对手击球时微调变灰
     /// </summary>
     public void OnTurn(int playId)
     {
@@ -84,6 +84,7 @@ public class PlayPanelCtr : MonoBehaviour
         VSRule.GameRoundState state = GameMgr.Instance().M_PlaySceneCtr.poolCtr.Table.getRoundState() as VSRule.GameRoundState;
         int camp = state == null ? 0 : state.campstate;
         ballSlotMgr.UpdateUI_FillBallColor(camp == 0 ? -1 : ((camp == 1) == (playId == 0) ? 0 : 1));
-        fineAdjustDirCtr.SetGray(GameData.Instance().poolData.isOpponentAI && playId == 1);
+        PoolData poolData = GameData.Instance().poolData;
+        fineAdjustDirCtr.SetGray((poolData.isOpponentAI || poolData.isNetVs) && playId == 1);
     }
 }

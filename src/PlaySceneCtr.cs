@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.zenradex.proto;
 
 /// <summary>
 /// 游戏场景控制器（与菜单在同一场景）
@@ -14,6 +15,9 @@ public class PlaySceneCtr : SceneCtr
 
     //	击球方向（弧度）
     float aimAngle;
+
+    //	网络对战分出胜负后，回到菜单前的秒数
+    const float NET_GAME_OVER_TIME = 3f;
 
     public PlayPanelCtr PPanelCtr
     {
@@ -39,6 +43,7 @@ public class PlaySceneCtr : SceneCtr
     public void StartOffLineGame(bool isNineBall, bool vsAI)
     {
         GameMgr.Instance().M_CurSceneCtr = this;
+        GameData.Instance().poolData.opponentData = new PlayerData();
         poolCtr.enabled = true;
         if (isNineBall)
         {
@@ -49,6 +54,38 @@ public class PlaySceneCtr : SceneCtr
             poolCtr.StartEightBall(vsAI);
         }
         PPanelCtr.Show();
+    }
+
+    /// <summary>
+    /// 网络对战：成为当前场景，对手（名字、等级）是服务器配的另一个玩家，球台是 RoomType（VsMode 的 id），
+    /// CurPlayGameState.Turn 为 1 时自己开球
+    /// </summary>
+    public void StartNetGame(CCNewMatchResponse res)
+    {
+        PlayerData opponentData = GameData.Instance().poolData.opponentData;
+        opponentData.name = res.OpponentInfo.Name;
+        opponentData.lv = res.OpponentInfo.Lv;
+        GameMgr.Instance().M_CurSceneCtr = this;
+        poolCtr.enabled = true;
+        poolCtr.StartNetGame(res.RoomType, res.CurPlayGameState.Turn == 1);
+        PPanelCtr.Show();
+    }
+
+    /// <summary>
+    /// 网络对战分出了胜负（对手离开时服务器强行结束）：显示输赢，几秒后离开球桌回到菜单
+    /// </summary>
+    public void OnNetGameOver(bool win)
+    {
+        PPanelCtr.OnTip(win ? Dsp.SELF_WIN : Dsp.SELF_LOSE);
+        Invoke("LeaveNetGame", NET_GAME_OVER_TIME);
+    }
+
+    void LeaveNetGame()
+    {
+        if (GameMgr.Instance().IsInPlay())
+        {
+            UIMgr2D.Instance().dlgPanelCtr.leaveDlgCtr.Leave();
+        }
     }
 
     /// <summary>
@@ -97,7 +134,8 @@ public class PlaySceneCtr : SceneCtr
             return false;
         }
         RoundState state = table.getRoundState();
-        if (state.state != 1 || (GameData.Instance().poolData.isOpponentAI && state.currentPlayer == 1))
+        PoolData poolData = GameData.Instance().poolData;
+        if (state.state != 1 || ((poolData.isOpponentAI || poolData.isNetVs) && state.currentPlayer == 1))
         {
             return false;
         }

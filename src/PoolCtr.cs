@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
+using com.zenradex.proto;
 
 /// <summary>
 /// 球桌控制器, the play scene's poolCtr: owns the PoolTable and its rule, runs the table each
 /// frame, strikes with the cue's force and spin, keeps the shot clock, re-racks, plays the AI's
-/// turns and hands the rule's events to the play screen.
+/// turns and hands the rule's events to the play screen. In a network game the player's shots go to
+/// the server, the opponent's come from it, and the server's round result of each shot decides the
+/// turn, the fouls and the winner.
 /// Angles are in radians, table units as PoolRule's.
 /// </summary>
 public class PoolCtr : MonoBehaviour, RuleListener
@@ -34,6 +38,12 @@ public class PoolCtr : MonoBehaviour, RuleListener
     //	seconds the shooter has been at the table
     private float shotTime;
     private float aiWait;
+    //	网络对战: Verify.CONTEST_* of the table; the opponent's shots and the round results from the
+    //	server, in order, each taken when the balls are at rest; a shot waits for its round result
+    private bool netVs;
+    private int contestType;
+    private Queue<object> netMessages = new Queue<object>();
+    private bool waitingResult;
 
     public PoolTable Table
     {
@@ -42,29 +52,50 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     public void StartEightBall(bool vsAI)
     {
-        StartGame(new EightBallVsRule(), vsAI);
+        StartGame(new EightBallVsRule(), vsAI, false, 0);
     }
 
     public void StartNineBall(bool vsAI)
     {
-        StartGame(new NineBallVsRule(), vsAI);
+        StartGame(new NineBallVsRule(), vsAI, false, 0);
     }
 
     /// <summary>
-    /// A new game on a fresh rack. With vsAI player 2 is played by the AI.
+    /// A network game on the VsMode table modeId (9 球 on the 9-ball tables) against the other player
+    /// at the server; selfBreaks when the server gives the player the break.
     /// </summary>
-    private void StartGame(VSRule rule, bool vsAI)
+    public void StartNetGame(int modeId, bool selfBreaks)
+    {
+        bool isNineBall = modeId >= Var.TYPE_9BALL_START_ID && modeId < Var.TYPE_8BALL_TOUR_START_ID;
+        contestType = isNineBall ? Verify.CONTEST_9 : modeId >= Var.TYPE_8BALL_TOUR_START_ID ? Verify.CONTEST_T8 : Verify.CONTEST_8;
+        StartGame(isNineBall ? (VSRule)new NineBallVsRule() : new EightBallVsRule(), false, true, selfBreaks ? 0 : 1);
+        ((VSRule.GameRoundState)poolTable.getRoundState()).rule = VsModeData.GetVsModeDataById(modeId).m_Rule;
+        if (!selfBreaks)
+        {
+            waitingOppoTipCtr.Show(Dsp.OPPO_TURN, Var.ROUNDTIME);
+        }
+    }
+
+    /// <summary>
+    /// A new game on a fresh rack, firstPlayer breaking. With vsAI player 2 is played by the AI, with
+    /// netVs by the opponent at the server.
+    /// </summary>
+    private void StartGame(VSRule rule, bool vsAI, bool netVs, int firstPlayer)
     {
         this.rule = rule;
         this.vsAI = vsAI;
+        this.netVs = netVs;
+        netMessages.Clear();
+        waitingResult = false;
         rule.SetListener(this);
         rule.playerTypes[1] = vsAI ? 1 : 0;
         poolTable = new PoolTable();
         poolTable.setRule(rule);
         poolTable.reset();
+        poolTable.getRoundState().currentPlayer = firstPlayer;
 
         PoolData poolData = GameData.Instance().poolData;
-        poolData.isNetVs = false;
+        poolData.isNetVs = netVs;
         poolData.isOpponentAI = vsAI;
         poolData.poolType = rule is NineBallVsRule ? 1 : 0;
         poolData.vsStatisData = new VSStatisData();
@@ -90,16 +121,24 @@ public class PoolCtr : MonoBehaviour, RuleListener
         {
             OnShotOver(state);
         }
+        while (state.state != 2 && netMessages.Count > 0)
+        {
+            TakeNetMessage(netMessages.Dequeue());
+        }
         lastState = state.state;
 
         if (!gameOver)
         {
             UpdateClock(state, dt);
         }
-        if (state.state == 4 && !gameOver)
+        if (state.state == 4 && !gameOver && !waitingResult)
         {
             gameOver = true;
             GameData.Instance().runningData.winId = state.winner;
+            if (netVs)
+            {
+                GameMgr.Instance().M_PlaySceneCtr.OnNetGameOver(state.winner == 0);
+            }
             return;
         }
         if (IsAITurn())
@@ -119,7 +158,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
         if (state.state == 1 && state.counttime)
         {
             shotTime += dt;
-            if (shotTime >= Var.ROUNDTIME)
+            //	in a network game the server's round results alone decide the fouls
+            if (shotTime >= Var.ROUNDTIME && !netVs)
             {
                 shotTime = 0f;
                 rule.onTimeOver(state, poolTable.balls);
@@ -132,12 +172,20 @@ public class PoolCtr : MonoBehaviour, RuleListener
     private void OnShotOver(RoundState state)
     {
         shotTime = 0f;
-        VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
+        if (!netVs)
+        {
+            EndRound((VSRule.GameRoundState)state);
+        }
+    }
+
+    //	the called pocket is cleared; a re-rack after an illegal break
+    private void EndRound(VSRule.GameRoundState gameRoundState)
+    {
         gameRoundState.callPocket_HoleId = -1;
         if (gameRoundState.needResetBalls)
         {
             rule.resetBalls(poolTable.balls, poolTable.holes);
-            rule.newMatch(state, poolTable.balls, poolTable.holes);
+            rule.newMatch(gameRoundState, poolTable.balls, poolTable.holes);
             poolTable.IsFirstShoot = true;
         }
     }
@@ -160,11 +208,12 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     /// <summary>
     /// The player's shot: power 0..1 of the cue's force, spinX / spinY -1..1 where the cue meets
-    /// the ball (spinY &gt; 0 draws). False when it is not the player's shot or there is no power.
+    /// the ball (spinY &gt; 0 draws). False when it is not the player's shot or there is no power; in a
+    /// network game also while the server's result of the last shot is still awaited.
     /// </summary>
     public bool Strike(float angle, float power, float spinX, float spinY)
     {
-        if (poolTable == null || power <= 0f || IsAITurn())
+        if (poolTable == null || power <= 0f || IsAITurn() || (netVs && (waitingResult || poolTable.getRoundState().currentPlayer != 0)))
         {
             return false;
         }
@@ -181,6 +230,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
         float strength = Var.GetCueForce(cueProperty.Force, Mathf.Clamp01(power));
         float px = Var.GetCueSpin(cueProperty.Spin, spinX);
         float py = Var.GetCueSpin(cueProperty.Spin, spinY);
+        if (netVs)
+        {
+            SendShot(strength, px, py, angle);
+        }
         poolTable.click(strength, px, py, angle);
         lastState = state.state;
         return state.state == 2;
@@ -263,15 +316,103 @@ public class PoolCtr : MonoBehaviour, RuleListener
 
     #endregion
 
+    #region 网络对战
+
+    /// <summary>
+    /// The shot, with the balls before it, to the server: for the opponent, and to be checked with
+    /// the round state (the player at the table is turn 1).
+    /// </summary>
+    private void SendShot(float strength, float px, float py, float angle)
+    {
+        VSRule.GameRoundState state = (VSRule.GameRoundState)poolTable.getRoundState();
+        CCShootStatus shoot = ProtoHelper.CreateCCShootStatus(GameData.Instance().playerData.cue_id, true, angle, px, py, strength, poolTable.balls, state.callPocket_HoleId);
+        NetMgr.Instance().NewShootRequest(shoot);
+        NetMgr.Instance().RoundResultRequest(ProtoHelper.CreateCCVerifyRequestStatus(shoot, state.campstate, state.currentPlayer + 1, state.combo, state.rule, state.pushOutState, contestType, poolTable.IsFirstShoot));
+        waitingResult = true;
+    }
+
+    /// <summary>
+    /// The opponent's shot (CCShootStatus) or the server's round result of a shot
+    /// (CCRoundResultStatus), taken in turn when the balls are at rest.
+    /// </summary>
+    public void OnNetMessage(object message)
+    {
+        netMessages.Enqueue(message);
+    }
+
+    private void TakeNetMessage(object message)
+    {
+        CCShootStatus shoot = message as CCShootStatus;
+        if (shoot != null)
+        {
+            waitingOppoTipCtr.Hide();
+            SetBalls(shoot.BallsList);
+            CallPocket(shoot.TargetPocketId);
+            waitingResult = true;
+            poolTable.click(shoot.Strength, shoot.AimPx, shoot.AimPy, shoot.AimAngle);
+            return;
+        }
+        //	the server's result, its turn 1 being the player: the balls where its check left them,
+        //	the foul, the groups, ball in hand, who is at the table, the winner
+        CCRoundResultStatus rrs = (CCRoundResultStatus)message;
+        VSRule.GameRoundState state = (VSRule.GameRoundState)poolTable.getRoundState();
+        SetBalls(rrs.BallsList);
+        state.fouled = rrs.Fouled;
+        state.combo = rrs.PotStatus.Comb;
+        state.campstate = rrs.Camp;
+        state.currentPlayer = rrs.Turn - 1;
+        state.FreeBallState = rrs.FreeBallState;
+        state.needResetBalls = rrs.ResetBalls;
+        state.pushOutState = rrs.PushoutState;
+        state.winner = rrs.Win;
+        state.state = rrs.Win >= 0 ? 4 : 1;
+        waitingResult = false;
+        EndRound(state);
+        if (onTurn != null)
+        {
+            onTurn(state.currentPlayer);
+        }
+        if (state.state == 1 && state.currentPlayer == 1)
+        {
+            waitingOppoTipCtr.Show(Dsp.OPPO_TURN, Var.ROUNDTIME);
+        }
+    }
+
+    private void SetBalls(IList<CCBall> balls)
+    {
+        foreach (CCBall ball in balls)
+        {
+            PoolBall poolBall = poolTable.balls[ball.BallId];
+            poolBall.SetPosition(ball.PosX, ball.PosY);
+            poolBall.isAvailable = ball.IsAvailable;
+            poolBall.visible = ball.IsVisible;
+        }
+    }
+
+    /// <summary>
+    /// The server ended the game (the opponent left): the player wins.
+    /// </summary>
+    public void OnEnforceGameOver(string des)
+    {
+        Tip(des);
+        netMessages.Clear();
+        waitingResult = false;
+        RoundState state = poolTable.getRoundState();
+        state.winner = 0;
+        state.state = 4;
+    }
+
+    #endregion
+
     #region RuleListener
 
     private string GetPlayerName(int player)
     {
         if (player == 0)
         {
-            return vsAI ? Dsp.PLAY_SELF : Dsp.PLAY_ONE;
+            return vsAI || netVs ? Dsp.PLAY_SELF : Dsp.PLAY_ONE;
         }
-        return vsAI ? Dsp.PLAY_OPPO : Dsp.PLAY_TWO;
+        return vsAI || netVs ? Dsp.PLAY_OPPO : Dsp.PLAY_TWO;
     }
 
     public void Tip(string dsp)

@@ -89,9 +89,9 @@ public class TcpThreadReceiving
                     break;
                 }
                 int api = NetUtils.byteArrayToInt(lc);
-                // Only api values 0 to 999 are accepted; others are skipped without reading their
-                // body.
-                if (api < 0 || api >= 1000)
+                // Negative api values are skipped without reading their body; codes of 1000 and
+                // more (the PVP notices) are read as any other.
+                if (api < 0)
                 {
                     continue;
                 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 对战模式面板里的一张球台卡：报名费和奖金来自 VsMode 表。点击时钱不够报名费则打开金币商店；
-/// 拖动卡片滚动所在的面板。
+/// 对战模式面板里的一张球台卡：报名费和奖金来自 VsMode 表。点击时钱不够报名费则打开金币商店，
+/// 够则在线匹配这张球台（等待中显示 NetWaiting，等不到对手时取消匹配）；拖动卡片滚动所在的面板。
 /// </summary>
 public class VsModeCardBtn : ScrollItem
 {
@@ -32,8 +32,8 @@ public class VsModeCardBtn : ScrollItem
         {
             return;
         }
-        // 在线匹配：src 里没有匹配请求（ApiCode.API_MATCH_REQUEST 没有消息），到此为止
-        Debug.LogWarning("[VsModeCardBtn] no match request for mode " + data.m_Id);
+        NetMgr.Instance().MatchRequest(data.m_Id);
+        UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Show(NetMgr.Instance().MatchQuitRequest);
     }
 
     void OnPress(bool state)

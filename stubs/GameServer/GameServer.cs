@@ -1,7 +1,9 @@
 // Stand-in for the game server: the socket side. It reads the client's frames (4-byte length of
 // what follows, api int32, transaction id int64, body; big-endian), hands each request to the
 // handler its api names (Handlers.cs) and writes the reply frame (4-byte length of api and body,
-// api int32, body). One player's state (player.json) is kept in memory for the run.
+// api int32, body). One state per account is kept in memory for the run: the seed's own account
+// (player.json) and a new guest account made from the seed for each further guest; a connection
+// works on the account logged in on it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,9 +24,33 @@ public static partial class GameServer
         public byte[] body;
     }
 
+    /// <summary>
+    /// One connection: its stream (each frame is written whole under its lock, replies and pushes
+    /// from other connections alike), the account logged in on it, the mode it waits for a match in
+    /// (-1 none) and the room it plays in.
+    /// </summary>
+    public class Session
+    {
+        public NetworkStream stream;
+        public Player player;
+        public int mode = -1;
+        public Room room;
+    }
+
     static TcpListener listener;
     static readonly List<TcpClient> clients = new List<TcpClient>();
-    static Player player;
+    /// <summary>
+    /// The accounts; the seed file; the connection whose request is handled (all handling holds
+    /// the lock of accounts).
+    /// </summary>
+    static List<Player> accounts;
+    static string seedPath;
+    static Session session;
+
+    static Player player
+    {
+        get { return session.player; }
+    }
     /// <summary>
     /// The draws (wheel slots, bets, hamper cards); a test may set its own.
     /// </summary>
@@ -35,12 +61,14 @@ public static partial class GameServer
     static long startTime;
 
     /// <summary>
-    /// Listens on 127.0.0.1 (port 0 takes a free one) with the player read afresh from
+    /// Listens on 127.0.0.1 (port 0 takes a free one) with no account yet, the seed being
     /// player.json (or the file GAME_SERVER_PLAYER names); returns the port.
     /// </summary>
     public static int Start(int port)
     {
-        player = Player.Load(Environment.GetEnvironmentVariable("GAME_SERVER_PLAYER") ?? Path.Combine(AppContext.BaseDirectory, "player.json"));
+        seedPath = Environment.GetEnvironmentVariable("GAME_SERVER_PLAYER") ?? Path.Combine(AppContext.BaseDirectory, "player.json");
+        accounts = new List<Player>();
+        waiting.Clear();
         startTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -91,10 +119,12 @@ public static partial class GameServer
     static void Serve(object state)
     {
         TcpClient client = (TcpClient)state;
+        Session self = new Session();
         Console.WriteLine("[GameServer] client connected");
         try
         {
             NetworkStream stream = client.GetStream();
+            self.stream = stream;
             byte[] head;
             while ((head = ReadFully(stream, 4)) != null)
             {
@@ -104,13 +134,9 @@ public static partial class GameServer
                 byte[] body = new byte[frame.Length - 12];
                 Array.Copy(frame, 12, body, 0, body.Length);
 
-                foreach (Reply reply in Handle(api, body))
+                foreach (Reply reply in Handle(self, api, body))
                 {
-                    byte[] bytes = new byte[8 + reply.body.Length];
-                    Array.Copy(NetUtils.intToByteArray(4 + reply.body.Length), 0, bytes, 0, 4);
-                    Array.Copy(NetUtils.intToByteArray(reply.api), 0, bytes, 4, 4);
-                    Array.Copy(reply.body, 0, bytes, 8, reply.body.Length);
-                    stream.Write(bytes, 0, bytes.Length);
+                    Write(self, reply);
                 }
             }
         }
@@ -119,6 +145,11 @@ public static partial class GameServer
         }
         catch (ObjectDisposedException)
         {
+        }
+        lock (accounts)
+        {
+            session = self;
+            Gone();
         }
         Console.WriteLine("[GameServer] client gone");
         lock (clients) clients.Remove(client);
@@ -129,7 +160,7 @@ public static partial class GameServer
     /// The handler's reply; before it, the player's coins, gems, free spins and VIP data (api 300)
     /// when the request changed them or logged in; after a heartbeat's, the answers to friend requests.
     /// </summary>
-    static List<Reply> Handle(int api, byte[] body)
+    static List<Reply> Handle(Session from, int api, byte[] body)
     {
         List<Reply> replies = new List<Reply>();
         Func<byte[], Reply> handler;
@@ -138,14 +169,16 @@ public static partial class GameServer
             Console.WriteLine("[GameServer] no handler for api " + api);
             return replies;
         }
-        lock (player)
+        lock (accounts)
         {
-            long coins = player.coins;
-            long gems = player.gems;
-            int freeSpins = player.freeSpins;
+            session = from;
+            Player before = player ?? new Player();
+            long coins = before.coins;
+            long gems = before.gems;
+            int freeSpins = before.freeSpins;
             Reply reply = handler(body);
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
-            if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins)
+            if (player != null && (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins))
             {
                 replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData())
                     .SetAssetData(CCAssetData.CreateBuilder().SetFreeSpinTimes(player.freeSpins).Build()).Build()));
@@ -153,6 +186,30 @@ public static partial class GameServer
             if (reply != null) replies.Add(reply);
             if (api == ApiCode.API_HEART_BEAT_REQUEST) replies.AddRange(FriendAddResults());
             return replies;
+        }
+    }
+
+    /// <summary>
+    /// One frame to the connection; a connection that is gone takes nothing.
+    /// </summary>
+    static void Write(Session to, Reply reply)
+    {
+        byte[] bytes = new byte[8 + reply.body.Length];
+        Array.Copy(NetUtils.intToByteArray(4 + reply.body.Length), 0, bytes, 0, 4);
+        Array.Copy(NetUtils.intToByteArray(reply.api), 0, bytes, 4, 4);
+        Array.Copy(reply.body, 0, bytes, 8, reply.body.Length);
+        try
+        {
+            lock (to)
+            {
+                to.stream.Write(bytes, 0, bytes.Length);
+            }
+        }
+        catch (IOException)
+        {
+        }
+        catch (ObjectDisposedException)
+        {
         }
     }
 

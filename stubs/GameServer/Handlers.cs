@@ -1,5 +1,6 @@
 // Stand-in for the game server: one handler per request api. Each reads its request, works on the
-// player's state (and the game's tables) and returns its reply, or null for a request that has none.
+// state of the player logged in on the connection (and the game's tables) and returns its reply, or
+// null for a request that has none.
 // A later issue adds its api to the table and its handler below.
 using System;
 using System.Collections.Generic;
@@ -34,30 +35,38 @@ public static partial class GameServer
         { ApiCode.API_RANK_REQUEST, Rank },
         { ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST, GetWeekRankReward },
         { ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST, ActivityGoodsDeal },
+        { ApiCode.API_MATCH_REQUEST, Match },
+        { ApiCode.API_MATCH_QUIT_REQUEST, MatchQuit },
+        { ApiCode.API_NEW_SHOOT_REQUEST, NewShoot },
+        { ApiCode.API_ROUND_RESULT_REQUEST, RoundResult },
+        { ApiCode.API_LEAVE_ROOM_REQUEST, LeaveRoom },
     };
 
     /// <summary>
-    /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level, coins, VIP data, piggy bank and the free spin prize still waiting (bonus item type 1,
-    /// its slot and bet); a Facebook id is linked to the player. Result 1: wrong token; 2: no such
-    /// player.
+    /// An account's own id and token, or its Facebook id, log in on that account; a guest with no id
+    /// yet gets the seed's account the first time, then a new account made from the seed. The
+    /// connection then works on that account; the reply has its id, token, name, level, coins, VIP
+    /// data, piggy bank and the free spin prize still waiting (bonus item type 1, its slot and bet);
+    /// a Facebook id is linked to it. Result 1: wrong token; 2: no such player.
     /// </summary>
     static Reply Login(byte[] body)
     {
         CCLoginRequest req = CCLoginRequest.ParseFrom(body);
         bool facebook = req.FacebookId != "" && req.FacebookId != Var.INVALID_FACEBOOK_ID;
+        Player account = accounts.Find(delegate(Player a) { return a.id == req.Id || (facebook && a.facebookId == req.FacebookId); });
         int result = 0;
-        if (req.Id == player.id)
+        if (account != null && req.Id == account.id)
         {
-            if (req.Token != player.token) result = 1;
+            if (req.Token != account.token) result = 1;
         }
-        else if (!(facebook && req.FacebookId == player.facebookId) && req.Id != "" && req.Id != Var.INVALID_UID)
+        else if (account == null && req.Id != "" && req.Id != Var.INVALID_UID)
         {
             result = 2;
         }
         CCLoginResponse.Builder res = CCLoginResponse.CreateBuilder().SetResult(result);
         if (result == 0)
         {
+            session.player = account ?? NewAccount();
             if (facebook) player.facebookId = req.FacebookId;
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
@@ -67,6 +76,24 @@ public static partial class GameServer
                         .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());
         }
         return Answer(ApiCode.API_LOGIN_RESPONSE, res.Build());
+    }
+
+    /// <summary>
+    /// The seed's account (player.json) for the first guest; for each further one, an account made
+    /// from the seed with an id, name and token of its own.
+    /// </summary>
+    static Player NewAccount()
+    {
+        Player account = Player.Load(seedPath);
+        if (accounts.Count > 0)
+        {
+            account.id = (long.Parse(account.id) + 100000L * accounts.Count).ToString();
+            account.name = "Guest" + account.id;
+            account.token = random.Next().ToString("x8");
+        }
+        accounts.Add(account);
+        Console.WriteLine("[GameServer] account " + account.id + " (" + account.name + ")");
+        return account;
     }
 
     static Reply HeartBeat(byte[] body)
@@ -587,13 +614,13 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// A chat line to the opponent of a match: no other players here, so it goes no further and has
-    /// no reply.
+    /// A chat line to the opponent of a match: it goes to the opponent (api 118), and has no reply.
     /// </summary>
     static Reply Chat(byte[] body)
     {
         CCChatRequest req = CCChatRequest.ParseFrom(body);
         Console.WriteLine("[GameServer] chat " + req.Id + " of pack " + req.PackId);
+        if (session.room != null) Write(session.room.Other(session), new Reply { api = ApiCode.API_CHAT_RESPONSE, body = body });
         return null;
     }
 

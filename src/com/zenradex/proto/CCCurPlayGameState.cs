@@ -7,12 +7,33 @@ namespace com.zenradex.proto {
       get { return defaultInstance; }
     }
     
-    public override void WriteTo(pb::ICodedOutputStream output) {
+    private bool hasTurn;
+    private int turn_;
+    public bool HasTurn {
+      get { return hasTurn; }
+    }
+    public int Turn {
+      get { return turn_; }
     }
     
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      if (hasTurn) {
+        output.WriteInt32(1, "turn", Turn);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
     public override int SerializedSize {
       get {
-        return 0;
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasTurn) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, Turn);
+        }
+        memoizedSerializedSize = size;
+        return size;
       }
     }
     
@@ -53,6 +74,9 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCCurPlayGameState other) {
         if (other == global::com.zenradex.proto.CCCurPlayGameState.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasTurn) {
+          SetTurn(other.Turn);
+        }
         return this;
       }
       
@@ -72,8 +96,19 @@ namespace com.zenradex.proto {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasTurn = input.ReadInt32(ref result.turn_);
+              break;
+            }
           }
         }
+        return this;
+      }
+      
+      public Builder SetTurn(int value) {
+        PrepareBuilder();
+        result.hasTurn = true;
+        result.turn_ = value;
         return this;
       }
     }

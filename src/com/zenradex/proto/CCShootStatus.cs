@@ -146,6 +146,10 @@ namespace com.zenradex.proto {
       }
     }
     
+    public static CCShootStatus ParseFrom(byte[] data) {
+      return CreateBuilder().MergeFrom(data).BuildParsed();
+    }
+    
     private CCShootStatus MakeReadOnly() {
       balls_.MakeReadOnly();
       return this;
