@@ -13,7 +13,7 @@ public class PlaySceneCtr : SceneCtr
     //	微调一下击球方向转的弧度（拖动 1 像素）
     const float FINE_ADJUST_ANGLE = 0.001f;
 
-    //	击球方向（弧度）
+    //	击球方向（弧度），开局时为 0（从母球指向球堆）
     float aimAngle;
 
     //	网络对战分出胜负后，回到菜单前的秒数
@@ -44,6 +44,7 @@ public class PlaySceneCtr : SceneCtr
     {
         GameMgr.Instance().M_CurSceneCtr = this;
         GameData.Instance().poolData.opponentData = new PlayerData();
+        aimAngle = 0f;
         poolCtr.enabled = true;
         if (isNineBall)
         {
@@ -66,6 +67,7 @@ public class PlaySceneCtr : SceneCtr
         opponentData.name = res.OpponentInfo.Name;
         opponentData.lv = res.OpponentInfo.Lv;
         GameMgr.Instance().M_CurSceneCtr = this;
+        aimAngle = 0f;
         poolCtr.enabled = true;
         poolCtr.StartNetGame(res.RoomType, res.CurPlayGameState.Turn == 1);
         PPanelCtr.Show();

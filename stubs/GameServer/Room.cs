@@ -7,6 +7,7 @@
 // by api 390): the loser pays the table's entry fee and the winner gets its reward (api 300).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using com.zenradex.proto;
 
 public static partial class GameServer
@@ -99,7 +100,8 @@ public static partial class GameServer
         if (room == null) return null;
         CCRoundResultStatus rrs = Verify.HandleRequest(CCVerifyRequestStatus.ParseFrom(body)).Rrs;
         Console.WriteLine("[GameServer] Verify: pot " + rrs.PotStatus.Pot + ", fouled " + rrs.Fouled + ", turn " + rrs.Turn + ", camp " + rrs.Camp
-            + ", ball in hand " + rrs.FreeBallState + ", re-rack " + rrs.ResetBalls + ", win " + rrs.Win);
+            + ", ball in hand " + rrs.FreeBallState + ", re-rack " + rrs.ResetBalls + ", win " + rrs.Win + "; balls at rest:"
+            + string.Concat(rrs.BallsList.Select(b => " " + b.BallId + (b.IsAvailable ? ":" + b.PosX.ToString("0.#") + "," + b.PosY.ToString("0.#") : ":in"))));
         Session other = room.Other(session);
         Write(session, Answer(ApiCode.API_ROUND_RESULT_RESPONSE, rrs));
         Write(other, Answer(ApiCode.API_ROUND_RESULT_RESPONSE, CCRoundResultStatus.CreateBuilder(rrs).SetTurn(3 - rrs.Turn)
