@@ -42,6 +42,9 @@ public class DlgPanelCtr : MonoBehaviour
     public FestivalSellLetterDlgCtr FestivalSellLetterDlgCtr;
     public UniverseDlgCtr UniverseDlgCtr;
     public DDFestivalInfoDlgCtr DDFestivalInfoDlgCtr;
+    public DailyBounsDlgCtr dailyBounsDlgCtr;
+    public LevelUpDlgCtr levelUpDlgCtr;
+    public CueBoxDlgCtr cueBoxDlgCtr;
 
     void Awake()
     {
@@ -71,6 +74,38 @@ public class DlgPanelCtr : MonoBehaviour
         Util3D.SetItemVisible(rankResultDlgCtr, false);
         Util3D.SetItemVisible(SlotRuleDlgCtr, false);
         InitFestivalDlgs();
+        InitRewardDlgs();
+    }
+
+    /// <summary>
+    /// 场景里奖励相关窗体的内容（没有场景，在这里做）：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
+    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；开始时隐藏
+    /// </summary>
+    void InitRewardDlgs()
+    {
+        rewardDlgCtr.vipRewardNumCtr = NewVipRewardNumCtr(rewardDlgCtr.content.transform);
+        freeBonusDlgCtr.vipRewardNumCtr = NewVipRewardNumCtr(freeBonusDlgCtr.resultContent.transform);
+        Bind(dailyBounsDlgCtr.transform.Find("closeBtn"), dailyBounsDlgCtr.OnClose);
+        Bind(dailyBounsDlgCtr.collectBtn.transform, dailyBounsDlgCtr.OnCollect);
+        Bind(levelUpDlgCtr.transform.Find("closeBtn"), levelUpDlgCtr.OnClose);
+        Bind(cueBoxDlgCtr.transform.Find("closeBtn"), cueBoxDlgCtr.OnClose);
+        Bind(cueBoxDlgCtr.transform.Find("openBtn"), cueBoxDlgCtr.OnOpen);
+        operationResponseDlgCtr.onRewardDlgClose += delegate(int type, int id, int num, Vector3 pos)
+        {
+            if (type == Var.ITEM_TYPE_BOX) cueBoxDlgCtr.boxId = id;
+        };
+        DoTweenAnimationPanel[] dlgs = { dailyBounsDlgCtr, levelUpDlgCtr, cueBoxDlgCtr };
+        for (int i = 0; i < dlgs.Length; i++)
+        {
+            Util3D.SetItemVisible(dlgs[i], false);
+        }
+    }
+
+    static VipRewardNumCtr NewVipRewardNumCtr(Transform parent)
+    {
+        VipRewardNumCtr vipRewardNumCtr = new GameObject("vipRewardNumCtr").AddComponent<VipRewardNumCtr>();
+        Util3D.SetParent(parent, vipRewardNumCtr.transform);
+        return vipRewardNumCtr;
     }
 
     /// <summary>
@@ -220,11 +255,12 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 买了宝箱后打开开箱的窗体；这个窗体不在 src 里
+    /// 买了宝箱后打开开箱的窗体
     /// </summary>
     public void ShowBuyCueBoxDlg()
     {
-        Debug.LogWarning("[DlgPanelCtr] no cue box dialog");
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(cueBoxDlgCtr);
+        cueBoxDlgCtr.ShowIn(0.3f);
     }
 
     /// <summary>

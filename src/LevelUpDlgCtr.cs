@@ -93,10 +93,15 @@ public class LevelUpDlgCtr : DoTweenAnimationPanel
         EventDelegate.Remove(claimButton.onClick, GetUpdateReward);
     }
 
+    /// <summary>
+    /// Claims the level-up reward from the server; its result shows in the operation dialog.
+    /// </summary>
     public void GetUpdateReward()
     {
         AudioManager.PlaySound_Btn();
         HideOut(0.5f);
+        UIMgr2D.Instance().dlgPanelCtr.ShowOperationgResponseDlg(Var.OPERATION_GET_FREE_REWARD);
+        NetMgr.Instance().GetRewardRequest(Var.ID_REWARD_TYPE_LEVEL_UP);
     }
 
     public void UpdateUI()

@@ -158,15 +158,17 @@ public class MenuPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 每日奖励：src 里没有每日奖励窗体
+    /// 每日奖励窗体
     /// </summary>
     public void OnDailyBounsShow()
     {
-        Debug.LogWarning("[MenuPanelCtr] no daily bonus dialog");
+        DailyBounsDlgCtr dailyBounsDlgCtr = UIMgr2D.Instance().dlgPanelCtr.dailyBounsDlgCtr;
+        GameMgr.Instance().M_MenuSceneCtr.AddPanel(dailyBounsDlgCtr);
+        dailyBounsDlgCtr.ShowIn(0.3f);
     }
 
     /// <summary>
-    /// 场景里底栏按钮的 onClick 和好友按钮、顶栏的国家按钮（没有场景，在这里挂上）；
+    /// 场景里底栏按钮（商店按钮打开金币商店）的 onClick 和好友按钮、顶栏的国家按钮（没有场景，在这里挂上）；
     /// 在 UIMgr2D 就绪之后
     /// </summary>
     void Start()
@@ -175,6 +177,7 @@ public class MenuPanelCtr : MonoBehaviour
         EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, delegate { UIMgr2D.Instance().FriendDlgCtr.ShowIn(0.5f); });
         EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
         EventDelegate.Add(bottomGroupCtr.rank_Btn.onClick, bottomGroupCtr.OnRank);
+        EventDelegate.Add(bottomGroupCtr.shop_Btn.onClick, UIMgr2D.Instance().dlgPanelCtr.ShowCoinDlg);
         EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, delegate { UIMgr2D.Instance().dlgPanelCtr.VipWelcomeDlgCtr.ShowIn(); });
         EventDelegate.Add(bottomGroupCtr.dailyTask_Btn.onClick, delegate { PeldeRia.VALVIVIO.Framework.ModuleManager.Instance.SendMessage(PeldeRia.VALVIVIO.Framework.ModuleDef.EventModule, "Show", string.Empty); });
         EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);

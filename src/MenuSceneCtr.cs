@@ -20,6 +20,8 @@ public class MenuSceneCtr : SceneCtr
 
     void Start()
     {
+        // 游戏里没有新手引导：进了菜单，新玩家就不在引导中（登录时的 Facebook 名字已用上）
+        GameData.Instance().settingData.isTutorialOver = true;
         GameMgr.Instance().M_CurSceneCtr = this;
         UIMgr2D.Instance().infPanelCtr.Init();
         UIMgr2D.Instance().UpdateUI_Out();

@@ -250,6 +250,9 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     {
         // No reply will come for what was waiting.
         waiting.Clear();
+        // Plays on offline, as after a failed login: the menu shows the connect button.
+        GameData.Instance().netData.playOnOffline = true;
+        if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
     }
 
     static OperationResponseDlgCtr OperationDlg()
@@ -275,6 +278,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
         {
             playerData.lv = player.Lv;
             if (GlobalEvent.onLevelUpgraded != null) GlobalEvent.onLevelUpgraded();
+            if (UIMgr2D.Instance()) UIMgr2D.Instance().dlgPanelCtr.levelUpDlgCtr.ShowIn();
         }
         if (player.HasAssetData && player.AssetData.HasFreeSpinTimes) GameData.Instance().assetData.freeSpinTimes = player.AssetData.FreeSpinTimes;
         if (UIMgr2D.Instance()) UIMgr2D.Instance().UpdateUI_Out();
@@ -298,12 +302,13 @@ public class NetMgr : MonoBehaviour, TcpCallBack
 
     /// <summary>
     /// The hourly or video reward shows in the free bonus dialog, or in the operation dialog when
-    /// that one waits for it.
+    /// that one waits for it; the daily bonus's also marks the day taken.
     /// </summary>
     void OnResponse_GetReward(CCGetRewardResponse res)
     {
         UIMgr2D.Instance().dlgPanelCtr.freeBonusDlgCtr.OnResponse_GetFreeReward(res);
         OperationDlg().OnResponse_GetFreeReward(res);
+        if (res.Type == Var.REWARD_TYPE_DAILYBOUNS) UIMgr2D.Instance().dlgPanelCtr.dailyBounsDlgCtr.OnResponse_GetReward(res);
     }
 
     /// <summary>
@@ -434,6 +439,11 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     public void GetRewardRequest(int type)
     {
         Send(ApiCode.API_GET_REWARD_REQUEST, CCGetRewardRequest.CreateBuilder().SetRewardType(type).Build());
+    }
+
+    public void OpenBoxRequest(int boxId)
+    {
+        Send(ApiCode.API_OPEN_BOX_REQUEST, CCOpenBoxRequest.CreateBuilder().SetBoxId(boxId).Build());
     }
 
     public void GetVideoDataRequest()

@@ -56,18 +56,18 @@ public class RoleGroupCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 点自己的头像：src 里没有玩家信息窗体
+    /// 点自己的头像：自己的信息
     /// </summary>
     public void OnShowSelfInf()
     {
-        Debug.LogWarning("[RoleGroupCtr] no player info dialog");
+        UIMgr2D.Instance().infPanelCtr.playerInfGroupCtr.Show(GameData.Instance().poolData.selfData);
     }
 
     /// <summary>
-    /// 点对手的头像：src 里没有玩家信息窗体
+    /// 点对手的头像：对手的信息
     /// </summary>
     public void OnShowOppoInf()
     {
-        Debug.LogWarning("[RoleGroupCtr] no player info dialog");
+        UIMgr2D.Instance().infPanelCtr.playerInfGroupCtr.Show(GameData.Instance().poolData.opponentData);
     }
 }

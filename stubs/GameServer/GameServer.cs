@@ -127,7 +127,8 @@ public static partial class GameServer
 
     /// <summary>
     /// The handler's reply; before it, the player's coins, gems, free spins and VIP data (api 300)
-    /// when the request changed them or logged in; after a heartbeat's, the answers to friend requests.
+    /// when the request changed them or a login succeeded, and the level when it rose; after a heartbeat's,
+    /// the answers to friend requests.
     /// </summary>
     static List<Reply> Handle(int api, byte[] body)
     {
@@ -143,13 +144,15 @@ public static partial class GameServer
             long coins = player.coins;
             long gems = player.gems;
             int freeSpins = player.freeSpins;
+            int level = player.level;
             Reply reply = handler(body);
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
-            if (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins)
+            if ((api == ApiCode.API_LOGIN_REQUEST && CCLoginResponse.ParseFrom(reply.body).Result == 0) || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins)
             {
                 replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData())
                     .SetAssetData(CCAssetData.CreateBuilder().SetFreeSpinTimes(player.freeSpins).Build()).Build()));
             }
+            if (level != player.level) replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetLv(player.level).Build()));
             if (reply != null) replies.Add(reply);
             if (api == ApiCode.API_HEART_BEAT_REQUEST) replies.AddRange(FriendAddResults());
             return replies;

@@ -33,12 +33,13 @@ public static partial class GameServer
         { ApiCode.API_RANK_REQUEST, Rank },
         { ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST, GetWeekRankReward },
         { ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST, ActivityGoodsDeal },
+        { ApiCode.API_OPEN_BOX_REQUEST, OpenBox },
     };
 
     /// <summary>
     /// The player's own id and token, or a guest with no id yet, get the player's id, token, name,
-    /// level, coins, VIP data, piggy bank and the free spin prize still waiting (bonus item type 1,
-    /// its slot and bet); a Facebook id is linked to the player. Result 1: wrong token; 2: no such
+    /// level, coins, VIP data, piggy bank, the free spin prize still waiting (bonus item type 1,
+    /// its slot and bet) and the daily bonus's states; a Facebook id is linked to the player. Result 1: wrong token; 2: no such
     /// player.
     /// </summary>
     static Reply Login(byte[] body)
@@ -58,9 +59,11 @@ public static partial class GameServer
         if (result == 0)
         {
             if (facebook) player.facebookId = req.FacebookId;
+            CCOtherData.Builder other = CCOtherData.CreateBuilder();
+            foreach (int state in player.dailyBonusStates) other.AddDailyBounsStates(state);
             res.SetId(player.id).SetToken(player.token)
                 .SetPlayer(CCPlayer.CreateBuilder().SetName(player.name).SetLv(player.level).SetCoin(player.coins).SetVipData(VipData())
-                    .SetOtherData(CCOtherData.CreateBuilder().SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
+                    .SetOtherData(other.SetPiggyLv(player.piggyLevel).SetPiggyCoin(player.piggyCoins)
                         .SetSpinBonusItemType(player.spinSlot >= 0 ? 1 : 0).SetSpinBonusItemSpinId(Math.Max(player.spinSlot, 0)).SetSpinBet(player.spinBet)
                         .SetWeeklyWinnings(player.weeklyWinnings).SetLastWeeklyWinnings(player.lastWeeklyWinnings).SetPrizedState(player.prizedState).Build()).Build());
         }
@@ -177,6 +180,7 @@ public static partial class GameServer
         int num = Table.Int(ach, "m_RewardNum");
         player.taskStates[req.Id.ToString()] = req.NextState;
         player.Add(type, 0, num);
+        AddExp(TASK_REWARD_EXP);
         return Answer(ApiCode.API_GET_TASK_REWARD_RESPONSE, res.SetResult(0).SetRewardType(type).SetRewardNum(num).Build());
     }
 
@@ -431,6 +435,31 @@ public static partial class GameServer
     }
 
     /// <summary>
+    /// The exp an achievement's reward gives.
+    /// </summary>
+    const int TASK_REWARD_EXP = 10;
+
+    /// <summary>
+    /// Exp earned: the level follows it as the Exp table says (row i: the exp from level i + 1 to
+    /// the next; the last row's level is the highest), and each level risen owes its level-up reward.
+    /// </summary>
+    static void AddExp(int exp)
+    {
+        player.exp += exp;
+        List<Dictionary<string, string>> levels = Table.Load("Exp");
+        long need = 0;
+        for (int lv = 1; lv < levels.Count; lv++)
+        {
+            need += Table.Int(levels[lv - 1], "m_Value");
+            if (player.exp >= need && player.level <= lv)
+            {
+                player.level = lv + 1;
+                player.levelUpRewards++;
+            }
+        }
+    }
+
+    /// <summary>
     /// The VIP transfer result was shown; this request has no reply.
     /// </summary>
     static Reply VipTransferShown(byte[] body)
@@ -442,12 +471,26 @@ public static partial class GameServer
     /// <summary>
     /// Bought through the store: a pack of the purchaseItem table (its m_Type 0 coins or 1 gems,
     /// m_Num of them, by req.Id; one VIP point a cent of its m_Price dollars), or a promotion offer
-    /// (type 200, by its sku) with its items. Result 6: no such pack or offer.
+    /// (type 200, by its sku) with its items, or a box (type 12) of the FragmentBox table for its
+    /// m_Price coins or gems (m_PriceType). Result 6: no such pack, offer or box; 1 / 2: too few
+    /// coins / gems for the box.
     /// </summary>
     static Reply BuyItem(byte[] body)
     {
         CCBuyItemRequest req = CCBuyItemRequest.ParseFrom(body);
         CCBuyItemResponse.Builder res = CCBuyItemResponse.CreateBuilder().SetProductId(req.ProductId);
+        if (req.Type == Var.ITEM_TYPE_BOX)
+        {
+            Dictionary<string, string> box = Table.Find("FragmentBox", "m_Id", req.Id.ToString());
+            int priceType = box == null ? 0 : Table.Int(box, "m_PriceType");
+            if (box == null || player.Count(priceType, 0) < Table.Int(box, "m_Price"))
+            {
+                return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(box == null ? 6 : priceType + 1).Build());
+            }
+            player.Add(priceType, 0, -Table.Int(box, "m_Price"));
+            player.Add(Var.ITEM_TYPE_BOX, req.Id, 1);
+            return Answer(ApiCode.API_BUY_ITEM_RESPONSE, res.SetResult(0).SetItem(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_BOX).SetId(req.Id).SetNum(1).SetPreNum(1).Build()).Build());
+        }
         if (req.Type == Var.ITEM_TYPE_PROMOTION)
         {
             Player.PromotionObject offer = null;
@@ -500,21 +543,69 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// Reward type 2 (a video watched): the next of the player's video rewards. Result 6: another
-    /// type, or no video reward left.
+    /// Reward type 2 (a video watched): the next of the player's video rewards; type 0 (daily
+    /// bonus): the DailyBonus row of the day that can be taken (state 1), which becomes taken (2);
+    /// type 6 (level-up): a level risen and not yet rewarded, Var.LEVEL_UP_BONUS and the VIP points
+    /// the level-up dialog shows. Result 6: another type, or nothing left to take.
     /// </summary>
     static Reply GetReward(byte[] body)
     {
         CCGetRewardRequest req = CCGetRewardRequest.ParseFrom(body);
         CCGetRewardResponse.Builder res = CCGetRewardResponse.CreateBuilder().SetType(req.RewardType);
+        int day = player.dailyBonusStates.IndexOf(Var.DAILYBOUNS_UNREWARD);
+        if (req.RewardType == Var.REWARD_TYPE_DAILYBOUNS && day >= 0)
+        {
+            Dictionary<string, string> row = Table.Load("DailyBonus")[day];
+            player.dailyBonusStates[day] = Var.DAILYBOUNS_REWARDED;
+            return GivenReward(res, Table.Int(row, "m_Type"), Table.Int(row, "m_ItemId"), Table.Int(row, "m_Num"));
+        }
+        if (req.RewardType == Var.ID_REWARD_TYPE_LEVEL_UP && player.levelUpRewards > 0)
+        {
+            player.levelUpRewards--;
+            player.vipExp += (player.level + 20) / 20 * 2 + 8;
+            return GivenReward(res, Var.LEVEL_UP_BONUS_TYPE, 0, Var.LEVEL_UPBONUS_NUM);
+        }
         if (req.RewardType != CCGetRewardRequest.Type.VIDEO || player.videoNth >= player.videoRewards.Count)
         {
             return Answer(ApiCode.API_GET_REWARD_RESPONSE, res.SetResult(6).Build());
         }
         Player.Item reward = player.videoRewards[player.videoNth++];
-        player.Add(reward.type, reward.id, reward.num);
-        CCItem item = CCItem.CreateBuilder().SetType(reward.type).SetId(reward.id).SetNum(reward.num).SetPreNum(reward.num).Build();
+        return GivenReward(res, reward.type, reward.id, reward.num);
+    }
+
+    /// <summary>
+    /// A reward of GetReward: added to the player and told in the reply.
+    /// </summary>
+    static Reply GivenReward(CCGetRewardResponse.Builder res, int type, int id, int num)
+    {
+        player.Add(type, id, num);
+        CCItem item = CCItem.CreateBuilder().SetType(type).SetId(id).SetNum(num).SetPreNum(num).Build();
         return Answer(ApiCode.API_GET_REWARD_RESPONSE, res.SetResult(0).SetItem(item).Build());
+    }
+
+    /// <summary>
+    /// Opens one of the player's boxes of a FragmentBox row: a cue fragment drawn from the
+    /// CueFragment table (the reply's item, opened in the cue dialog) and m_MinChips to m_MaxChips
+    /// coins (its items). Result 5: no such box; 3: the player holds none.
+    /// </summary>
+    static Reply OpenBox(byte[] body)
+    {
+        int boxId = CCOpenBoxRequest.ParseFrom(body).BoxId;
+        CCOpenBoxResponse.Builder res = CCOpenBoxResponse.CreateBuilder().SetBoxId(boxId);
+        Dictionary<string, string> box = Table.Find("FragmentBox", "m_Id", boxId.ToString());
+        if (box == null || player.Count(Var.ITEM_TYPE_BOX, boxId) <= 0)
+        {
+            return Answer(ApiCode.API_OPEN_BOX_RESPONSE, res.SetResult(box == null ? 5 : 3).Build());
+        }
+        List<Dictionary<string, string>> fragments = Table.Load("CueFragment");
+        int fragment = Table.Int(fragments[random.Next(fragments.Count)], "m_Id");
+        int coins = random.Next(Table.Int(box, "m_MinChips"), Table.Int(box, "m_MaxChips") + 1);
+        player.Add(Var.ITEM_TYPE_BOX, boxId, -1);
+        player.Add(Var.ITEM_TYPE_FRAGMENT, fragment, 1);
+        player.Add(Var.ITEM_TYPE_COIN, 0, coins);
+        res.SetItem(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_FRAGMENT).SetId(fragment).SetNum(1).SetPreNum(1).Build());
+        res.AddItems(CCItem.CreateBuilder().SetType(Var.ITEM_TYPE_COIN).SetId(0).SetNum(coins).SetPreNum(coins).Build());
+        return Answer(ApiCode.API_OPEN_BOX_RESPONSE, res.SetResult(0).Build());
     }
 
     /// <summary>

@@ -12,6 +12,14 @@ public class Player
     public string name;
     public int level;
     public int exp;
+    /// <summary>
+    /// Levels risen whose level-up reward is not yet taken.
+    /// </summary>
+    public int levelUpRewards;
+    /// <summary>
+    /// The daily bonus's seven days (DailyBonus table): 0 not yet, 1 can be taken today, 2 taken.
+    /// </summary>
+    public List<int> dailyBonusStates = new List<int>();
     public long coins;
     public long gems;
     public int freeSpins;
@@ -199,7 +207,7 @@ public class Player
     }
 
     /// <summary>
-    /// Item type 0 is coins, 1 is gems; any other goes to items.
+    /// Item type 0 is coins, 1 is gems, 3 free spins; any other goes to items.
     /// </summary>
     public long Count(int type, int id)
     {
@@ -214,6 +222,7 @@ public class Player
     {
         if (type == 0) coins += num;
         else if (type == 1) gems += num;
+        else if (type == Var.ITEM_TYPE_PLAY_SPIN) freeSpins += (int)num;
         else items[type + ":" + id] = Count(type, id) + num;
     }
 }

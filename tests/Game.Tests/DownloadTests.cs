@@ -71,6 +71,8 @@ public class DownloadTests : IDisposable
             .SetResourceUrl(url + "PromotDlg_Cue.zip").SetMd5(MD5Of(zip)).SetResourceName("PromotDlg_Cue")
             .AddObjects(CCPromotionObject.CreateBuilder().SetObjectId(0).SetPrice(2).SetBillPrice("promo_cue").Build()).Build();
         CCPromotionItem item = CCPromotionItem.CreateBuilder().SetId(0).SetType(0).AddSubItems(sub).Build();
+        // in place of the server's own answer (no promotions) to the menu's request
+        typeof(PromotionPanelCtr).GetField("inited", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Panel(), false);
         Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0).AddItems(item).Build());
         GameStart.RunUntil(() => Panel().HasPromot());
     }
