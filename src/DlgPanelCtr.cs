@@ -79,7 +79,7 @@ public class DlgPanelCtr : MonoBehaviour
 
     /// <summary>
     /// 场景里奖励相关窗体的内容（没有场景，在这里做）：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
-    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；开始时隐藏
+    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；球杆窗体的碎片；开始时隐藏
     /// </summary>
     void InitRewardDlgs()
     {
@@ -94,6 +94,19 @@ public class DlgPanelCtr : MonoBehaviour
         {
             if (type == Var.ITEM_TYPE_BOX) cueBoxDlgCtr.boxId = id;
         };
+        // 球杆窗体的四块碎片（飞到球杆中间），在它第一次显示时就位
+        GameObject fragments = new GameObject("fragmentsCtr");
+        fragments.SetActive(false);
+        Util3D.SetParent(CueDlgCtr.transform, fragments.transform);
+        Destroy(CueDlgCtr.fragmentsCtr.gameObject);
+        CueDlgCtr.fragmentsCtr = fragments.AddComponent<FragmentsCtr>();
+        CueDlgCtr.fragmentsCtr.fragments = new UISprite[4];
+        CueDlgCtr.fragmentsCtr.moveEndAnimation = new Vector3[4];
+        for (int i = 0; i < 4; i++)
+        {
+            CueDlgCtr.fragmentsCtr.fragments[i] = new GameObject("fragment" + i).AddComponent<UISprite>();
+            Util3D.SetParent(fragments.transform, CueDlgCtr.fragmentsCtr.fragments[i].transform);
+        }
         DoTweenAnimationPanel[] dlgs = { dailyBounsDlgCtr, levelUpDlgCtr, cueBoxDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {

@@ -16,27 +16,33 @@ public class PlayerInfGroupCtr : DoTweenAnimationPanel
     AvatarCtr avatarCtr;
 
     /// <summary>
-    /// 场景里的设置（没有场景，在这里做）：内容里自己的头像，关闭按钮的 onClick；开始时隐藏
+    /// 场景里的设置（没有场景，在这里做）：关闭按钮的 onClick；开始时隐藏
     /// </summary>
     void Awake()
     {
-        avatarCtr = AvatarMgr.Instance.GenAvatarCtr();
-        avatarCtr.name = "avatarCtr";
-        Util3D.SetParent(contentCtr.transform, avatarCtr.transform);
         EventDelegate.Add(transform.Find("closeBtn").GetComponent<UIButton>().onClick, OnClose);
         Util3D.SetItemVisible(this, false);
     }
 
+    /// <summary>
+    /// 内容里自己的头像在第一次显示时生成
+    /// </summary>
     public void Show(PlayerData data)
     {
+        if (avatarCtr == null)
+        {
+            avatarCtr = AvatarMgr.Instance.GenAvatarCtr();
+            avatarCtr.name = "avatarCtr";
+            Util3D.SetParent(contentCtr.transform, avatarCtr.transform);
+        }
+        Util3D.SetItemVisible(this, true);
+        contentCtr.ShowIn(0.3f);
         name_UILabel.text = data.name;
         lv_UILabel.text = "Lv." + data.lv;
         avatarCtr.UpdateUi(data);
         country_UISprite.spriteName = CountryData.GetIconNameById(data.region);
         country_UILabel.text = CountryData.GetDataById(data.region).m_CountryENName;
         coin_UILabel.text = data.coin.ToString();
-        Util3D.SetItemVisible(this, true);
-        contentCtr.ShowIn(0.3f);
         GameMgr.Instance().M_CurSceneCtr.AddPanel(this);
     }
 

@@ -35,11 +35,11 @@ public class VictoryRewardDlgCtr : FestivalInfoDlgCtr
             item.transform.localPosition = new Vector3(0, -tierItems.Count * spanY, 0);
             tierItems.Add(item);
         }
+        base.ShowIn(duration);
         for (int i = 0; i < tiers.Count; i++)
         {
             tierItems[i].name = tiers[i].Name;
             tierItems[i].Init(tiers[i]);
         }
-        base.ShowIn(duration);
     }
 }

@@ -29,6 +29,25 @@ public class MatchTests : IDisposable
     }
 
     [Fact]
+    public void TappingAnAvatarShowsThatPlayersInfoAndBackClosesIt()
+    {
+        StartGameAgainstTheAI();
+        RoleGroupCtr roles = Play().roleGroupCtr;
+        PlayerInfGroupCtr info = UIMgr2D.Instance().infPanelCtr.playerInfGroupCtr;
+        UICamera.Click(roles.playRole1Ctr.avatarCtr.gameObject);
+        PlayerLoop.RunFrames(30);
+        Assert.Equal(new[] { "Guest100001", "Lv.1", "United States", "5000" }, new[] { info.name_UILabel.text, info.lv_UILabel.text, info.country_UILabel.text, info.coin_UILabel.text });
+
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(30);
+        Assert.False(info.gameObject.activeSelf);
+        Assert.False(UIMgr2D.Instance().dlgPanelCtr.leaveDlgCtr.gameObject.activeSelf);
+        UICamera.Click(roles.playRole2Ctr.avatarCtr.gameObject);
+        PlayerLoop.RunFrames(30);
+        Assert.Equal("0", info.coin_UILabel.text);
+    }
+
+    [Fact]
     public void APhraseSentThroughTheChatShowsOnThePlayersRoleAndTheAIAnswers()
     {
         StartGameAgainstTheAI();

@@ -30,6 +30,16 @@ public class MenuTests : IDisposable
     }
 
     [Fact]
+    public void TheBottomBarsShopButtonOpensTheCoinShop()
+    {
+        GameStart.ToMenu();
+        UICamera.Click(Menu().bottomGroupCtr.shop_Btn.gameObject);
+        PlayerLoop.RunFrames(30);
+
+        Assert.True(UIMgr2D.Instance().dlgPanelCtr.coinDlgCtr.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void DraggingTheMainCardsSelectsTheNearestCard()
     {
         GameStart.ToMenu();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using PeldeRia.VALVIVIO.Framework;
 using UnityEngine;
 using Xunit;
@@ -116,6 +117,21 @@ public class MidsummerTests : IDisposable
         Assert.True(tasks.Find("DailyTaskItem3/doneSprite").gameObject.activeSelf);
         Assert.False(tasks.Find("DailyTaskItem4/doneSprite").gameObject.activeSelf);
         Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void AllRewardsListsEveryWinTierAndBackClosesIt()
+    {
+        EventContentView view = OpenEvent(string.Empty);
+        UICamera.Click(view.dailyRewardsObj.transform.Find("showAllRewardBtn").gameObject);
+        VictoryRewardDlgCtr all = UIMgr2D.Instance().dlgPanelCtr.VictoryRewardDlgCtr;
+        PlayerLoop.RunFrames(40);
+
+        Assert.Equal(new[] { "x500", "x1500", "x5", "x3000", "x10" }, new[] { "Tier 1/midRewardObj", "Tier 1/midRewardObj(Clone)", "Tier 1/finalRewardSprite", "Tier 2/midRewardObj", "Tier 2/finalRewardSprite" }
+            .Select(path => all.transform.Find(path + "/Label").GetComponent<UILabel>().text));
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(40);
+        Assert.False(all.gameObject.activeSelf);
     }
 
     [Fact]

@@ -123,27 +123,70 @@ public class ShopTests : IDisposable
         FreeBonusDlgCtr bonus = Dlgs().freeBonusDlgCtr;
         GameStart.RunUntil(() => bonus.resultContent.gameObject.activeSelf);
 
-        Assert.Equal(new[] { "VIDEO REWARDS", "You have earned 100 CHIPS!" }, new[] { bonus.title_UILabel.text, bonus.success_UILabel.text });
+        Assert.Equal(new[] { "VIDEO REWARDS", "You have earned 100 CHIPS!", "x100" }, new[] { bonus.title_UILabel.text, bonus.success_UILabel.text, bonus.vipRewardNumCtr.finalNumLabel.text });
+        Assert.True(bonus.vipRewardNumCtr.gameObject.activeInHierarchy);
         Assert.Equal(5100L, GameData.Instance().playerData.coin);
         Assert.Null(PlayerLoop.lastException);
     }
 
     [Fact]
-    public void LevelUpAndCompensationRewardsShowAndAreClaimed()
+    public void ARisenLevelShowsTheLevelUpDialogWhoseRewardIsClaimedOnce()
     {
         GameStart.ToMenu();
-        LevelUpDlgCtr levelUp = new GameObject("levelUpDlgCtr").AddComponent<LevelUpDlgCtr>();
+        // an achievement's reward gives the exp the seed lacks for level 2
+        NetMgr.Instance().GetTaskReward(0, 10, 1, 0);
+        LevelUpDlgCtr levelUp = Dlgs().levelUpDlgCtr;
+        GameStart.RunUntil(() => levelUp.gameObject.activeSelf);
+        PlayerLoop.RunFrames(30);
+
+        Assert.Equal(new[] { "[b]LEVEL 2", "x 100", "x 10", "Lv.2" }, new[] { levelUp.levelLabel.text, levelUp.bonusNum_UILabel.text, levelUp.vipPointNumLabel.text,
+            UIMgr2D.Instance().menuPanelCtr.topGroupCtr.lv_UILabel.text });
+        UICamera.Click(levelUp.claimButton.gameObject);
+        GameStart.RunUntil(() => Dlgs().operationResponseDlgCtr.okBtn.activeSelf);
+        Assert.Equal(6100L, GameData.Instance().playerData.coin);
+
+        UICamera.Click(Dlgs().operationResponseDlgCtr.okBtn);
+        GameStart.RunUntil(() => !Dlgs().operationResponseDlgCtr.gameObject.activeSelf);
+        Assert.False(levelUp.gameObject.activeSelf);
+        levelUp.GetUpdateReward();
+        GameStart.RunUntil(() => Dlgs().operationResponseDlgCtr.okBtn.activeSelf);
+        Assert.Equal("Get Reward Failed!", Dlgs().operationResponseDlgCtr.operation_UILabel.text);
+        Assert.Equal(6100L, GameData.Instance().playerData.coin);
+    }
+
+    [Fact]
+    public void ABoughtBoxOpensTheBoxDialogThenTheBoxAndTheCueOfItsFragment()
+    {
+        GameStart.ToMenu();
+        // a box for its coins, as a box shop would buy it (no box shop is in the game)
+        Dlgs().ShowOperationgResponseDlg(Var.OPERATION_BUY_ITME);
+        NetMgr.Instance().BuyItem(0, (uint)Var.ITEM_TYPE_BOX, 1, string.Empty, string.Empty, string.Empty, string.Empty);
+        GameStart.RunUntil(() => Dlgs().operationResponseDlgCtr.okBtn.activeSelf);
+        Assert.Equal("Purchase Successfully!", Dlgs().operationResponseDlgCtr.operation_UILabel.text);
+        UICamera.Click(Dlgs().operationResponseDlgCtr.okBtn);
+        CueBoxDlgCtr box = Dlgs().cueBoxDlgCtr;
+        GameStart.RunUntil(() => box.gameObject.activeSelf);
+
+        Assert.Equal(new[] { "Box0", "Bronze Box" }, new[] { box.box_UISprite.spriteName, box.name_UILabel.text });
+        UICamera.Click(box.transform.Find("openBtn").gameObject);
+        GameStart.RunUntil(() => Dlgs().CueDlgCtr.gameObject.activeSelf);
+        Assert.False(box.gameObject.activeSelf);
+        Assert.InRange(GameData.Instance().playerData.coin, 500L, 2000L);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void ACompensationRewardShowsAndIsClaimed()
+    {
+        GameStart.ToMenu();
         CompensateRewardDlgCtr compensate = new GameObject("compensateRewardDlgCtr").AddComponent<CompensateRewardDlgCtr>();
-        levelUp.ShowIn();
         compensate.SetInfos(Var.ITEM_TYPE_GEM, 20);
         compensate.ShowIn();
         PlayerLoop.RunFrames(30);
 
-        Assert.Equal(new[] { "[b]LEVEL 1", "x 100", "x 10" }, new[] { levelUp.levelLabel.text, levelUp.bonusNum_UILabel.text, levelUp.vipPointNumLabel.text });
         Assert.Equal(new[] { "Gem_icon2", "x20" }, new[] { compensate.bonusIcon_UISrite.spriteName, compensate.bonusNum_UILabel.text });
-        UICamera.Click(levelUp.claimButton.gameObject);
         UICamera.Click(compensate.claimButton.gameObject);
         PlayerLoop.RunFrames(60);
-        Assert.False(levelUp.gameObject.activeSelf || compensate.gameObject.activeSelf);
+        Assert.False(compensate.gameObject.activeSelf);
     }
 }

@@ -44,4 +44,46 @@ public class StartTests : IDisposable
         Assert.Equal("Guest100001", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.name_UILabel.text);
         Assert.Null(PlayerLoop.lastException);
     }
+
+    [Fact]
+    public void ALostConnectionPlaysOfflineAndShowsTheConnectButton()
+    {
+        GameStart.ToMenu();
+        GameServer.Stop();
+        GameStart.RunUntil(() => GameData.Instance().netData.playOnOffline);
+        PlayerLoop.RunFrame();
+
+        ConnectBtn connect = UIMgr2D.Instance().menuPanelCtr.topGroupCtr.connectBtn;
+        Assert.True(connect.gameObject.activeSelf);
+        Assert.True(connect.connectBtn.isEnabled);
+        Assert.False(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.rank_Btn.isEnabled);
+    }
+
+    [Fact]
+    public void ARefusedLoginKeepsTheSavedCoins()
+    {
+        RenvoRa.TcpClient.port = GameServer.Start(0);
+        GameStart.Start();
+        GameData.Instance().GuestPlayer.Update("100001", "not the token");
+        GameData.Instance().playerData.coin = 1234;
+        UICamera.Click(GameStart.GuestButton());
+        GameStart.RunUntil(() => GameMgr.Instance().IsInMenu());
+        PlayerLoop.RunFrames(30);
+
+        Assert.True(GameData.Instance().netData.playOnOffline);
+        Assert.Equal("1234", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.coin_UILabel.text);
+    }
+
+    [Fact]
+    public void TheMenuOfAFirstStartAsksForThePromotions()
+    {
+        RenvoRa.TcpClient.port = GameServer.Start(0);
+        GameStart.Start();
+        bool answered = false;
+        NetMgr.Instance().On<com.zenradex.proto.CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, com.zenradex.proto.CCPromotionResponse.ParseFrom, delegate { answered = true; });
+        UICamera.Click(GameStart.GuestButton());
+        GameStart.RunUntil(() => answered);
+
+        Assert.False(GameMgr.Instance().IsTutorialing());
+    }
 }

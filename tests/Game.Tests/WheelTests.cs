@@ -63,7 +63,7 @@ public class WheelTests : IDisposable
 
     static string[] Shown(RewardDlgCtr reward)
     {
-        return new[] { reward.itemIcon_UISprite.spriteName, reward.vipRewardNumCtr.finalNumLabel.text };
+        return new[] { reward.itemIcon_UISprite.spriteName, reward.vipRewardNumCtr.gameObject.activeInHierarchy ? reward.vipRewardNumCtr.finalNumLabel.text : null };
     }
 
     [Fact]
@@ -141,5 +141,47 @@ public class WheelTests : IDisposable
         UICamera.Click(wheel.transform.Find("closeBtn").gameObject);
         PlayerLoop.RunFrames(60);
         Assert.False(wheel.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ClosingTheWheelOpensTheDailyBonusWhoseDayIsCollectedOnce()
+    {
+        SlotGroupCtrEx wheel = SpinFree(0.36);
+        UICamera.Click(wheel.transform.Find("closeBtn").gameObject);
+        DailyBounsDlgCtr daily = Dlgs().dailyBounsDlgCtr;
+        GameStart.RunUntil(() => daily.gameObject.activeSelf);
+        UILabel today = daily.itemsNodeTf.Find("DailyBounsItem2/state_UILabel").GetComponent<UILabel>();
+        Assert.Equal("Today", today.text);
+
+        OperationResponseDlgCtr result = Dlgs().operationResponseDlgCtr;
+        UICamera.Click(daily.collectBtn.gameObject);
+        GameStart.RunUntil(() => result.okBtn.activeSelf);
+        Assert.Equal(new[] { "Get Reward Successfully!", "Collected" }, new[] { result.operation_UILabel.text, today.text });
+        Assert.Equal(32, GameData.Instance().playerData.gem);
+        Assert.False(daily.collectBtn.isEnabled);
+
+        // asked again all the same: the server has the day taken too
+        UICamera.Click(result.okBtn);
+        GameStart.RunUntil(() => !result.gameObject.activeSelf);
+        daily.OnCollect();
+        GameStart.RunUntil(() => result.okBtn.activeSelf);
+        Assert.Equal("Get Reward Failed!", result.operation_UILabel.text);
+        Assert.Equal(32, GameData.Instance().playerData.gem);
+    }
+
+    [Fact]
+    public void TheBackKeyClosesTheRuleDialogAndLeavesTheWheel()
+    {
+        GameStart.ToMenu();
+        SlotCtr.Instance.Show();
+        PlayerLoop.RunFrames(40);
+        UICamera.Click(FreeWheel().transform.Find("ruleBtn").gameObject);
+        PlayerLoop.RunFrames(40);
+        Assert.True(Dlgs().SlotRuleDlgCtr.gameObject.activeSelf);
+
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(40);
+        Assert.False(Dlgs().SlotRuleDlgCtr.gameObject.activeSelf);
+        Assert.True(FreeWheel().gameObject.activeSelf);
     }
 }
