@@ -17,7 +17,7 @@ public class VictoryRewardDlgCtr : FestivalInfoDlgCtr
     List<UITierItem> tierItems = new List<UITierItem>();
 
     /// <summary>
-    /// 场景里的设置（没有场景，在这里做）：奖励图上的数量文字
+    /// 场景里的设置：奖励图上的数量文字
     /// </summary>
     void Awake()
     {
