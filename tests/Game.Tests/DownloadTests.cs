@@ -66,8 +66,17 @@ public class DownloadTests : IDisposable
     // The promotion reply as the server gives it: one offer whose file is served at /PromotDlg_Cue.zip.
     void AnswerOnePromotion(byte[] zip)
     {
-        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0).AddItems(Offer(0, "PromotDlg_Cue", zip, 2)).Build());
+        Answer(Offer(0, "PromotDlg_Cue", zip, 2));
         GameStart.RunUntil(() => Panel().HasPromot());
+    }
+
+    // The promotion reply, in place of the server's own answer (no promotions) to the menu's request.
+    void Answer(params CCPromotionItem[] items)
+    {
+        typeof(PromotionPanelCtr).GetField("inited", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Panel(), false);
+        CCPromotionResponse.Builder reply = CCPromotionResponse.CreateBuilder().SetResult(0);
+        foreach (CCPromotionItem item in items) reply.AddItems(item);
+        Panel().OnResponse(reply.Build());
     }
 
     // A promotion (id: its PromotionArt row) of one offer at price, its file served at /<name>.zip.
@@ -104,9 +113,8 @@ public class DownloadTests : IDisposable
     [Fact]
     public void TwoPromotionsAreBothShown()
     {
-        Panel().OnResponse(CCPromotionResponse.CreateBuilder().SetResult(0)
-            .AddItems(Offer(0, "PromotDlg_Cue", Zip("PromotDlg_Cue.assetbundle"), 2))
-            .AddItems(Offer(1, "PromotDlg_Coin", Zip("PromotDlg_Coin.assetbundle"), 5)).Build());
+        Answer(Offer(0, "PromotDlg_Cue", Zip("PromotDlg_Cue.assetbundle"), 2),
+            Offer(1, "PromotDlg_Coin", Zip("PromotDlg_Coin.assetbundle"), 5));
         GameStart.RunUntil(() => Panel().promotionDlgCtrs.Count == 2);
         PlayerLoop.RunFrames(30);
 
