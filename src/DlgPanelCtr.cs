@@ -43,6 +43,9 @@ public class DlgPanelCtr : MonoBehaviour
     public FestivalSellLetterDlgCtr FestivalSellLetterDlgCtr;
     public UniverseDlgCtr UniverseDlgCtr;
     public DDFestivalInfoDlgCtr DDFestivalInfoDlgCtr;
+    public DailyBounsDlgCtr dailyBounsDlgCtr;
+    public LevelUpDlgCtr levelUpDlgCtr;
+    public CueBoxDlgCtr cueBoxDlgCtr;
 
     void Awake()
     {
@@ -75,6 +78,7 @@ public class DlgPanelCtr : MonoBehaviour
         InitFestivalDlgs();
         InitRankRuleDlg();
         InitPiggyInfoDlg();
+        InitRewardDlgs();
     }
 
     /// <summary>
@@ -120,6 +124,50 @@ public class DlgPanelCtr : MonoBehaviour
         PiggyInfoDlgCtr.level4Labels = rows[4];
         PiggyInfoDlgCtr.level5Labels = rows[5];
         PiggyInfoDlgCtr.level6Labels = rows[6];
+    }
+
+    /// <summary>
+    /// 场景里奖励相关窗体的内容：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
+    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；球杆窗体的碎片；开始时隐藏
+    /// </summary>
+    void InitRewardDlgs()
+    {
+        rewardDlgCtr.vipRewardNumCtr = NewVipRewardNumCtr(rewardDlgCtr.content.transform);
+        freeBonusDlgCtr.vipRewardNumCtr = NewVipRewardNumCtr(freeBonusDlgCtr.resultContent.transform);
+        Bind(dailyBounsDlgCtr.transform.Find("closeBtn"), dailyBounsDlgCtr.OnClose);
+        Bind(dailyBounsDlgCtr.collectBtn.transform, dailyBounsDlgCtr.OnCollect);
+        Bind(levelUpDlgCtr.transform.Find("closeBtn"), levelUpDlgCtr.OnClose);
+        Bind(cueBoxDlgCtr.transform.Find("closeBtn"), cueBoxDlgCtr.OnClose);
+        Bind(cueBoxDlgCtr.transform.Find("openBtn"), cueBoxDlgCtr.OnOpen);
+        operationResponseDlgCtr.onRewardDlgClose += delegate(int type, int id, int num, Vector3 pos)
+        {
+            if (type == Var.ITEM_TYPE_BOX) cueBoxDlgCtr.boxId = id;
+        };
+        // 球杆窗体的四块碎片（飞到球杆中间），在它第一次显示时就位
+        GameObject fragments = new GameObject("fragmentsCtr");
+        fragments.SetActive(false);
+        Util3D.SetParent(CueDlgCtr.transform, fragments.transform);
+        Destroy(CueDlgCtr.fragmentsCtr.gameObject);
+        CueDlgCtr.fragmentsCtr = fragments.AddComponent<FragmentsCtr>();
+        CueDlgCtr.fragmentsCtr.fragments = new UISprite[4];
+        CueDlgCtr.fragmentsCtr.moveEndAnimation = new Vector3[4];
+        for (int i = 0; i < 4; i++)
+        {
+            CueDlgCtr.fragmentsCtr.fragments[i] = new GameObject("fragment" + i).AddComponent<UISprite>();
+            Util3D.SetParent(fragments.transform, CueDlgCtr.fragmentsCtr.fragments[i].transform);
+        }
+        DoTweenAnimationPanel[] dlgs = { dailyBounsDlgCtr, levelUpDlgCtr, cueBoxDlgCtr };
+        for (int i = 0; i < dlgs.Length; i++)
+        {
+            Util3D.SetItemVisible(dlgs[i], false);
+        }
+    }
+
+    static VipRewardNumCtr NewVipRewardNumCtr(Transform parent)
+    {
+        VipRewardNumCtr vipRewardNumCtr = new GameObject("vipRewardNumCtr").AddComponent<VipRewardNumCtr>();
+        Util3D.SetParent(parent, vipRewardNumCtr.transform);
+        return vipRewardNumCtr;
     }
 
     /// <summary>
@@ -278,11 +326,12 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 买了宝箱后打开开箱的窗体；这个窗体不在 src 里
+    /// 买了宝箱后打开开箱的窗体
     /// </summary>
     public void ShowBuyCueBoxDlg()
     {
-        Debug.LogWarning("[DlgPanelCtr] no cue box dialog");
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(cueBoxDlgCtr);
+        cueBoxDlgCtr.ShowIn(0.3f);
     }
 
     /// <summary>

@@ -158,7 +158,8 @@ public static partial class GameServer
 
     /// <summary>
     /// The handler's reply; before it, the player's coins, gems, free spins and VIP data (api 300)
-    /// when the request changed them or logged in; after a heartbeat's, the answers to friend requests.
+    /// when the request changed them or a login succeeded, and the level when it rose; after a heartbeat's,
+    /// the answers to friend requests.
     /// </summary>
     static List<Reply> Handle(Session from, int api, byte[] body)
     {
@@ -176,13 +177,15 @@ public static partial class GameServer
             long coins = before.coins;
             long gems = before.gems;
             int freeSpins = before.freeSpins;
+            int level = before.level;
             Reply reply = handler(body);
             Console.WriteLine("[GameServer] api " + api + (reply == null ? "" : " -> " + reply.api));
-            if (player != null && (api == ApiCode.API_LOGIN_REQUEST || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins))
+            if (player != null && ((api == ApiCode.API_LOGIN_REQUEST && CCLoginResponse.ParseFrom(reply.body).Result == 0) || coins != player.coins || gems != player.gems || freeSpins != player.freeSpins))
             {
                 replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetCoin(player.coins).SetGem((int)player.gems).SetVipData(VipData())
                     .SetAssetData(CCAssetData.CreateBuilder().SetFreeSpinTimes(player.freeSpins).Build()).Build()));
             }
+            if (player == before && level != player.level) replies.Add(Answer(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.CreateBuilder().SetLv(player.level).Build()));
             if (reply != null) replies.Add(reply);
             if (api == ApiCode.API_HEART_BEAT_REQUEST) replies.AddRange(FriendAddResults());
             return replies;
