@@ -30,7 +30,7 @@ public class AchItem : ScrollItem
     Achievement ach;
 
     /// <summary>
-    /// The prefab's three stars and the collect button's onClick (no prefab here).
+    /// The three stars and the collect button's onClick.
     /// </summary>
     void Awake()
     {

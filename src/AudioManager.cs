@@ -1,5 +1,5 @@
 /// <summary>
-/// 按钮音效。本版本没有音频设备：声音不输出。
+/// 按钮音效。没有音频设备：声音不输出。
 /// </summary>
 public class AudioManager
 {

@@ -51,7 +51,7 @@ public class DlgPanelCtr : MonoBehaviour
     {
         Util3D.SetItemVisible(NetWaiting, false);
 
-        // 两个商店是同一个窗体的两份（场景里各有一个）
+        // 两个商店是同一个窗体的两份：是同一个对象时，复制一份作金条商店
         if (gemDlgCtr == coinDlgCtr)
         {
             gemDlgCtr = ((GameObject)Instantiate(coinDlgCtr.gameObject)).GetComponent<PurchaseDlgCtr>();
@@ -68,7 +68,6 @@ public class DlgPanelCtr : MonoBehaviour
         {
             Util3D.SetItemVisible(dlgs[i], false);
         }
-        Util3D.SetItemVisible(exitDlgCtr, false);
         Util3D.SetItemVisible(OpenHamperDlgCtr, false);
         Util3D.SetItemVisible(HamperInfoDlgCtr, false);
         Util3D.SetItemVisible(leaveDlgCtr, false);
@@ -82,8 +81,7 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里排行榜规则窗体的两个选项卡按钮各是一个（没有场景，在这里做；按钮的回调由窗体的 Awake
-    /// 挂上），关闭按钮的 onClick
+    /// 排行榜规则窗体的两个选项卡按钮各是一个（按钮的回调由窗体的 Awake 挂上），关闭按钮的 onClick
     /// </summary>
     void InitRankRuleDlg()
     {
@@ -127,7 +125,7 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里奖励相关窗体的内容：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
+    /// 奖励相关窗体的内容：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
     /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；球杆窗体的碎片；开始时隐藏
     /// </summary>
     void InitRewardDlgs()
@@ -171,7 +169,7 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里节日对话框的内容（没有场景，在这里做）：买字母的十个字母，加减和其他按钮的 onClick；开始时隐藏
+    /// 节日对话框的内容：买字母的十个字母，加减和其他按钮的 onClick；开始时隐藏
     /// </summary>
     void InitFestivalDlgs()
     {
@@ -214,7 +212,7 @@ public class DlgPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里对话框按钮的 onClick（没有场景，在这里挂上）
+    /// 对话框按钮的 onClick
     /// </summary>
     void BindButtons()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 好友聊天的一条消息：文字和头像（好友聊天窗体不在 src 里）。自己发的消息见 SelfChatItem
+/// 好友聊天的一条消息：文字和头像。自己发的消息见 SelfChatItem
 /// </summary>
 public class FriendChatItem : MonoBehaviour
 {

@@ -83,8 +83,7 @@ public class GameMgr : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 创建业务模块（ModuleManager 按类名创建，之后用 GetModule 取）。每个模块在这里加一行：
-	/// ServiceModule&lt;ModuleManager&gt;.Instance.CreateModule(ModuleDef.XxxModule);
+	/// 创建业务模块（ModuleManager 按类名创建，之后用 GetModule 取），都在任何界面之前
 	/// </summary>
 	void InitModules()
 	{

@@ -23,7 +23,7 @@ public class InfPanelCtr : MonoBehaviour
     public PotEffectView potEffectView; //Pot effect views
 
     /// <summary>
-    /// 成就列表开始时隐藏；它的关闭按钮的 onClick、游戏提示淡出结束时结束这条提示（没有场景，在这里挂上）
+    /// 成就列表开始时隐藏；它的关闭按钮的 onClick、游戏提示淡出结束时结束这条提示
     /// </summary>
     void Awake()
     {

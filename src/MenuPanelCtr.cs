@@ -15,13 +15,13 @@ public class MenuPanelCtr : MonoBehaviour
     public OffLineModesCtr offLineModesCtr;
 
     /// <summary>
-    /// 主菜单的卡片（场景里 mainGroupDragCtr 容器下的各项，名字为 "id_名称"）
+    /// 主菜单的卡片：mainGroupDragCtr 容器下的各项，名字为 "id_名称"
     /// </summary>
     static readonly string[] MAIN_CARD_NAMES = { "0_8Ball1v1", "1_8BallTour", "2_9Ball1v1", "3_Push", "4_MoreGame", "5_Offline8Ball", "6_Offline9Ball" };
 
     void Awake()
     {
-        // 场景里卡片和按钮的设置（没有场景，在这里做）
+        // 卡片的 id 和 onClick，返回按钮的 onClick
         Transform containerTf = menuMainGroupCtr.mainGroupDragCtr.containerTf;
         for (int i = 0; i < MAIN_CARD_NAMES.Length; i++)
         {
@@ -181,7 +181,7 @@ public class MenuPanelCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里底栏按钮（商店按钮打开金币商店）的 onClick 和好友按钮、顶栏的国家按钮（没有场景，在这里挂上）；
+    /// 底栏按钮（商店按钮打开金币商店）、好友按钮和顶栏的国家按钮的 onClick；
     /// 在 UIMgr2D 就绪之后
     /// </summary>
     void Start()

@@ -1,5 +1,5 @@
 /// <summary>
-/// 菜单场景背景音乐。本版本没有音频设备：音乐不输出。
+/// 菜单场景背景音乐。没有音频设备：音乐不输出。
 /// </summary>
 public class MenuSceneMusicManager
 {

@@ -16,7 +16,7 @@ public class OffLineModesCtr : DoTweenAnimationPanel
 
     void Awake()
     {
-        // 场景里是两张卡（同类型的字段被接到同一张上时，另取一张）
+        // 人机卡和双人卡是两张：是同一张时，人机卡取 withAICard
         if (withAICard == withPlayerCard)
         {
             withAICard = transform.Find("withAICard").GetComponent<OffLineModeCardBtn>();

@@ -15,7 +15,7 @@ public class PlayPanelCtr : MonoBehaviour
     public ChatGroupCtr chatGroupCtr;
 
     /// <summary>
-    /// 场景里的设置（没有场景，在这里做）：聊天项预制体上的脚本，聊天面板的两个选项卡按钮各是一个、
+    /// 聊天项预制体上的脚本，聊天面板的两个选项卡按钮各是一个、
     /// 是面板每次显示时都要打开的部分，聊天按钮的 onClick
     /// </summary>
     void Awake()

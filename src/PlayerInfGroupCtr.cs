@@ -16,7 +16,7 @@ public class PlayerInfGroupCtr : DoTweenAnimationPanel
     AvatarCtr avatarCtr;
 
     /// <summary>
-    /// 场景里的设置：关闭按钮的 onClick；开始时隐藏
+    /// 关闭按钮的 onClick；开始时隐藏
     /// </summary>
     void Awake()
     {

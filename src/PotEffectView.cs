@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 进球效果的界面（InfPanelCtr 的一部分；内容见菜单的 issue）
+/// 进球效果的界面（InfPanelCtr 的一部分）
 /// </summary>
 public class PotEffectView : MonoBehaviour
 {

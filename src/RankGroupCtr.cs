@@ -35,7 +35,7 @@ public class RankGroupCtr : DoTweenAnimationPanel
     long m_EndTime;
 
     /// <summary>
-    /// 场景里按钮的 onClick（没有场景，在这里挂上）
+    /// 按钮的 onClick
     /// </summary>
     void Awake()
     {

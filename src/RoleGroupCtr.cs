@@ -9,7 +9,7 @@ public class RoleGroupCtr : MonoBehaviour
     public PlayRoleCtr playRole2Ctr;
 
     /// <summary>
-    /// 场景里的设置（没有场景，在这里做）：两个玩家各有一份（对手的头像由 AvatarMgr 生成），
+    /// 两个玩家各有一份（对手的头像由 AvatarMgr 生成），
     /// 高亮图在各自的高亮节点下
     /// </summary>
     void Awake()

@@ -32,7 +32,7 @@ public class SlotCtr : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里转盘按钮的 onClick（没有场景，在这里挂上；转动按钮转盘自己挂）
+    /// 免费转盘的关闭、规则、加倍按钮和付费转盘的关闭按钮的 onClick（转动按钮由转盘自己挂）
     /// </summary>
     void BindButtons()
     {

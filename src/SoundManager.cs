@@ -1,5 +1,5 @@
 /// <summary>
-/// 2D 音效，按音效编号播放。本版本没有音频设备：声音不输出。
+/// 2D 音效，按音效编号播放。没有音频设备：声音不输出。
 /// </summary>
 public class SoundManager
 {

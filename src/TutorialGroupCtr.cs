@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 新手引导组（InfPanelCtr 的一部分；内容见菜单的 issue）
+/// 新手引导组（InfPanelCtr 的一部分）
 /// </summary>
 public class TutorialGroupCtr : MonoBehaviour
 {

@@ -19,6 +19,9 @@ public class UIMgr2D : MonoBehaviour
     public PlayPanelCtr playPanelCtr;
     public MidsummerView MidsummerView;
     public EventContentView EventContentView;
+    /// <summary>
+    /// 转盘（SlotCtr.Instance）
+    /// </summary>
     public SlotCtr slotCtr;
     public HamperView HamperView;
     public Slot3dUiCtr slot3dUiCtr;
@@ -50,7 +53,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里节日页面和节日美人鱼界面的内容（没有场景，在这里做）：按钮的 onClick，美人鱼的九张牌（同美人鱼界面）；开始时隐藏
+    /// 节日页面和节日美人鱼界面的内容：按钮的 onClick，美人鱼的九张牌（同美人鱼界面）；开始时隐藏
     /// </summary>
     void InitFestivalViews()
     {
@@ -79,7 +82,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里美人鱼界面的内容（没有场景，在这里做）：九张牌，开始按钮在底部，价格框，按钮的 onClick；开始时隐藏
+    /// 美人鱼界面的内容：九张牌，开始按钮在底部，价格框，按钮的 onClick；开始时隐藏
     /// </summary>
     void InitHamperView()
     {
@@ -102,7 +105,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里节日页面的内容（没有场景，在这里做）：两个标签页底部的代币数和剩余时间（序列化的私有数组），
+    /// 节日页面的内容：两个标签页底部的代币数和剩余时间（序列化的私有数组），
     /// 拿代币页的买代币、打好球两项，按钮的 onClick，阶段奖励项预制体上的脚本；开始时隐藏
     /// </summary>
     void InitMidsummerView()
@@ -122,7 +125,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里活动内容页的结构（没有场景，在这里做）：每日奖励（挡位、每日任务、全部奖励按钮）和活动兑换项两部分；开始时隐藏
+    /// 活动内容页的结构：每日奖励（挡位及其最终奖励图上的数量，每日任务、全部奖励按钮）和活动兑换项两部分；开始时隐藏
     /// </summary>
     void InitEventContentView()
     {
@@ -139,7 +142,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景存下的私有字段（[SerializeField]）
+    /// 设置私有的序列化字段（[SerializeField]）
     /// </summary>
     static void SetSerializedField(Object target, string name, object value)
     {
@@ -173,7 +176,7 @@ public class UIMgr2D : MonoBehaviour
     }
 
     /// <summary>
-    /// 场景里的 VIP 页（没有场景，在这里搭上）：两页先隐藏；关闭、特权按钮；VIP 页的 15 个进度球
+    /// VIP 页：两页先隐藏；关闭、特权按钮；VIP 页的 15 个进度球
     /// （VipBall01..VipBall15，各带一个球的图）；特权项预制体的 6 个加成格（各带一个当前等级的标记）
     /// </summary>
     void InitVipPages()

@@ -9,7 +9,7 @@ using UnityEngine;
 public class VictoryRewardDlgCtr : FestivalInfoDlgCtr
 {
     /// <summary>
-    /// 第一挡的项（场景里的），其余各挡照它复制，依次往下排
+    /// 第一挡的项，其余各挡照它复制，依次往下排
     /// </summary>
     public UITierItem tierItem;
     public int spanY = 120;
@@ -17,7 +17,7 @@ public class VictoryRewardDlgCtr : FestivalInfoDlgCtr
     List<UITierItem> tierItems = new List<UITierItem>();
 
     /// <summary>
-    /// 场景里的设置：奖励图上的数量文字
+    /// 奖励图上的数量文字（Label）
     /// </summary>
     void Awake()
     {

@@ -8,7 +8,6 @@ namespace RenvoRa
     /// </summary>
     public class TcpClient
     {
-        // Tests point the client at another port.
         public static int port = 5678;
 
         private const int HEAD_SIZE = 4;

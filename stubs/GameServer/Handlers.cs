@@ -1,7 +1,6 @@
 // Stand-in for the game server: one handler per request api. Each reads its request, works on the
 // state of the player logged in on the connection (and the game's tables) and returns its reply, or
 // null for a request that has none.
-// A later issue adds its api to the table and its handler below.
 using System;
 using System.Collections.Generic;
 using System.Linq;
