@@ -50,43 +50,125 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// Reply (or push) api -> decode -> handler. A screen adds its line here.
+    /// Reply (or push) api -> decode -> handler.
     /// </summary>
     void InitHandlers()
     {
         On<byte[]>(ApiCode.API_LOST_CONNECTION, Raw, OnResponse_LostConnection);
         On<byte[]>(ApiCode.API_HEART_BEAT_RESPONSE, Raw, delegate { m_NetQualityMgr.OnHeartbeatReceived(); });
-        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res) { ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseGetHamper", res); });
-        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res) { ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseHandleHamper", res); });
+        On<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom, delegate(CCGetHamperResponse res)
+        {
+            ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseGetHamper", res);
+        });
+        On<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom, delegate(CCHandleHamperResponse res)
+        {
+            ModuleManager.Instance.SendMessage(res.ActivityId == 0 ? ModuleDef.HamperModule : ModuleDef.FestivalModule, "OnResponseHandleHamper", res);
+        });
         On<CCBuyItemResponse>(ApiCode.API_BUY_ITEM_RESPONSE, CCBuyItemResponse.ParseFrom, OnResponse_BuyItem);
         On<CCPlayer>(ApiCode.API_GET_PLAYER_DATA_RESPONSE, CCPlayer.ParseFrom, OnResponse_PlayerData);
-        On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res) { UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res); });
-        On<CCGetTaskRewardResponse>(ApiCode.API_GET_TASK_REWARD_RESPONSE, CCGetTaskRewardResponse.ParseFrom, delegate(CCGetTaskRewardResponse res) { OperationDlg().OnResponse_GetReward(res); });
+        On<CCPromotionResponse>(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.ParseFrom, delegate(CCPromotionResponse res)
+        {
+            UIMgr2D.Instance().menuPanelCtr.topGroupCtr.PromotBtn.PromotionPanelCtr.OnResponse(res);
+        });
+        On<CCGetTaskRewardResponse>(ApiCode.API_GET_TASK_REWARD_RESPONSE, CCGetTaskRewardResponse.ParseFrom, delegate(CCGetTaskRewardResponse res)
+        {
+            OperationDlg().OnResponse_GetReward(res);
+        });
         On<CCGetRewardResponse>(ApiCode.API_GET_REWARD_RESPONSE, CCGetRewardResponse.ParseFrom, OnResponse_GetReward);
-        On<CCOpenBoxResponse>(ApiCode.API_OPEN_BOX_RESPONSE, CCOpenBoxResponse.ParseFrom, delegate(CCOpenBoxResponse res) { OperationDlg().OnResponse_OpenBox(res); });
-        On<CCComposeCueResponse>(ApiCode.API_COMPOSE_CUE_RESPONSE, CCComposeCueResponse.ParseFrom, delegate(CCComposeCueResponse res) { OperationDlg().OnResponse_ComposeCue(res); });
-        On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res) { OperationDlg().OnResponse_CueCharge(res); });
-        On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res) { OperationDlg().OnResponse_FacebookLink(res); });
-        On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res) { OperationDlg().OnResponse_FacebookUnlink(res); });
-        On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res); });
-        On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res) { UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res); UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res); });
-        On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res) { UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res); });
-        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res); });
-        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res); });
-        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res); });
-        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityContent", res); });
-        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityExchange", res); });
-        On<CCActivityGoodsDealResponse>(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, CCActivityGoodsDealResponse.ParseFrom, delegate(CCActivityGoodsDealResponse res) { ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityGoodsDeal", res); });
-        On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res) { OperationDlg().OnResponse_GetWeekRankReward(res); });
+        On<CCOpenBoxResponse>(ApiCode.API_OPEN_BOX_RESPONSE, CCOpenBoxResponse.ParseFrom, delegate(CCOpenBoxResponse res)
+        {
+            OperationDlg().OnResponse_OpenBox(res);
+        });
+        On<CCComposeCueResponse>(ApiCode.API_COMPOSE_CUE_RESPONSE, CCComposeCueResponse.ParseFrom, delegate(CCComposeCueResponse res)
+        {
+            OperationDlg().OnResponse_ComposeCue(res);
+        });
+        On<CCCueChargeResponse>(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.ParseFrom, delegate(CCCueChargeResponse res)
+        {
+            OperationDlg().OnResponse_CueCharge(res);
+        });
+        On<CCFacebookLinkResponse>(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.ParseFrom, delegate(CCFacebookLinkResponse res)
+        {
+            OperationDlg().OnResponse_FacebookLink(res);
+        });
+        On<CCFacebookUnlinkResponse>(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.ParseFrom, delegate(CCFacebookUnlinkResponse res)
+        {
+            OperationDlg().OnResponse_FacebookUnlink(res);
+        });
+        On<CCHandleFriendsResponse>(ApiCode.API_GET_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res)
+        {
+            UIMgr2D.Instance().FriendDlgCtr.OnResponse_GetFriends(res);
+        });
+        On<CCHandleFriendsResponse>(ApiCode.API_HANDLE_FRIENDS_RESPONSE, CCHandleFriendsResponse.ParseFrom, delegate(CCHandleFriendsResponse res)
+        {
+            UIMgr2D.Instance().dlgPanelCtr.removeFriendDlgCtr.OnResponseRemoveFriend(res);
+            UIMgr2D.Instance().FriendDlgCtr.OnResponse_RemoveFriends(res);
+        });
+        On<CCFriendAddRequestsResultResponse>(ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE, CCFriendAddRequestsResultResponse.ParseFrom, delegate(CCFriendAddRequestsResultResponse res)
+        {
+            UIMgr2D.Instance().dlgPanelCtr.friendAddResultDlgCtr.OnReceiveAddFriendResultResponse(res);
+        });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityContent", res);
+        });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.EventModule, "OnResponse_ActivityContent", res);
+        });
+        On<CCHandleActivityContentResponse>(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, CCHandleActivityContentResponse.ParseFrom, delegate(CCHandleActivityContentResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityContent", res);
+        });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.MidsummerModule, "OnResponse_ActivityExchange", res);
+        });
+        On<CCHandleActivityExchangeResponse>(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, CCHandleActivityExchangeResponse.ParseFrom, delegate(CCHandleActivityExchangeResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityExchange", res);
+        });
+        On<CCActivityGoodsDealResponse>(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, CCActivityGoodsDealResponse.ParseFrom, delegate(CCActivityGoodsDealResponse res)
+        {
+            ModuleManager.Instance.SendMessage(ModuleDef.FestivalModule, "OnResponse_ActivityGoodsDeal", res);
+        });
+        On<CCGetWeekRankRewardResponse>(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, CCGetWeekRankRewardResponse.ParseFrom, delegate(CCGetWeekRankRewardResponse res)
+        {
+            OperationDlg().OnResponse_GetWeekRankReward(res);
+        });
         On<CCSpinResponse>(ApiCode.API_SPIN_RESPONSE, CCSpinResponse.ParseFrom, OnResponse_Spin);
-        On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res) { SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res); });
-        On<CCNewMatchResponse>(ApiCode.API_NEW_MATCH_RESPONSE, CCNewMatchResponse.ParseFrom, delegate(CCNewMatchResponse res) { UIMgr2D.Instance().menuPanelCtr.OnResponse_NewMatch(res); });
-        On<CCShootStatus>(ApiCode.API_PVP_NEW_SHOOT_RESPONSE, CCShootStatus.ParseFrom, delegate(CCShootStatus res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res); });
-        On<CCRoundResultStatus>(ApiCode.API_ROUND_RESULT_RESPONSE, CCRoundResultStatus.ParseFrom, delegate(CCRoundResultStatus res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res); });
-        On<CCEnforceGameOverResponse>(ApiCode.API_ENFORCE_GAME_OVER_RESPONSE, CCEnforceGameOverResponse.ParseFrom, delegate(CCEnforceGameOverResponse res) { GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnEnforceGameOver(res.Des); });
-        On<CCChatRequest>(ApiCode.API_CHAT_RESPONSE, CCChatRequest.ParseFrom, delegate(CCChatRequest res) { UIMgr2D.Instance().playPanelCtr.roleGroupCtr.playRole2Ctr.Chat(res.Id, res.PackId); });
-        On<CCTourRoomStateResponse>(ApiCode.API_TOUR_STATE_RESPONSE, CCTourRoomStateResponse.ParseFrom, delegate(CCTourRoomStateResponse res) { GameData.Instance().netData.tourData.Update(res); });
-        On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res) { SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res); });
+        On<CCSpinGetBonusResponse>(ApiCode.API_SPIN_GET_BONUS_RESPONSE, CCSpinGetBonusResponse.ParseFrom, delegate(CCSpinGetBonusResponse res)
+        {
+            SlotCtr.Instance.slotGroupCtrEx.OnResponse_Collect(res);
+        });
+        On<CCNewMatchResponse>(ApiCode.API_NEW_MATCH_RESPONSE, CCNewMatchResponse.ParseFrom, delegate(CCNewMatchResponse res)
+        {
+            UIMgr2D.Instance().menuPanelCtr.OnResponse_NewMatch(res);
+        });
+        On<CCShootStatus>(ApiCode.API_PVP_NEW_SHOOT_RESPONSE, CCShootStatus.ParseFrom, delegate(CCShootStatus res)
+        {
+            GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res);
+        });
+        On<CCRoundResultStatus>(ApiCode.API_ROUND_RESULT_RESPONSE, CCRoundResultStatus.ParseFrom, delegate(CCRoundResultStatus res)
+        {
+            GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnNetMessage(res);
+        });
+        On<CCEnforceGameOverResponse>(ApiCode.API_ENFORCE_GAME_OVER_RESPONSE, CCEnforceGameOverResponse.ParseFrom, delegate(CCEnforceGameOverResponse res)
+        {
+            GameMgr.Instance().M_PlaySceneCtr.poolCtr.OnEnforceGameOver(res.Des);
+        });
+        On<CCChatRequest>(ApiCode.API_CHAT_RESPONSE, CCChatRequest.ParseFrom, delegate(CCChatRequest res)
+        {
+            UIMgr2D.Instance().playPanelCtr.roleGroupCtr.playRole2Ctr.Chat(res.Id, res.PackId);
+        });
+        On<CCTourRoomStateResponse>(ApiCode.API_TOUR_STATE_RESPONSE, CCTourRoomStateResponse.ParseFrom, delegate(CCTourRoomStateResponse res)
+        {
+            GameData.Instance().netData.tourData.Update(res);
+        });
+        On<CCSpinChangeBetResponse>(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.ParseFrom, delegate(CCSpinChangeBetResponse res)
+        {
+            SlotCtr.Instance.slotGroupCtrEx.slotAwardBooster.OnResponse(res);
+        });
     }
 
     public void On<T>(int api, Func<byte[], T> parse, Action<T> handler)
