@@ -1,8 +1,7 @@
 using System;
 
 /// <summary>
-/// 时间工具，带服务器时钟。时间戳均为1970年起的毫秒数。
-/// 网络代码收到服务器时间时调用SetServerTime(ms)，之后CurrentTimeMills_Server按本地时钟走。
+/// 时间工具。时间戳均为1970年起的毫秒数。
 /// </summary>
 public class TimeUtil
 {
@@ -11,19 +10,7 @@ public class TimeUtil
     /// </summary>
     public static bool isServerTimeValid;
 
-    // server time minus local time, in milliseconds
-    private static long serverOffsetMills;
-
     private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
-    /// <summary>
-    /// 记下服务器时间（毫秒）
-    /// </summary>
-    public static void SetServerTime(long serverTimeMills)
-    {
-        serverOffsetMills = serverTimeMills - CurrentTimeMills();
-        isServerTimeValid = true;
-    }
 
     /// <summary>
     /// 本地时间，毫秒
@@ -34,11 +21,11 @@ public class TimeUtil
     }
 
     /// <summary>
-    /// 服务器时间，毫秒；未设置时为本地时间
+    /// 服务器时间，毫秒：按本地时钟
     /// </summary>
     public static long CurrentTimeMills_Server()
     {
-        return CurrentTimeMills() + serverOffsetMills;
+        return CurrentTimeMills();
     }
 
     /// <summary>

@@ -10,11 +10,6 @@ namespace Google.ProtocolBuffers
             this.bytes = bytes;
         }
 
-        public static ByteString CopyFrom(byte[] bytes)
-        {
-            return new ByteString((byte[]) bytes.Clone());
-        }
-
         public byte[] ToByteArray()
         {
             return (byte[]) bytes.Clone();

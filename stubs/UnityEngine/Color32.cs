@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Color32 (Unity 4): an RGBA colour of bytes, convertible to and from Color.
+// Stand-in for UnityEngine.Color32 (Unity 4): an RGBA colour of bytes, convertible from Color.
 namespace UnityEngine
 {
     public struct Color32
@@ -15,10 +15,6 @@ namespace UnityEngine
             return new Color32(ToByte(c.r), ToByte(c.g), ToByte(c.b), ToByte(c.a));
         }
 
-        public static implicit operator Color(Color32 c)
-        {
-            return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
-        }
 
         static byte ToByte(float f) { return (byte)Mathf.RoundToInt(Mathf.Clamp01(f) * 255f); }
 

@@ -1,7 +1,5 @@
 // Stand-in for UnityEngine.Component (Unity 4): a part attached to a GameObject; its lookups go to
 // the GameObject.
-using System;
-
 namespace UnityEngine
 {
     public class Component : Object
@@ -14,17 +12,10 @@ namespace UnityEngine
         internal override string GetName() { return m_GameObject != null ? m_GameObject.name : base.GetName(); }
         internal override void SetName(string value) { if (m_GameObject != null) m_GameObject.name = value; else base.SetName(value); }
 
-        public string tag
-        {
-            get { return m_GameObject.tag; }
-            set { m_GameObject.tag = value; }
-        }
-
         // Unity 4 shortcut
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
         public T GetComponent<T>() where T : Component { return m_GameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
         public T[] GetComponents<T>() where T : Component { return m_GameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : Component { return m_GameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return m_GameObject.GetComponentsInChildren<T>(false); }

@@ -32,11 +32,6 @@ namespace UnityEngine
             PlayerLoop.AddInvoke(this, methodName, time, repeatRate);
         }
 
-        public void CancelInvoke()
-        {
-            PlayerLoop.CancelInvoke(this, null);
-        }
-
         public void CancelInvoke(string methodName)
         {
             PlayerLoop.CancelInvoke(this, methodName);

@@ -116,7 +116,7 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
-            s_Invokes.RemoveAll(e => e.owner == (object)owner && (method == null || e.method == method));
+            s_Invokes.RemoveAll(e => e.owner == (object)owner && e.method == method);
         }
 
         static void RunInvokes()

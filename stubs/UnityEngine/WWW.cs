@@ -1,10 +1,9 @@
 // Stand-in for UnityEngine.WWW (Unity 4): downloads a URL in the background (HttpClient for http(s),
-// the file for file://). A coroutine can yield on it; isDone, error, bytes, text and assetBundle
+// the file for file://). A coroutine can yield on it; isDone, error, bytes and assetBundle
 // read the result. The bundle is a blank stand-in (see AssetBundle): no bundle format is read.
 using System;
 using System.IO;
 using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -47,11 +46,6 @@ namespace UnityEngine
         public byte[] bytes
         {
             get { return m_Task.IsCompleted && !m_Task.IsFaulted ? m_Task.Result : new byte[0]; }
-        }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(bytes); }
         }
 
         public AssetBundle assetBundle

@@ -8,20 +8,7 @@ namespace PeldeRia.VALVIVIO.Framework
     /// </summary>
     public abstract class BusinessModule
     {
-        private string m_Name;
         private EventTable m_EventTable;
-
-        public string Name
-        {
-            get
-            {
-                if (m_Name == null)
-                {
-                    m_Name = GetType().Name;
-                }
-                return m_Name;
-            }
-        }
 
         public virtual void Create(object args = null)
         {
@@ -48,14 +35,6 @@ namespace PeldeRia.VALVIVIO.Framework
         public ModuleEvent Event(string name)
         {
             return GetEventTable().GetEvent(name);
-        }
-
-        /// <summary>
-        /// Events listened to through ModuleManager before this module existed.
-        /// </summary>
-        internal void SetEventTable(EventTable table)
-        {
-            m_EventTable = table;
         }
 
         /// <summary>

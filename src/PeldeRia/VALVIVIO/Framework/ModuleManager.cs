@@ -12,11 +12,6 @@ namespace PeldeRia.VALVIVIO.Framework
         private Dictionary<string, BusinessModule> m_Modules = new Dictionary<string, BusinessModule>();
 
         /// <summary>
-        /// Events asked for before their module was created; the module takes them over.
-        /// </summary>
-        private Dictionary<string, EventTable> m_PreListenEvents = new Dictionary<string, EventTable>();
-
-        /// <summary>
         /// Creates the module whose class is named name (e.g. ModuleDef.VipModule), registers it
         /// under that name and calls its Create(args). A module already created is returned as
         /// it is.
@@ -37,12 +32,6 @@ namespace PeldeRia.VALVIVIO.Framework
             }
 
             module = Activator.CreateInstance(type) as BusinessModule;
-            EventTable table;
-            if (m_PreListenEvents.TryGetValue(name, out table))
-            {
-                module.SetEventTable(table);
-                m_PreListenEvents.Remove(name);
-            }
             m_Modules.Add(name, module);
             module.Create(args);
             return module;
@@ -68,19 +57,7 @@ namespace PeldeRia.VALVIVIO.Framework
 
         public ModuleEvent Event(string name, string eventName)
         {
-            BusinessModule module = GetModule(name);
-            if (module != null)
-            {
-                return module.Event(eventName);
-            }
-
-            EventTable table;
-            if (!m_PreListenEvents.TryGetValue(name, out table))
-            {
-                table = new EventTable();
-                m_PreListenEvents.Add(name, table);
-            }
-            return table.GetEvent(eventName);
+            return GetModule(name).Event(eventName);
         }
     }
 }
