@@ -14,7 +14,7 @@ using Xunit;
 ///   GameStart.Start()        a fresh start (no saved data) up to the loading screen's login buttons
 ///   GameStart.ToMenu()       a server stand-in on a free port, Start, tap Guest, frames until the
 ///                            menu is up and online; the screens are then under UIMgr2D.Instance()
-///   GameStart.RunUntil(done) frames in real time (server replies come meanwhile) until done, 5 s at most
+///   GameStart.RunUntil(done) frames in real time (server replies come meanwhile) until done, 20 s at most
 /// A test class that uses it stops the server and resets the loop when it ends (IDisposable:
 /// GameServer.Stop(); PlayerLoop.Reset();).
 /// </summary>

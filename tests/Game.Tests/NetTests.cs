@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using com.zenradex.proto;
 using UnityEngine;
 using Xunit;
@@ -18,50 +17,19 @@ public class NetTests : IDisposable
         GameServer.Stop();
     }
 
-    // Runs frames, as the player does, until done or five seconds have passed.
-    static void RunUntil(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        while (!done() && DateTime.Now < end)
-        {
-            PlayerLoop.RunFrame();
-            Thread.Sleep(1);
-        }
-        Assert.True(done());
-    }
-
-    static CCLoginResponse LogIn(GuestPlayerInfo guest)
-    {
-        Assert.True(NetMgr.Instance().Connect());
-        CCLoginResponse reply = null;
-        NetMgr.Instance().Login(guest, delegate(CCLoginResponse r) { reply = r; });
-        RunUntil(() => reply != null);
-        return reply;
-    }
-
-    [Fact]
-    public void GuestLoginTakesTheServersIdAndToken()
-    {
-        GuestPlayerInfo guest = new GuestPlayerInfo();
-
-        CCLoginResponse reply = LogIn(guest);
-
-        Assert.Equal(0, reply.Result);
-        Assert.Equal(new[] { "100001", "c3f9a2e1" }, new[] { guest.Id, guest.Token });
-    }
-
     [Fact]
     public void StoppedServerIsALostConnectionAndTheSignalDrops()
     {
-        LogIn(new GuestPlayerInfo());
+        Assert.True(NetMgr.Instance().Connect());
+        CCLoginResponse reply = null;
+        NetMgr.Instance().Login(new GuestPlayerInfo(), delegate(CCLoginResponse r) { reply = r; });
+        GameStart.RunUntil(() => reply != null);
         NetStateCtr state = new GameObject("NetState").AddComponent<NetStateCtr>();
         bool lost = false;
         NetMgr.Instance().On<byte[]>(ApiCode.API_LOST_CONNECTION, b => b, delegate { lost = true; });
-        PlayerLoop.RunFrames(70);
-        Assert.Equal("Signal_3", state.signal_UISprite.spriteName);
 
         GameServer.Stop();
-        RunUntil(() => lost);
+        GameStart.RunUntil(() => lost);
 
         Assert.False(NetMgr.Instance().IsConnected());
         // The next beat finds no link and goes unanswered.

@@ -5,7 +5,7 @@ using Xunit;
 
 public class ProtoTests
 {
-    // Filled with the builder calls ProtoHelper makes (ProtoHelper itself needs PoolBall).
+    // A shot's verify request, filled as ProtoHelper fills it.
     static CCVerifyRequestStatus ShotRequest()
     {
         CCBall[] balls =

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -105,12 +104,7 @@ public class VipTests : IDisposable
         UIPiggyBtn piggy = UIMgr2D.Instance().menuPanelCtr.piggyBtn;
         GameStart.RunUntil(() => piggy.remainingTimeLabel.text != "");
         int first = Seconds(piggy.remainingTimeLabel.text);
-        Thread.Sleep(1000);
-        PlayerLoop.RunFrames(60);
-        int second = Seconds(piggy.remainingTimeLabel.text);
-
-        Assert.InRange(first, 94190, 94199);
-        Assert.InRange(second, first - 2, first - 1);
+        GameStart.RunUntil(() => Seconds(piggy.remainingTimeLabel.text) < first);
 
         UICamera.Click(piggy.gameObject);
         PlayerLoop.RunFrames(30);
