@@ -170,6 +170,11 @@ public static partial class GameServer
             Console.WriteLine("[GameServer] no handler for api " + api);
             return replies;
         }
+        if (from.player == null && api != ApiCode.API_LOGIN_REQUEST)
+        {
+            Console.WriteLine("[GameServer] api " + api + ": not logged in");
+            return replies;
+        }
         lock (accounts)
         {
             session = from;

@@ -72,6 +72,12 @@ public class StartTests : IDisposable
 
         Assert.True(GameData.Instance().netData.playOnOffline);
         Assert.Equal("1234", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.coin_UILabel.text);
+
+        // the heartbeat of a connection that is not logged in is not answered, and the server goes on
+        PlayerLoop.RunFrames(Var.TIME_HEAR_BEAT_SOCKET * 60 / 1000);
+        System.Threading.Thread.Sleep(200);
+        PlayerLoop.RunFrames(2);
+        Assert.True(NetMgr.Instance().IsConnected());
     }
 
     [Fact]
