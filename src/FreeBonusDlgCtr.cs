@@ -232,8 +232,8 @@ public class FreeBonusDlgCtr : DoTweenAnimationPanel
         // The VIP breakdown is shown only for counts above 1 and never for a month card.
         if (num > 1 && type != CCGetRewardResponse.ItemParam.Type.MONTH_CARD)
         {
-            vipRewardNumCtr.UpdateUi(preNum, vipBet, num);
             Util3D.SetItemVisible(vipRewardNumCtr, true);
+            vipRewardNumCtr.UpdateUi(preNum, vipBet, num);
         }
         else
         {

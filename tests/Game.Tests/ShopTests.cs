@@ -125,6 +125,8 @@ public class ShopTests : IDisposable
 
         Assert.Equal(new[] { "VIDEO REWARDS", "You have earned 100 CHIPS!", "x100" }, new[] { bonus.title_UILabel.text, bonus.success_UILabel.text, bonus.vipRewardNumCtr.finalNumLabel.text });
         Assert.True(bonus.vipRewardNumCtr.gameObject.activeInHierarchy);
+        // with no VIP ratio only the amount shows
+        Assert.False(bonus.vipRewardNumCtr.baseNumLabel.gameObject.activeSelf);
         Assert.Equal(5100L, GameData.Instance().playerData.coin);
         Assert.Null(PlayerLoop.lastException);
     }
