@@ -57,6 +57,12 @@ public class StartTests : IDisposable
         Assert.True(connect.gameObject.activeSelf);
         Assert.True(connect.connectBtn.isEnabled);
         Assert.False(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.rank_Btn.isEnabled);
+
+        // a server started again takes the saved account
+        RenvoRa.TcpClient.port = GameServer.Start(0);
+        UICamera.Click(connect.connectBtn.gameObject);
+        GameStart.RunUntil(() => !GameData.Instance().netData.playOnOffline);
+        Assert.False(connect.gameObject.activeSelf);
     }
 
     [Fact]
