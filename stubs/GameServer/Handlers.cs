@@ -44,7 +44,8 @@ public static partial class GameServer
 
     /// <summary>
     /// An account's own id and token, or its Facebook id, log in on that account; a guest with no id
-    /// yet gets the seed's account the first time, then a new account made from the seed. The
+    /// yet gets the seed's account the first time (so does the seed's own id, saved from an earlier
+    /// run), then a new account made from the seed. The
     /// connection then works on that account; the reply has its id, token, name, level, coins, VIP
     /// data, piggy bank, the free spin prize still waiting (bonus item type 1, its slot and bet) and
     /// the daily bonus's states; a Facebook id is linked to it. Result 1: wrong token; 2: no such
@@ -55,6 +56,7 @@ public static partial class GameServer
         CCLoginRequest req = CCLoginRequest.ParseFrom(body);
         bool facebook = req.FacebookId != "" && req.FacebookId != Var.INVALID_FACEBOOK_ID;
         Player account = accounts.Find(delegate(Player a) { return a.id == req.Id || (facebook && a.facebookId == req.FacebookId); });
+        if (account == null && accounts.Count == 0 && req.Id == Player.Load(seedPath).id) account = NewAccount();
         int result = 0;
         if (account != null && req.Id == account.id)
         {

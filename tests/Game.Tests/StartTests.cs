@@ -59,6 +59,21 @@ public class StartTests : IDisposable
         Assert.False(UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.rank_Btn.isEnabled);
     }
 
+    // A game saved on the seed's account, started against a server that has just started.
+    [Fact]
+    public void TheSavedSeedAccountLogsInOnAFreshServer()
+    {
+        RenvoRa.TcpClient.port = GameServer.Start(0);
+        GameStart.Start();
+        GameData.Instance().GuestPlayer.Update("100001", "c3f9a2e1");
+        UICamera.Click(GameStart.GuestButton());
+        GameStart.RunUntil(() => GameMgr.Instance().IsInMenu());
+        PlayerLoop.RunFrames(30);
+
+        Assert.False(GameData.Instance().netData.playOnOffline);
+        Assert.Equal("Guest100001", UIMgr2D.Instance().menuPanelCtr.topGroupCtr.name_UILabel.text);
+    }
+
     [Fact]
     public void ARefusedLoginKeepsTheSavedCoins()
     {
