@@ -515,7 +515,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// 把登录了的 Facebook 账号绑到玩家上，回应在操作窗体显示（OnResponse_FacebookLink）
+    /// Links the signed-in Facebook account to the player; the reply shows in the operation dialog
+    /// (OnResponse_FacebookLink).
     /// </summary>
     public void FacebookLinkRequest(string facebookId, string facebookToken)
     {
@@ -577,7 +578,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// 在线匹配一张 VsMode 球台（它的 id）：服务器配到对手时回 new match（API_NEW_MATCH_RESPONSE）
+    /// Asks for an online match on a VsMode table (its id); once the server pairs an opponent it
+    /// answers with the new match (API_NEW_MATCH_RESPONSE).
     /// </summary>
     public void MatchRequest(int modeId)
     {
@@ -590,7 +592,7 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// 网络对战的一杆：服务器转给对手（API_PVP_NEW_SHOOT_RESPONSE）
+    /// A shot of a network game; the server passes it on to the opponent (API_PVP_NEW_SHOOT_RESPONSE).
     /// </summary>
     public void NewShootRequest(CCShootStatus shoot)
     {
@@ -598,7 +600,8 @@ public class NetMgr : MonoBehaviour, TcpCallBack
     }
 
     /// <summary>
-    /// 请服务器检查这一杆：回合结果（API_ROUND_RESULT_RESPONSE）发给双方
+    /// Asks the server to check the shot; its round result (API_ROUND_RESULT_RESPONSE) goes to both
+    /// players.
     /// </summary>
     public void RoundResultRequest(CCVerifyRequestStatus request)
     {

@@ -11,7 +11,7 @@ public class VipRewardNumCtr : MonoBehaviour
     public UILabel[] labels;
 
     /// <summary>
-    /// 公式的几段（基数、倍率、结果），Layout 按这个顺序从左到右排
+    /// The formula's parts (base, ratio, result), which Layout places left to right in this order.
     /// </summary>
     void Awake()
     {
