@@ -63,7 +63,7 @@ public class DlgPanelCtr : MonoBehaviour
         DoTweenAnimationPanel[] dlgs = { operationResponseDlgCtr, rewardDlgCtr, PackRewardDlgCtr, CueDlgCtr, tipDlgCtr,
             VipInheritDlgCtr, VipLevelUpDlgCtr, VipWelcomeDlgCtr, PiggyInfoDlgCtr, coinDlgCtr, gemDlgCtr, freeBonusDlgCtr, exitDlgCtr,
             ChallengeFriendDlgCtr, removeFriendDlgCtr, friendAddResultDlgCtr, facebookDlgCtr, changeNameDlgCtr, changeCountryDlgCtr,
-            FestivalInfoDlgCtr, VictoryRewardDlgCtr };
+            FestivalInfoDlgCtr, VictoryRewardDlgCtr, dailyBounsDlgCtr, levelUpDlgCtr, cueBoxDlgCtr };
         for (int i = 0; i < dlgs.Length; i++)
         {
             Util3D.SetItemVisible(dlgs[i], false);
@@ -126,7 +126,7 @@ public class DlgPanelCtr : MonoBehaviour
 
     /// <summary>
     /// 奖励相关窗体的内容：奖励窗体和免费奖励窗体各自的奖励数，每日奖励、升级、
-    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；球杆窗体的碎片；开始时隐藏
+    /// 开宝箱窗体的按钮；买到的宝箱（购买窗体关闭时显示的物品）是开宝箱窗体要开的；球杆窗体的碎片
     /// </summary>
     void InitRewardDlgs()
     {
@@ -153,11 +153,6 @@ public class DlgPanelCtr : MonoBehaviour
         {
             CueDlgCtr.fragmentsCtr.fragments[i] = new GameObject("fragment" + i).AddComponent<UISprite>();
             Util3D.SetParent(fragments.transform, CueDlgCtr.fragmentsCtr.fragments[i].transform);
-        }
-        DoTweenAnimationPanel[] dlgs = { dailyBounsDlgCtr, levelUpDlgCtr, cueBoxDlgCtr };
-        for (int i = 0; i < dlgs.Length; i++)
-        {
-            Util3D.SetItemVisible(dlgs[i], false);
         }
     }
 
