@@ -336,6 +336,12 @@ public class DlgPanelCtr : MonoBehaviour
         changeNameDlgCtr.ShowIn(0.3f, name);
     }
 
+    public void ShowVipWelcomeDlg()
+    {
+        GameMgr.Instance().M_CurSceneCtr.AddPanel(VipWelcomeDlgCtr);
+        VipWelcomeDlgCtr.ShowIn();
+    }
+
     public void ShowChangeCountryDlg()
     {
         GameMgr.Instance().M_CurSceneCtr.AddPanel(changeCountryDlgCtr);

@@ -23,7 +23,7 @@ public class InfPanelCtr : MonoBehaviour
     public PotEffectView potEffectView; //Pot effect views
 
     /// <summary>
-    /// 成就列表开始时隐藏；它的关闭按钮的 onClick、游戏提示淡出结束时结束这条提示
+    /// The achievement list starts hidden; its close button's onClick; the game tip ends when it has faded out.
     /// </summary>
     void Awake()
     {

@@ -191,7 +191,7 @@ public class MenuPanelCtr : MonoBehaviour
         EventDelegate.Add(bottomGroupCtr.ach_Btn.onClick, OnAchShow);
         EventDelegate.Add(bottomGroupCtr.rank_Btn.onClick, bottomGroupCtr.OnRank);
         EventDelegate.Add(bottomGroupCtr.shop_Btn.onClick, UIMgr2D.Instance().dlgPanelCtr.ShowCoinDlg);
-        EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, delegate { UIMgr2D.Instance().dlgPanelCtr.VipWelcomeDlgCtr.ShowIn(); });
+        EventDelegate.Add(bottomGroupCtr.vipWelcomeBtn.onClick, UIMgr2D.Instance().dlgPanelCtr.ShowVipWelcomeDlg);
         EventDelegate.Add(bottomGroupCtr.dailyTask_Btn.onClick, delegate { PeldeRia.VALVIVIO.Framework.ModuleManager.Instance.SendMessage(PeldeRia.VALVIVIO.Framework.ModuleDef.EventModule, "Show", string.Empty); });
         EventDelegate.Add(topGroupCtr.transform.Find("countryBtn").GetComponent<UIButton>().onClick, UIMgr2D.Instance().dlgPanelCtr.ShowChangeCountryDlg);
     }

@@ -88,5 +88,4 @@ public class NineBallVsRule : VSRule
 			state.pushOutState = breakShot ? 1 : 0;
 		}
 	}
-
 }

@@ -16,8 +16,8 @@ public class PlaySceneCtr : SceneCtr
     //	击球方向（弧度），开局时为 0（从母球指向球堆）
     float aimAngle;
 
-    //	网络对战分出胜负后，回到菜单前的秒数
-    const float NET_GAME_OVER_TIME = 3f;
+    //	分出胜负后，回到菜单前的秒数
+    const float GAME_OVER_TIME = 3f;
 
     public PlayPanelCtr PPanelCtr
     {
@@ -43,7 +43,7 @@ public class PlaySceneCtr : SceneCtr
     public void StartOffLineGame(bool isNineBall, bool vsAI)
     {
         GameMgr.Instance().M_CurSceneCtr = this;
-        GameData.Instance().poolData.opponentData = new PlayerData();
+        GameData.Instance().poolData.opponentData = new PlayerData { name = vsAI ? Dsp.PLAY_OPPO : Dsp.PLAY_TWO };
         aimAngle = 0f;
         poolCtr.enabled = true;
         if (isNineBall)
@@ -74,15 +74,20 @@ public class PlaySceneCtr : SceneCtr
     }
 
     /// <summary>
-    /// 网络对战分出了胜负（对手离开时服务器强行结束）：显示输赢，几秒后离开球桌回到菜单
+    /// 分出了胜负（网络对战对手离开时服务器强行结束）：对电脑和网络对战显示输赢（和好友对战只有规则的提示），
+    /// 几秒后离开球桌回到菜单
     /// </summary>
-    public void OnNetGameOver(bool win)
+    public void OnGameOver(bool win)
     {
-        PPanelCtr.OnTip(win ? Dsp.SELF_WIN : Dsp.SELF_LOSE);
-        Invoke("LeaveNetGame", NET_GAME_OVER_TIME);
+        PoolData poolData = GameData.Instance().poolData;
+        if (poolData.isOpponentAI || poolData.isNetVs)
+        {
+            PPanelCtr.OnTip(win ? Dsp.SELF_WIN : Dsp.SELF_LOSE);
+        }
+        Invoke("LeaveGame", GAME_OVER_TIME);
     }
 
-    void LeaveNetGame()
+    void LeaveGame()
     {
         if (GameMgr.Instance().IsInPlay())
         {

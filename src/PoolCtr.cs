@@ -137,7 +137,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
             GameData.Instance().runningData.winId = state.winner;
             if (netVs)
             {
-                GameMgr.Instance().M_PlaySceneCtr.OnNetGameOver(state.winner == 0);
+                GameMgr.Instance().M_PlaySceneCtr.OnGameOver(state.winner == 0);
             }
             return;
         }
@@ -415,9 +415,21 @@ public class PoolCtr : MonoBehaviour, RuleListener
         return vsAI || netVs ? Dsp.PLAY_OPPO : Dsp.PLAY_TWO;
     }
 
+    //	vs AI and online: the texts ready-made for the player's own side
+    static readonly Dictionary<string, string> SELF_TEXTS = new Dictionary<string, string>
+    {
+        { Dsp.PLAY_BREAKING, Dsp.SELF_BREAKING }, { Dsp.PLAY_TURN, Dsp.SELF_TURN }, { Dsp.PLAY_FREEBALL, Dsp.PLAY_FREEBALL_SELF }
+    };
+
     public void Tip(string dsp)
     {
-        string text = dsp.Replace(Dsp.PLAYER_REPLACE, GetPlayerName(poolTable.getRoundState().currentPlayer));
+        int player = poolTable.getRoundState().currentPlayer;
+        string self;
+        if (player == 0 && (vsAI || netVs) && SELF_TEXTS.TryGetValue(dsp, out self))
+        {
+            dsp = self;
+        }
+        string text = dsp.Replace(Dsp.PLAYER_REPLACE, GetPlayerName(player));
         Debug.Log("PoolCtr tip: " + text);
         if (onTip != null)
         {
@@ -486,8 +498,15 @@ public class PoolCtr : MonoBehaviour, RuleListener
         }
     }
 
+    /// <summary>
+    /// The rule's winner ends an offline game; a network game ends with the server's round result.
+    /// </summary>
     public void OnWin(int playId)
     {
+        if (!netVs)
+        {
+            GameMgr.Instance().M_PlaySceneCtr.OnGameOver(playId == 0);
+        }
     }
 
     public void OnContinueTurn()

@@ -3,6 +3,14 @@ using UnityEngine;
 
 public class VipWelcomeDlgCtr : DlgPanel
 {
+    /// <summary>
+    /// Closes the dialog and takes it off the back-key stack.
+    /// </summary>
+    public override void OnClose()
+    {
+        GameMgr.Instance().M_CurSceneCtr.ClosePanel(this);
+    }
+
     public void ShowVip()
     {
         OnClose();

@@ -17,6 +17,7 @@ public class WaitingOppoTipCtr: MonoBehaviour {
 	public void Show(string dsp,float showTime)
 	{
 		isShowing = true;
+		this.dsp.text = dsp;
 
 		tip.transform.DOLocalMoveY(endY,1.0f);
 		// Hides 1 s for the slide-in plus showTime after Show. For example, showTime 3 hides after

@@ -211,7 +211,7 @@ public class Player
     }
 
     /// <summary>
-    /// Item type 0 is coins, 1 is gems, 3 free spins; any other goes to items.
+    /// Item type 0 is coins, 1 is gems; any other is counted in items.
     /// </summary>
     public long Count(int type, int id)
     {
@@ -222,6 +222,9 @@ public class Player
         return num;
     }
 
+    /// <summary>
+    /// As Count, and type 3 adds free spins.
+    /// </summary>
     public void Add(int type, int id, long num)
     {
         if (type == 0) coins += num;

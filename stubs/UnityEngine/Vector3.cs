@@ -32,7 +32,6 @@ namespace UnityEngine
 
         public void Set(float newX, float newY, float newZ) { x = newX; y = newY; z = newZ; }
 
-
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             t = Mathf.Clamp01(t);

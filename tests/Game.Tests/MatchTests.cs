@@ -44,7 +44,7 @@ public class MatchTests : IDisposable
         Assert.False(UIMgr2D.Instance().dlgPanelCtr.leaveDlgCtr.gameObject.activeSelf);
         UICamera.Click(roles.playRole2Ctr.avatarCtr.gameObject);
         PlayerLoop.RunFrames(30);
-        Assert.Equal("0", info.coin_UILabel.text);
+        Assert.Equal(new[] { "Oppo", "0" }, new[] { info.name_UILabel.text, info.coin_UILabel.text });
     }
 
     [Fact]
@@ -68,6 +68,7 @@ public class MatchTests : IDisposable
         PoolTable table = GameMgr.Instance().M_PlaySceneCtr.poolCtr.Table;
         RoundState state = table.getRoundState();
         PowerBarCtr bar = Play().powerBarCtr;
+        Assert.Equal("You are breaking", UIMgr2D.Instance().infPanelCtr.gameTip.dsp.text);
 
         UICamera.Drag(bar.gameObject, new Vector2(0, 0));
         PlayerLoop.RunFrame();
@@ -84,10 +85,36 @@ public class MatchTests : IDisposable
             PlayerLoop.RunFrame();
         }
         Assert.Equal(new[] { 1, 1 }, new[] { state.state, state.currentPlayer });
+        Assert.Equal("Opponent's turn", GameMgr.Instance().M_PlaySceneCtr.poolCtr.waitingOppoTipCtr.dsp.text);
 
         UICamera.Drag(bar.gameObject, new Vector2(0, -300));
         PlayerLoop.RunFrame();
         Assert.Equal(new object[] { 1, 0f }, new object[] { state.state, table.balls[0].vx });
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void PottingTheEightLegallyWinsAndReturnsToTheMenu()
+    {
+        StartGameAgainstTheAI();
+        PoolCtr pool = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+        PoolTable table = pool.Table;
+        // the player's solids are cleared: the 8 alone, the cue ball on its line to pocket 2
+        ((VSRule.GameRoundState)table.getRoundState()).campstate = 1;
+        for (int i = 1; i < table.balls.Length; i++)
+        {
+            table.balls[i].isAvailable = i == 8;
+            table.balls[i].SetVisible(i == 8);
+        }
+        PoolBall eight = table.balls[8];
+        eight.SetPosition(800f, 250f);
+        float angle = Mathf.Atan2(table.holes[2].y - eight.y, table.holes[2].x - eight.x);
+        table.balls[0].SetPosition(eight.x - Mathf.Cos(angle) * 360f, eight.y - Mathf.Sin(angle) * 360f);
+
+        Assert.True(pool.Strike(angle, 0.9f, 0f, 0f));
+        GameStart.RunUntil(() => UIMgr2D.Instance().infPanelCtr.gameTip.dsp.text == Dsp.SELF_WIN);
+        GameStart.RunUntil(() => GameMgr.Instance().IsInMenu());
+        Assert.False(Play().gameObject.activeSelf);
         Assert.Null(PlayerLoop.lastException);
     }
 

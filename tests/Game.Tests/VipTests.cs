@@ -68,10 +68,18 @@ public class VipTests : IDisposable
     }
 
     [Fact]
-    public void TheWelcomeDialogOpensTheVipViewAndItsPrivileges()
+    public void TheWelcomeDialogClosesOnBackAndOpensTheVipViewAndItsPrivileges()
     {
         GameStart.ToMenu();
-        Dlgs().VipWelcomeDlgCtr.ShowIn();
+        GameObject welcomeBtn = UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.vipWelcomeBtn.gameObject;
+        UICamera.Click(welcomeBtn);
+        PlayerLoop.RunFrames(30);
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(30);
+        Assert.False(Dlgs().VipWelcomeDlgCtr.gameObject.activeSelf);
+        Assert.False(Dlgs().exitDlgCtr.gameObject.activeSelf);
+
+        UICamera.Click(welcomeBtn);
         UICamera.Click(Dlgs().VipWelcomeDlgCtr.transform.Find("vipBtn").gameObject);
         PlayerLoop.RunFrames(30);
 
