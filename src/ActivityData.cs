@@ -84,12 +84,14 @@ public class ActivityData : ConfigData
         {
             Debug.LogWarning(e);
             // On failure, when TRY_LOD is set, it marks the external copy invalid and reloads from
-            // the built-in resource.
+            // the built-in resource, once.
             if (!TRY_LOD)
                 return;
 
             IsExternalValid = false;
+            TRY_LOD = false;
             LoadData();
+            TRY_LOD = true;
         }
     }
 

@@ -62,12 +62,14 @@ public class AvatarIconData : ConfigData
         catch (Exception ex)
         {
             // Any failure, when TRY_LOD is set, clears IsExternalValid and retries from the
-            // bundled file.
+            // bundled file, once.
             Debug.LogWarning(ex);
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

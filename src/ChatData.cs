@@ -66,7 +66,9 @@ public class ChatData : ConfigData
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

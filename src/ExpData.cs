@@ -68,11 +68,13 @@ public class ExpData : ConfigData
         catch (Exception ex)
         {
             Debug.LogWarning(ex);
-            // On failure, when TRY_LOD is set, the load is retried from the bundled file.
+            // On failure, when TRY_LOD is set, the load is retried once from the bundled file.
             if (TRY_LOD)
             {
                 this.IsExternalValid = false;
+                this.TRY_LOD = false;
                 this.LoadData();
+                this.TRY_LOD = true;
             }
         }
     }

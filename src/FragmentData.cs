@@ -128,11 +128,13 @@ public class FragmentData : ConfigData
         catch (Exception ex)
         {
             Debug.LogWarning(ex);
-            // When TRY_LOD is set, the load is retried from the bundled file.
+            // When TRY_LOD is set, the load is retried once from the bundled file.
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

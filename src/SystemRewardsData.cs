@@ -90,11 +90,13 @@ public class SystemRewardsData : ConfigData
         catch (Exception ex)
         {
             Debug.LogWarning(ex);
-            // When TRY_LOD is set, the load is retried from the bundled file.
+            // When TRY_LOD is set, the load is retried once from the bundled file.
             if (TRY_LOD)
             {
                 this.IsExternalValid = false;
+                this.TRY_LOD = false;
                 this.LoadData();
+                this.TRY_LOD = true;
             }
         }
     }

@@ -123,7 +123,9 @@ public class TableData : ConfigData
             if (TRY_LOD)
             {
                 this.IsExternalValid = false;
+                this.TRY_LOD = false;
                 this.LoadData();
+                this.TRY_LOD = true;
             }
         }
     }

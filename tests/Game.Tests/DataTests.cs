@@ -89,4 +89,25 @@ public class DataTests
         Assert.Equal(File.ReadAllText(Path.Combine(DatasDir, "Spin.txt")), File.ReadAllText(external));
         Assert.Equal(500, SlotData.GetSlotData(0).m_Num);
     }
+
+    [Fact]
+    public void AMalformedBundledTableIsRetriedOnceAndKeepsItsRows()
+    {
+        FreshStart();
+        GameData data = GameData.Instance();
+        // LoadData_OldTemp loads each table from its old_temp copy; the spin table's is broken.
+        string oldTemp = Path.Combine(DatasDir, ConfigData.OLD_TEMP);
+        Directory.CreateDirectory(oldTemp);
+        File.WriteAllText(Path.Combine(oldTemp, "Spin.txt"), "m_Type\nbroken\n");
+        try
+        {
+            data.LoadData_OldTemp();
+        }
+        finally
+        {
+            Directory.Delete(oldTemp, true);
+        }
+
+        Assert.Equal(500, SlotData.GetSlotData(0).m_Num);
+    }
 }
