@@ -81,6 +81,7 @@ public class NetConnect : TcpCallBack
         }
         catch (Exception e)
         {
+            Debug.LogWarning(e);
         }
         return false;
     }

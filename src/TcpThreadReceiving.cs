@@ -89,9 +89,9 @@ public class TcpThreadReceiving
                     break;
                 }
                 int api = NetUtils.byteArrayToInt(lc);
-                // Negative api values are skipped without reading their body; codes of 1000 and
+                // Negative api values are skipped (a body is read and dropped); codes of 1000 and
                 // more (the PVP notices) are read as any other.
-                if (api < 0)
+                if (api < 0 && totalLength == 0)
                 {
                     continue;
                 }
@@ -117,7 +117,10 @@ public class TcpThreadReceiving
                     {
                         break;
                     }
-                    callback.onMessageReceived(api, data.ToArray());
+                    if (api >= 0)
+                    {
+                        callback.onMessageReceived(api, data.ToArray());
+                    }
                 }
                 else
                 {
@@ -126,6 +129,12 @@ public class TcpThreadReceiving
             }
             catch (Exception e)
             {
+                // A read error loses the connection as the end of the stream does, unless Quit
+                // came first (the owner closed it).
+                if (!quit)
+                {
+                    callback.onConnectionLost();
+                }
                 quit = true;
             }
         }

@@ -43,6 +43,7 @@ public class TcpThreadSending
                 if (client == null)
                 {
                     running = false;
+                    break;
                 }
 
                 // Takes the next request off the queue, waiting while it is empty.
@@ -76,13 +77,21 @@ public class TcpThreadSending
                 catch (Exception ee)
                 {
                     tryReconnect();
+                    // A send that fails loses the connection, unless quit came first.
+                    if (running)
+                    {
+                        communication.onConnectionLost();
+                    }
                     return;
                 }
             }
         }
         catch (Exception e)
         {
-
+            if (running)
+            {
+                communication.onConnectionLost();
+            }
         }
     }
 
