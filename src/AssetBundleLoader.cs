@@ -15,8 +15,12 @@ public class AssetBundleLoader : MonoBehaviour
     public static IEnumerator LoadGameObjectPackedSeperated(string name)
     {
         WWW bundle = new WWW(m_PathURL + name);
-		Debug.LogError(bundle.error);
         yield return bundle;
+		if (bundle.error != null)
+		{
+			Debug.LogError(bundle.error);
+			yield break;
+		}
         yield return Instantiate(bundle.assetBundle.mainAsset);
         bundle.assetBundle.Unload(false);
     }
@@ -26,6 +30,11 @@ public class AssetBundleLoader : MonoBehaviour
 	public static GameObject LoadSingleGameObject(string name)
 	{
         WWW bundle = new WWW(m_PathURL + name);
+		// The bundle is used at once, so its download is waited for here.
+		while (!bundle.isDone)
+		{
+			System.Threading.Thread.Sleep(1);
+		}
 		GameObject go = null;
 		try
 		{
@@ -43,6 +52,11 @@ public class AssetBundleLoader : MonoBehaviour
     {
         WWW bundle = new WWW(m_PathURL + name);
         yield return bundle;
+		if (bundle.error != null)
+		{
+			Debug.LogError(bundle.error);
+			yield break;
+		}
 
 		Object one = bundle.assetBundle.Load("One");
         Object two = bundle.assetBundle.Load("Two");
