@@ -68,12 +68,14 @@ public class BoxData : ConfigData
         catch (Exception ex)
         {
             // Logs the error. If TRY_LOD is set, falls back to the bundled file by clearing
-            // IsExternalValid.
+            // IsExternalValid, once.
             Debug.LogWarning(ex);
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

@@ -104,7 +104,9 @@ public class ChangeBetData : ConfigData
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

@@ -55,7 +55,9 @@ public class CountryData : ConfigData
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

@@ -61,12 +61,14 @@ public class DailyBounsData : ConfigData
         catch (Exception ex)
         {
             // Logs the error and, if TRY_LOD is set, clears IsExternalValid and retries from the
-            // bundled file.
+            // bundled file, once.
             Debug.LogWarning(ex);
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }

@@ -80,7 +80,9 @@ public class SlotPayData : SlotData
             if (TRY_LOD)
             {
                 IsExternalValid = false;
+                TRY_LOD = false;
                 LoadData();
+                TRY_LOD = true;
             }
         }
     }
