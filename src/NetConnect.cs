@@ -159,8 +159,8 @@ public class NetConnect : TcpCallBack
     }
 
     /// <summary>
-    /// The stream ended: as send does without a client, the connection is closed with notice and
-    /// a reply with api -1 is queued.
+    /// The stream ended, or a read or send failed: as send does without a client, the connection
+    /// is closed with notice and a reply with api -1 is queued.
     /// </summary>
     public void onConnectionLost()
     {
