@@ -59,7 +59,6 @@ public class NetTests : IDisposable
         PlayerLoop.RunFrames(2);
 
         Assert.True(lost);
-
         Assert.False(NetMgr.Instance().IsConnected());
     }
 }
