@@ -186,11 +186,12 @@ public class PoolTable : PoolObject
 		click(strength, px, py, angle);
 		Debug.LogError("roundstate.state= " + roundstate.state + " strength=" + strength);
 		
-		// Runs the whole shot synchronously. Each tick of 0.1 is worth about 31 fixed slices. The
-		// loop only ends when the state leaves 2, so it depends on the rule ending the round.
+		// Runs the whole shot synchronously, whether or not the table is visible (tick skips a
+		// hidden table). Each step of 0.1 is worth about 31 fixed slices. The loop only ends when
+		// the state leaves 2, so it depends on the rule ending the round.
 		while(true)
 		{
-			tick(0.1f);
+			if (roundstate.state == 2) FixedUpdate(0.1f);
 			if (roundstate.state != 2) {
 				break;
 			}
@@ -469,10 +470,10 @@ public class PoolTable : PoolObject
             }
             else
             {
-                ball.vx = 0;
-                ball.vy = 0;
                 ball.rvx += ball.vx;
                 ball.rvy += ball.vy;
+                ball.vx = 0;
+                ball.vy = 0;
             }
         }
     }
