@@ -31,9 +31,9 @@ public class DistributeObj : MonoBehaviour {
 		{
 			// Step between neighbours: num 5 with length 800 gives 200.
 			float itemDis = areaLength / (float)(num - 1);
-			// The first copy sits half the area to the left: local x minus 400 for the default
-			// 800.
-			float xOriginal = this.transform.localPosition.x - (areaLength / 2);
+			// The copies are children, so the first sits half the area to the left of this object:
+			// -400 for the default 800.
+			float xOriginal = -(areaLength / 2);
 
 			
 			for(int i = 0; i < num; i++)

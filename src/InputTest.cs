@@ -11,6 +11,7 @@ public class InputTest : MonoBehaviour
         
         AndroidJavaObject instance = new AndroidJavaObject("com.xs.pooltd.AndroidKeyboard");
         instance.Call("Open","testtest",false);
+        instance.Dispose();
     }
 
     void OnClick()

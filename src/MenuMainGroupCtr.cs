@@ -64,7 +64,7 @@ public class MenuMainGroupCtr : DoTweenAnimationPanel
         {
             m_ShowInSequence = DOTween.Sequence();
             m_ShowInSequence.Append(FadeIn(duration).SetEase(Ease.InSine)).Join(topGroupCtr.MoveIn(duration)).Join(bottomGroupCtr.MoveIn(duration))
-                .OnComplete(ShowOver).SetAutoKill(false);
+                .OnComplete(ShowOver).SetAutoKill(true);
             m_ShowInSequence = null;
         }
         else

@@ -34,13 +34,13 @@ public class PotEffectAnimator : MonoBehaviour
             EventDelegate.Add(tweener.onFinished, Hide);
 
             transform.localPosition = beginPos;
-            this.hideOverCallback = overCallback;
             tweener.tweenGroup = TweenShowGroupId;
             tweener.Play(true);
             this.Showing = true;
         }
         
         // Set even without a tween; Hide then never runs by itself, so the caller must call it.
+        this.hideOverCallback = overCallback;
         Showing = true;
         bgSprite.enabled = showBg;
     }

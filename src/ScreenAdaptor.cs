@@ -7,14 +7,22 @@ public class ScreenAdaptor : MonoBehaviour
 {
     //是否要进行位置坐标x调整
     public bool adjustPos;
+    //设计坐标x, 每次调整都从它算起
+    float designPosX;
 
 	// Use this for initialization
 	void Start ()
     {
+        designPosX = transform.localPosition.x;
         Adjust();
         //屏幕尺寸变化回调
-        UICamera.onScreenResize = Adjust;
+        UICamera.onScreenResize += Adjust;
 	}
+
+    void OnDestroy()
+    {
+        UICamera.onScreenResize -= Adjust;
+    }
 	
 	// Update is called once per frame
 	void Update () {
@@ -45,7 +53,7 @@ public class ScreenAdaptor : MonoBehaviour
     void AdjustPos()
     {
         Vector3 pos = transform.localPosition;
-        pos.x *= DeviceUtil.adjustScaleX;
+        pos.x = designPosX * DeviceUtil.adjustScaleX;
         transform.localPosition = pos;
     }
 }

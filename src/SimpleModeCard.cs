@@ -15,14 +15,14 @@ public class SimpleModeCard : MonoBehaviour
     private bool isUnlocked = true;
 
     /// <summary>
-    /// With either argument null the card keeps its default unlocked state and its UI is not
-    /// refreshed.
+    /// With either argument null the card is locked (there is nothing to challenge with) and its UI
+    /// is not refreshed.
     /// </summary>
     public void Init(VsModeData data, FriendData friendData)
     {
         this.data = data;
         this.friendData = friendData;
-        if (data == null || friendData == null) { return; }
+        if (data == null || friendData == null) { isUnlocked = false; return; }
         isUnlocked = CheckUnlocked();
         UpdateUi();
     }

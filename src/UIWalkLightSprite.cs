@@ -27,7 +27,7 @@ public class UIWalkLightSprite : UISprite
 			tfTempAtlas.name = strTempObjectName;
 			tfTempAtlas.parent = transform;
 			UIAtlas uiAtlasBelly = tfTempAtlas.GetComponent<UIAtlas>();
-			if (uiAtlasBelly.spriteMaterial.name != WalkLightShaderName)
+			if (uiAtlasBelly.spriteMaterial.shader.name != WalkLightShaderName)
 			{
 				Material material = GameObject.Instantiate(atlas.spriteMaterial) as Material;
 				material.shader = Shader.Find(WalkLightShaderName);

@@ -21,7 +21,8 @@ public class WaitingOppoTipCtr: MonoBehaviour {
 
 		tip.transform.DOLocalMoveY(endY,1.0f);
 		// Hides 1 s for the slide-in plus showTime after Show. For example, showTime 3 hides after
-		// 4 s.
+		// 4 s. A timer of an earlier Show is stopped first.
+		timer.Stop();
 		timer = Timer.Start(1f+showTime,Hide);
 	}
 
