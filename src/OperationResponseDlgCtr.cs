@@ -144,8 +144,9 @@ public class OperationResponseDlgCtr : DoTweenAnimationPanel
 
 	bool ShowEffect()
 	{
-		// oldType is set to the item type by UpdateIcon and cleared to -1 here, so the coin effect
-		// plays at most once per result even though OnDone and OnClose both call ShowEffect.
+		// oldType is set to the item type by UpdateIcon and cleared to -1 here and by Enter, so the
+		// coin effect plays at most once per result even though OnDone and OnClose both call
+		// ShowEffect.
 		if (oldType == 0)
 		{
             UIMgr2D.Instance().effectPanelCtr.ShowCoinEffect();
@@ -268,6 +269,8 @@ public class OperationResponseDlgCtr : DoTweenAnimationPanel
 		showingId = -1000;
 		showingType = -1000;
 		showingNum = -1000;
+		oldType = -1;
+		isCloseByEquip = false;
 	}
 	/// <summary>
 	/// 设置cuecharge的类型，cuecharge购买时显示不同的字

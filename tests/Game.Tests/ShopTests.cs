@@ -1,4 +1,5 @@
 using System;
+using com.zenradex.proto;
 using UnityEngine;
 using Xunit;
 
@@ -105,6 +106,26 @@ public class ShopTests : IDisposable
         GameStart.RunUntil(() => !reward.IsShowing);
         Assert.True(UIMgr2D.Instance().effectPanelCtr.coinEffect_UISprite.gameObject.activeSelf);
         Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void ACueShownAfterAResultConfirmedWithOkIsNotEquippedWhenClosedByTheBackKey()
+    {
+        GameStart.ToMenu();
+        OperationResponseDlgCtr dlg = Dlgs().operationResponseDlgCtr;
+        Dlgs().ShowOperationgResponseDlg(Var.OPERATION_GET_REWARD);
+        NetMgr.Instance().GetTaskReward(0, 0, 1, 0);
+        GameStart.RunUntil(() => dlg.okBtn.activeSelf);
+        UICamera.Click(dlg.okBtn);
+        GameStart.RunUntil(() => !dlg.gameObject.activeSelf);
+        int cue = GameData.Instance().playerData.cue_id;
+
+        Dlgs().ShowOperationgResponseDlg(Var.OPERATION_COMPOSE_CUE);
+        dlg.OnResponse_ComposeCue(CCComposeCueResponse.CreateBuilder().SetResult(0).SetCueId(cue + 1).Build());
+        Input.PressKey(KeyCode.Escape);
+        GameStart.RunUntil(() => !dlg.gameObject.activeSelf);
+
+        Assert.Equal(cue, GameData.Instance().playerData.cue_id);
     }
 
     [Fact]
