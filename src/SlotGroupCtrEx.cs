@@ -413,6 +413,11 @@ public class SlotGroupCtrEx : DoTweenAnimationPanel
                 Error(response.Result);
                 break;
         }
+        // A prize that comes after the spin timed out stops the wheel on it all the same.
+        if (ok && !isSpinning)
+        {
+            Over();
+        }
     }
 
     private bool requestingCollect = false;

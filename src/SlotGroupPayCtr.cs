@@ -335,6 +335,11 @@ public class SlotGroupPayCtr : DoTweenAnimationPanel
 			Error(response.Result);
 			break;
 		}
+		// A prize that comes after the spin timed out stops the wheel on it all the same.
+		if (ok && !isSpinning)
+		{
+			Over();
+		}
 	}
 	
 	

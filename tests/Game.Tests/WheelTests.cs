@@ -23,6 +23,20 @@ public class WheelTests : IDisposable
         }
     }
 
+    /// <summary>
+    /// The server's draw (slot 5) waits until the test releases it, so its reply comes late.
+    /// </summary>
+    class HeldRandom : System.Random
+    {
+        public readonly System.Threading.ManualResetEventSlim release = new System.Threading.ManualResetEventSlim();
+
+        public override double NextDouble()
+        {
+            release.Wait();
+            return 0.5;
+        }
+    }
+
     public void Dispose()
     {
         GameServer.random = new System.Random();
@@ -129,6 +143,32 @@ public class WheelTests : IDisposable
         Assert.True(Dlgs().gemDlgCtr.gameObject.activeSelf);
         PlayerLoop.RunFrames(60);
         Assert.Equal(16, GameData.Instance().playerData.gem);
+    }
+
+    [Fact]
+    public void APaidPrizeThatComesAfterTheSpinTimedOutIsShownAndTheWheelCanBeLeft()
+    {
+        SlotGroupCtrEx wheel = SpinFree(0.5);
+        Collect(wheel);
+        UICamera.Click(Dlgs().rewardDlgCtr.transform.Find("closeBtn").gameObject);
+        SlotGroupPayCtr pay = SlotCtr.Instance.slotGroupPayCtr;
+        GameStart.RunUntil(() => pay.gameObject.activeSelf);
+        HeldRandom held = new HeldRandom();
+        GameServer.random = held;
+        UICamera.Click(pay.spinButton.gameObject);
+        OperationResponseDlgCtr error = Dlgs().operationResponseDlgCtr;
+        GameStart.RunUntil(() => error.gameObject.activeSelf && error.okBtn.activeSelf);
+        Assert.Equal("Request failed.", error.result_UILabel.text);
+
+        held.release.Set();
+        UICamera.Click(error.okBtn);
+        GameStart.RunUntil(() => Dlgs().rewardDlgCtr.gameObject.activeSelf);
+        Assert.Equal(new[] { "Gem_icon2", "x4" }, Shown(Dlgs().rewardDlgCtr));
+        UICamera.Click(Dlgs().rewardDlgCtr.transform.Find("closeBtn").gameObject);
+        PlayerLoop.RunFrames(60);
+        UICamera.Click(pay.transform.Find("closeBtn").gameObject);
+        PlayerLoop.RunFrames(60);
+        Assert.False(pay.gameObject.activeSelf);
     }
 
     [Fact]
