@@ -38,7 +38,7 @@ public class RemoveFriendDlgCtr : DoTweenAnimationPanel
         Util3D.SetItemVisible(this, true);
         m_IsVisible = true;
 
-        // A new avatar is requested on every show and parented under avatarNode.
+        // The avatar is made on the first show, parented under avatarNode, and kept for later shows.
         InitAvatar();
         UpdateUi();
     }
@@ -86,7 +86,7 @@ public class RemoveFriendDlgCtr : DoTweenAnimationPanel
 
     void InitAvatar()
     {
-        avatarCtr = AvatarMgr.Instance.GenAvatarCtr();
+        if (!avatarCtr) avatarCtr = AvatarMgr.Instance.GenAvatarCtr();
         if (avatarCtr)
         {
             avatarCtr.transform.parent = avatarNode;

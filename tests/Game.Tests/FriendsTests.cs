@@ -29,6 +29,9 @@ public class FriendsTests : IDisposable
         GameStart.RunUntil(() => grid.childCount == 1);
 
         Assert.Equal("100003", grid.GetChild(0).name);
+        // opened again: the one avatar shows the other friend
+        UICamera.Click(grid.Find("100003/removeBtn").gameObject);
+        Assert.Equal(1, Dlgs().removeFriendDlgCtr.avatarNode.childCount);
         Assert.Null(PlayerLoop.lastException);
     }
 
