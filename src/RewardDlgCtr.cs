@@ -84,11 +84,11 @@ public class RewardDlgCtr : DoTweenAnimationPanel
     {
         isClosing = false;
 
-        ShowNext(true);
-
         m_IsVisible = false;
 
-        if (callBack_HideOver != null)
+        ShowNext(true);
+
+        if (!isShowing && callBack_HideOver != null)
         {
             callBack_HideOver();
             callBack_HideOver = null;
