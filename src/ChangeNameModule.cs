@@ -127,5 +127,7 @@ public class ChangeNameModule : BusinessModule
         base.Release();
 
         GetEventTable().Clear();
+        GlobalEvent.onFacebookConnected -= OnFacebookConnected;
+        GlobalEvent.onLoginSuccess -= OnLoginSuccess;
     }
 }

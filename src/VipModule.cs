@@ -27,7 +27,7 @@ public class VipModule : BusinessModule
 
         _model = new VipModel();
         // Vip data updates, purchases, player level-ups and login all feed this module; the
-        // handlers stay subscribed for the module's life.
+        // handlers stay subscribed until Release.
         GlobalEvent.onUpdateVipData += UpdateModel;
         GlobalEvent.onPurchased += PurchaseSuccess;
         GlobalEvent.onLevelUpgraded += PlayerLevelUpgraded;
@@ -111,10 +111,15 @@ public class VipModule : BusinessModule
         base.Release();
 
         GetEventTable().Clear();
+        GlobalEvent.onUpdateVipData -= UpdateModel;
+        GlobalEvent.onPurchased -= PurchaseSuccess;
+        GlobalEvent.onLevelUpgraded -= PlayerLevelUpgraded;
+        GlobalEvent.onLoginSuccess -= LoginSuccess;
 
         _model = null;
 
-        // Release expects the view to exist, which only happens after Show has run once.
+        // The view exists only once Show has run.
+        if (_view == null) return;
         GameObject.Destroy(_view.gameObject);
         _view.Release();
         _view = null;
