@@ -152,7 +152,7 @@ public class PromotionPanelCtr : DoTweenAnimationPanel
             return;
         }
 
-        BaseShow();
+        BaseShow(duration);
 
         leftButton.gameObject.SetActiveRecursively(false);
         rightButton.gameObject.SetActiveRecursively(false);
@@ -439,7 +439,8 @@ public class PromotionPanelCtr : DoTweenAnimationPanel
 
         for (int i = 0; i < ccItem.SubItemsList.Count; i++)
         {
-            if (ccItem.SubItemsList[i].LeftTime <= 0)
+            // Only the sub-item whose dialog this file holds.
+            if (ccItem.SubItemsList[i].LeftTime <= 0 || PromotionArtData.GetDlgName(ccItem.Id, ccItem.SubItemsList[i].SubId) != file.Name)
                 continue;
 
             UnityEngine.GameObject dlg = AssetUpdateManager.Instance.LoadLocalObj(file.DecompressPath, file.Name, typeof(UnityEngine.GameObject), true, true);
