@@ -338,8 +338,10 @@ public class AchGroupCtr : DoTweenAnimationPanel
         int id = AchievementMgr.Instance().GetFirstRewardAchId();
         if (id != -1)
         {
-            // Capped so the target keeps 5 rows under it, e.g. NUM 60 caps it at 55.
-            if (id > AchievementMgr.NUM - 5) id = AchievementMgr.NUM - 5;
+            // Capped so the target keeps 5 shown rows under it, e.g. 60 rows of which 42 shown caps
+            // it at 37.
+            int last = Mathf.Min(AchievementMgr.NUM, showItemNum) - 5;
+            if (id > last) id = last;
             Loc(id);
         }
     }

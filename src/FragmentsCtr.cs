@@ -81,7 +81,7 @@ public class FragmentsCtr : MonoBehaviour
         Tween tween2 = fragments[animationId].transform.DORotate(new Vector3(0f, 0f, 90f), animationDuration);
         Tween tween3 = fragments[animationId].transform.DOScale(0.2f, animationDuration);
         // The one second delay lets the player see the piece in place before it moves.
-        sequence.Append(tween1).Join(tween2).Join(tween3).SetDelay(1f).SetAutoKill(false).OnComplete(OnAnimaitonOver);
+        sequence.Append(tween1).Join(tween2).Join(tween3).SetDelay(1f).SetAutoKill(true).OnComplete(OnAnimaitonOver);
 
         SoundManager.Instance().PlaySound2D(ESoundIndex.FramePlay);
     }

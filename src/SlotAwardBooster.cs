@@ -121,9 +121,8 @@ public class SlotAwardBooster : DoTweenAnimationPanel
 		}
 		bonusLabel.text = item.AwardNum.ToString();
 		boosterLabel.text = "[i]"+booster.ToString("F1");
-		// Rounded up here, but GetFinalAwardNum truncates. With 7 and x1.5 the label shows 11
-		// while the method returns 10.
-		totalNumLabel.text = Mathf.CeilToInt(item.AwardNum * booster).ToString();
+		// Truncated as GetFinalAwardNum does: 7 at x1.5 shows 10.
+		totalNumLabel.text = GetFinalAwardNum().ToString();
 		UpdateBtnAndTipUI();
 	}
 	
@@ -148,7 +147,7 @@ public class SlotAwardBooster : DoTweenAnimationPanel
 			{
 			Debug.LogWarning(changebetData.m_PriceNum);
 			}
-			boostPriceTypeSprite.enabled = true;
+			boostPriceTypeSprite.enabled = false;
 			boostPriceLabel.text = "Free";
 			tipLabel.text = "[i]Free";
 			

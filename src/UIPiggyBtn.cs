@@ -16,7 +16,8 @@ public class UIPiggyBtn : UIBadgeButton
         // The module is looked up on each Show, so the timer callback always reads the current
         // module instance.
         module = ServiceModule<ModuleManager>.Instance.GetModule(ModuleDef.PiggyModule) as PiggyModule;
-        // Ticks every second and repeats until Hide stops it.
+        // Ticks every second and repeats until Hide or the next Show stops it.
+        timer.Stop();
         timer = Timer.Start(1, UpdateRemainingTime, true);
     }
 

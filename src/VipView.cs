@@ -102,7 +102,7 @@ public class VipView : Page
         // the target is negative, lights all balls.
         if (_model.NextLevelNeedPoints  > 0)
         {
-            // Example: 400 of 800 points with 10 balls gives index 5, and balls 0 to 5 are
+            // Example: 400 of 800 points with 10 balls gives index 5, and balls 0 to 4 are
             // enabled.
             lightenIndex = (int)((float)_model.CurrPoints / (float)_model.NextLevelNeedPoints * ballSpts.Count);
         }
@@ -113,7 +113,7 @@ public class VipView : Page
 
         for (int j = 0; j < ballSpts.Count; j++)
         {
-            ballSpts[j].enabled = j <= lightenIndex;
+            ballSpts[j].enabled = j < lightenIndex;
         }
     }
 

@@ -88,7 +88,7 @@ public class VipTests : IDisposable
         Assert.Equal(new[] { "2", "VIP Points: 300 / 800" }, new[] { view.vipLevelLabel.text, view.vipPointsLabel.text });
         Assert.Equal(15, view.ballSpts.Count);
         Assert.Equal("VIP_Ball_15_ICON", view.ballSpts[14].spriteName);
-        Assert.Equal(6, view.ballSpts.Count(b => b.enabled));
+        Assert.Equal(5, view.ballSpts.Count(b => b.enabled));
 
         UICamera.Click(view.transform.Find("privilegeBtn").gameObject);
         PlayerLoop.RunFrames(30);
