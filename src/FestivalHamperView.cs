@@ -483,8 +483,10 @@ public class FestivalHamperView : DoTweenAnimationPanel
 
     private void OperationTimeOut()
     {
-        // Set when the waiting dialog times out, so the next reset or open resyncs first.
+        // Set when the waiting dialog times out, so the next reset or open resyncs first; a reset
+        // that got no reply unlocks for it.
         _needSync = true;
+        _canReset = true;
     }
 
     private bool CanOpenCard()
@@ -610,9 +612,11 @@ public class FestivalHamperView : DoTweenAnimationPanel
                 _openedCardCnt++;
                 UpdateCost();
 
-                // The resync path passes null, so no reward dialog is shown.
+                // The resync path passes null, so no reward dialog is shown and opening resumes now.
                 if (realReward == null)
                 {
+                    _canOpenCard = true;
+                    _openingCard = null;
                     return;
                 }
 
@@ -679,6 +683,7 @@ public class FestivalHamperView : DoTweenAnimationPanel
             return;
         }
 
+        UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Hide();
         UpdateGem();
 
         if (r.Type == 1)

@@ -535,6 +535,8 @@ public class HamperView : DoTweenAnimationPanel
     void OperationTimeOut()
     {
         _needSync = true;
+        // A reset that got no reply unlocks, so that the reset button can resync.
+        _canReset = true;
     }
 
     bool CanOpenCard()
@@ -655,8 +657,13 @@ public class HamperView : DoTweenAnimationPanel
                 _openedCardCnt++;
                 UpdateCost();
 
+                // The resync passes no reward: no dialog to wait for, so opening resumes now.
                 if (realReward == null)
+                {
+                    _canOpenCard = true;
+                    _openingCard = null;
                     return;
+                }
 
                 //Show realreward dialog and blink the (card/big win) cards
                 int itemType = realReward.Item.Type;

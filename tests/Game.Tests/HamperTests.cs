@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using com.zenradex.proto;
 using PeldeRia.VALVIVIO.Framework;
 using UnityEngine;
@@ -43,6 +44,19 @@ public class HamperTests : IDisposable
         T reply = null;
         NetMgr.Instance().On<T>(api, parse, delegate(T r) { reply = r; });
         return () => reply;
+    }
+
+    /// <summary>
+    /// The replies to what request sends never come: the wait times out and they are dropped.
+    /// </summary>
+    internal static void LoseReplies(Action request)
+    {
+        NetMgr.Instance().enabled = false;
+        request();
+        PlayerLoop.RunFrames(Var.NET_WAIT_DURATION * 60 + 10);
+        Thread.Sleep(200);
+        while (NetManager.getInstance().On_Message() != null) { }
+        NetMgr.Instance().enabled = true;
     }
 
     [Fact]
@@ -105,5 +119,41 @@ public class HamperTests : IDisposable
         GameStart.RunUntil(() => sync() != null);
         PlayerLoop.RunFrame();
         Assert.False(waiting.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void AfterALostOpenTheResyncTurnsTheCardAndTheNextOneOpens()
+    {
+        OpenBox();
+        UICamera.Click(View().startBtn.gameObject);
+        PlayerLoop.RunFrames(240);
+        LoseReplies(() => UICamera.Click(View().cards[0].gameObject));
+        Func<CCGetHamperResponse> sync = Reply<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom);
+        UICamera.Click(View().cards[1].gameObject);
+        GameStart.RunUntil(() => sync() != null);
+        PlayerLoop.RunFrames(120);
+        Assert.Equal("x" + Model().HamperItems[0].Item.Num, View().cards[0].numLabel.text);
+
+        Func<CCHandleHamperResponse> reply = Reply<CCHandleHamperResponse>(ApiCode.API_HANDLE_HAMPER_RESPONSE, CCHandleHamperResponse.ParseFrom);
+        UICamera.Click(View().cards[1].gameObject);
+        GameStart.RunUntil(() => reply() != null);
+        Assert.Equal(Var.HANDLE_HAMPER_TYPE_OPEN, reply().Type);
+    }
+
+    [Fact]
+    public void AfterALostResetTheResetButtonResyncsAndShowsTheNewDeal()
+    {
+        OpenBox();
+        LoseReplies(() => UICamera.Click(View().resetBtn.gameObject));
+        Func<CCGetHamperResponse> sync = Reply<CCGetHamperResponse>(ApiCode.API_GET_HAMPER_RESPONSE, CCGetHamperResponse.ParseFrom);
+        UICamera.Click(View().resetBtn.gameObject);
+        GameStart.RunUntil(() => sync() != null);
+        PlayerLoop.RunFrames(120);
+
+        for (int i = 0; i < 9; i++)
+        {
+            Assert.Equal("x" + sync().GetItems(i).Item.Num, View().cards[(i + 5) % 9].numLabel.text);
+        }
+        Assert.False(UIMgr2D.Instance().dlgPanelCtr.NetWaiting.gameObject.activeSelf);
     }
 }
