@@ -152,6 +152,7 @@ public class FestivalGetLetterDlgCtr : DoTweenAnimationPanel
     private void RegisterEvents()
     {
         if (registered) return;
+        registered = true;
         (ServiceModule<ModuleManager>.Instance.GetModule(ModuleDef.FestivalModule) as FestivalModule).Model.onCoinNumChanged += UpdateCoinNum;
     }
 
@@ -227,7 +228,7 @@ public class FestivalGetLetterDlgCtr : DoTweenAnimationPanel
             if (item.Num > 0)
             {
                 ActivityGoodsPriceData priceData = ActivityGoodsPriceData.GetDataByRewardItem(2003, item.Id, 5);
-                if (priceData.m_ActivityId == _module.FestivalId)
+                if (priceData.m_ActivityId == _module.FestivalId && priceData.CostItem.Type == 2000)
                 {
                     // The request carries the price row id and the count, not the letter id.
                     goodsDealItems.Add(new ActivityGoodsDealItem(priceData.m_Id, item.Num));
@@ -240,8 +241,8 @@ public class FestivalGetLetterDlgCtr : DoTweenAnimationPanel
 
     public void ResponseBuyLetter(IList<CCItemEx> rewards)
     {
-        if (!m_IsVisible) return;
         UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Hide();
+        if (!m_IsVisible) return;
 
         // Runs once and is cleared, so a callback set by another dialog does not run again on a
         // later purchase.

@@ -44,6 +44,7 @@ public class FestivalGetMissingLetterDlgCtr : DoTweenAnimationPanel
     private void RegisterEvents()
     {
         if (registered) return;
+        registered = true;
         (ServiceModule<ModuleManager>.Instance.GetModule(ModuleDef.FestivalModule) as FestivalModule).Model.onCoinNumChanged += UpdateCoinNum;
     }
 

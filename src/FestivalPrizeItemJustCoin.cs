@@ -107,9 +107,13 @@ public class FestivalPrizeItemJustCoin : FestivalPrizeItem
         for (int i = 0; i < _letterItems.Count; i++)
         {
             var item = _letterItems[i];
-            // Throws if a shown letter's id is no longer in _ownedLetters, since the indexer has
-            // no fallback.
-            item.Init(_ownedLetters[item.Id], _ctrl.Model.LetterIdDict[item.Id], OnClickLetter, false);
+            // A shown letter that is no longer owned (e.g. all of it sold) shows as none.
+            com.zenradex.proto.CCItem owned;
+            if (!_ownedLetters.TryGetValue(item.Id, out owned))
+            {
+                owned = com.zenradex.proto.CCItem.CreateBuilder().SetType(Var.FESTIVAL_ITEM_TYPE_ALPHABET).SetId(item.Id).SetNum(0).Build();
+            }
+            item.Init(owned, _ctrl.Model.LetterIdDict[item.Id], OnClickLetter, false);
         }
     }
 

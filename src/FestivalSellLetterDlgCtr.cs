@@ -116,7 +116,7 @@ public class FestivalSellLetterDlgCtr : DoTweenAnimationPanel
         }
 
         int activityId = _module.FestivalId;
-        // With no price entry for this letter and festival, the label keeps its previous text.
+        // With no price entry for this letter and festival, the label shows 0.
         var data = ActivityGoodsPriceData.GetDataByCostItem(
             letterItem.Data.Type,
             letterItem.Data.Id,
@@ -125,6 +125,10 @@ public class FestivalSellLetterDlgCtr : DoTweenAnimationPanel
         {
             // Coins are unit price times amount, truncated; e.g. price 2.5 with 3 letters shows 7.
             coinLabel.text = ((int) (data.GoodsItem.Num*letterItem.Num)).ToString();
+        }
+        else
+        {
+            coinLabel.text = (0).ToString();
         }
     }
 
@@ -157,10 +161,10 @@ public class FestivalSellLetterDlgCtr : DoTweenAnimationPanel
 
     public void ResponseBuyLetter(IList<CCItemEx> rewards)
     {
-        // A response that arrives after the dialog was closed is ignored, which leaves NetWaiting
-        // shown.
+        // A response that arrives after the dialog was closed only hides NetWaiting.
         if (!m_IsVisible)
         {
+            UIMgr2D.Instance().dlgPanelCtr.NetWaiting.Hide();
             return;
         }
 

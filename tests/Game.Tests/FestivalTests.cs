@@ -157,6 +157,37 @@ public class FestivalTests : IDisposable
     }
 
     [Fact]
+    public void ASellWhoseDialogIsClosedBeforeItsReplyHidesTheWaitingDialog()
+    {
+        Click(OpenPrizes(), "FestivalPrizeItemJustCoin/letterParent/LetterItem0");
+        PlayerLoop.RunFrames(30);
+        NetMgr.Instance().enabled = false;
+        UICamera.Click(Dlgs().FestivalSellLetterDlgCtr.transform.Find("exchangeBtn").gameObject);
+        Input.PressKey(KeyCode.Escape);
+        PlayerLoop.RunFrames(2);
+        NetMgr.Instance().enabled = true;
+        GameStart.RunUntil(() => Module().Model.CoinNum == 520);
+        PlayerLoop.RunFrames(60);
+
+        Assert.False(Dlgs().FestivalSellLetterDlgCtr.gameObject.activeSelf);
+        Assert.False(Dlgs().NetWaiting.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ALetterUsedUpShowsAsNoneWhenTheFestivalComesAgain()
+    {
+        Transform prizes = OpenPrizes();
+        ExchangeMerry(prizes);
+        // the server lists only the letters owned: no M
+        NetMgr.Instance().HandleActivityContentRequest((int)eActivityContentOpeType.eActivityGet, (int)eActivityType.eActivityFestival, null, null);
+        GameStart.RunUntil(() => !Module().Model.LetterItemsDict.ContainsKey(Var.ALPHABET_M));
+        PlayerLoop.RunFrames(2);
+
+        Assert.Null(PlayerLoop.lastException);
+        Assert.Equal(0.5f, prizes.Find("FestivalPrizeItemJustCoin/letterParent/LetterItem6/letterLabel").GetComponent<UILabel>().alpha);
+    }
+
+    [Fact]
     public void AFullWordIsExchangedForItsPrize()
     {
         Transform prizes = OpenPrizes();
@@ -208,6 +239,28 @@ public class FestivalTests : IDisposable
         CCItemEx item = Module().HamperModel.HamperItems[0].Item;
         Assert.Equal("x" + item.Num, hamper.cards[0].numLabel.text);
         Assert.Equal(30 - 5 + (item.Type == Var.ITEM_TYPE_GEM ? item.Num : 0), GameData.Instance().playerData.gem);
+        Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void AfterALostOpenTheFestivalHamperResyncsHidesTheWaitAndOpensTheNextCard()
+    {
+        FestivalView view = OpenFestival();
+        UICamera.Click(view.hamperBtn.gameObject);
+        FestivalHamperView hamper = UIMgr2D.Instance().FestivalHamperView;
+        GameStart.RunUntil(() => hamper.gameObject.activeSelf);
+        PlayerLoop.RunFrames(120);
+        UICamera.Click(hamper.startBtn.gameObject);
+        PlayerLoop.RunFrames(240);
+        HamperTests.LoseReplies(() => UICamera.Click(hamper.cards[0].gameObject));
+        UICamera.Click(hamper.cards[1].gameObject);
+        Assert.True(Dlgs().NetWaiting.gameObject.activeSelf);
+        GameStart.RunUntil(() => Module().HamperModel.Step == 0);
+        PlayerLoop.RunFrames(120);
+        Assert.False(Dlgs().NetWaiting.gameObject.activeSelf);
+
+        UICamera.Click(hamper.cards[1].gameObject);
+        GameStart.RunUntil(() => Module().HamperModel.Step == 1);
         Assert.Null(PlayerLoop.lastException);
     }
 
