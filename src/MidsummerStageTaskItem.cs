@@ -131,9 +131,8 @@ public class MidsummerStageTaskItem : MidsummerTaskItem
         }
         progressLabel.text = string.Format("({0}/{1})", doneNum, toatlNum);
 
-        // No prerequisites of this festival makes toatlNum zero and the division by zero yields a
-        // non-finite progress.
-        float progress = doneNum * 1.0f / toatlNum;
+        // No prerequisites of this festival makes toatlNum zero: no progress.
+        float progress = toatlNum == 0 ? 0 : doneNum * 1.0f / toatlNum;
         if (Mathf.Abs(progress) < float.Epsilon)
         {
             progressBar.enabled = false;

@@ -327,7 +327,7 @@ public class MidsummerView : Page
 
                     SpringPanel.Begin(panel.cachedGameObject, pos, 6f);
                 }
-                else if (i >= (taskItems.Count - 3))
+                else if (i > 3 && i >= (taskItems.Count - 3))
                 {
                     var panel = taskScrollView.panel;
 
@@ -501,7 +501,8 @@ public class MidsummerView : Page
         Vector3 lastPosition = Vector3.zero;
         if (taskItems.Count == 0)
         {
-            lastPosition = new Vector3(-taskScrollView.panel.width / 2 + widget.width / 2f, 0, 0);
+            // As if an item ended PaddingX before the left edge, so the first one is flush with it.
+            lastPosition = new Vector3(-taskScrollView.panel.width / 2 - PaddingX, 0, 0);
         }
         else
         {
@@ -549,6 +550,8 @@ public class MidsummerView : Page
         UpdateGetCoinItems();
         UpdateVideoBtn();
 
+        // Counted from the end time again, since UpdateLeftTime takes a second off each call.
+        leftTimeSec = (_model.EndTime - TimeUtil.CurrentTimeMills_Server()) / 1000;
         UpdateLeftTime();
         // Leaves the waiting state only once, when data arrives after the page has opened.
         if (_model.Inited&& _isWaiting)

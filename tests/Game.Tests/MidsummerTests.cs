@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using com.zenradex.proto;
 using PeldeRia.VALVIVIO.Framework;
 using UnityEngine;
 using Xunit;
@@ -59,7 +61,29 @@ public class MidsummerTests : IDisposable
         Assert.StartsWith("26:0", Label(view, "taskPanel/leftTimeLabel"));
         Assert.Equal("(4/10)", Label(view, "getCoinGrid/MidsummerGetCoinLimitItem061/progressLabel"));
         Assert.False(view.transform.Find("waitingObj").gameObject.activeSelf);
+        // the first task can be collected, and the first four stay where they are
+        PlayerLoop.RunFrames(60);
+        Assert.Empty(view.transform.Find("taskScrollView").GetComponents<SpringPanel>());
         Assert.Null(PlayerLoop.lastException);
+    }
+
+    [Fact]
+    public void TheTimeLeftKeepsToTheEndTimeWhenTheDataComesAgain()
+    {
+        MidsummerView view = OpenMidsummer();
+        MidsummerModule module = (MidsummerModule)ModuleManager.Instance.GetModule(ModuleDef.MidsummerModule);
+        NetMgr.Instance().enabled = false;
+        for (int i = 0; i < 5; i++)
+        {
+            NetMgr.Instance().HandleActivityContentRequest((int)eActivityContentOpeType.eActivityGet, (int)eActivityType.eActivityFestival, null, null);
+        }
+        Thread.Sleep(300);
+        NetMgr.Instance().enabled = true;
+        PlayerLoop.RunFrame();
+
+        int[] hms = Label(view, "taskPanel/leftTimeLabel").Split(':').Select(int.Parse).ToArray();
+        long left = (module.Model.EndTime - TimeUtil.CurrentTimeMills_Server()) / 1000;
+        Assert.InRange(hms[0] * 3600 + hms[1] * 60 + hms[2], left - 1, left + 1);
     }
 
     [Fact]
