@@ -170,11 +170,11 @@ public class EventContentView : MonoBehaviour
             items[i].UpdateUi();
         }
 
-        // _redeemingItem is not cleared here, so any later update while this event is shown logs
-        // the same reward again until InitEvent resets it.
+        // Cleared once logged, so a later update does not log the same reward again.
         if (_redeemingItem)
         {
             Flurry.LogEventNormalEventReward(_eventItemModel.Id, _redeemingItem.Model.Id);
+            _redeemingItem = null;
         }
     }
 

@@ -13,11 +13,12 @@ public class UIHamperBtn : MonoBehaviour {
 
     private HamperModule _hamperModule;
     private bool inited = false;
+    private Material _material;
 	
 	#region API
 	/// <summary>
 	/// The button and hand hint are refreshed on every show; a disabled button also loses its
-	/// flow-light effect and texture material.
+	/// flow-light effect and texture material, which an enabled show gives back.
 	/// </summary>
 	public void Show(bool isEnable) {
 		this.gameObject.SetActiveRecursively(true);
@@ -25,7 +26,13 @@ public class UIHamperBtn : MonoBehaviour {
         if (!isEnable)
         {
             this.GetComponent<FlowLightEffect>().enabled = false;
+            if (this.GetComponent<UITexture>().material != null) _material = this.GetComponent<UITexture>().material;
             this.GetComponent<UITexture>().material = null;
+        }
+        else if (_material != null)
+        {
+            this.GetComponent<FlowLightEffect>().enabled = true;
+            this.GetComponent<UITexture>().material = _material;
         }
         Init();
         UpdateUi();

@@ -23,8 +23,8 @@ public class UITierItem : MonoBehaviour {
     private bool _needShowReward;
 
     /// <summary>
-    /// The reward flag must be set before InitMidRewards, which creates and removes reward objects
-    /// only while it is true.
+    /// The reward flag must be set before InitMidRewards, which places the reward objects only while
+    /// it is true.
     /// </summary>
     public void Init(TierModel model) { 
         this._model = model;
@@ -38,10 +38,11 @@ public class UITierItem : MonoBehaviour {
     /// 初始化中间各个奖励挡位
     /// </summary>
     private void InitMidRewards() {
-        // The template objects from the scene are always the first entries, so the lists are never
-        // empty; with 0 mid rewards the loop below still removes the template splitter.
+        // The template objects from the scene are always the first entries; with 0 mid rewards the
+        // loop below takes them out of the lists and hides them, and they come back here.
         if (_splitterObjs.Count == 0) {
             _splitterObjs.Add(this.splitterObj);
+            this.splitterObj.SetActiveRecursively(true);
         }
         if (_midRewardObjs.Count == 0) {
             _midRewardObjs.Add(this.midRewardObj);
@@ -57,29 +58,24 @@ public class UITierItem : MonoBehaviour {
                 obj.transform.parent = splitterObj.transform.parent;
                 obj.transform.localScale = Vector3.one;
                 _splitterObjs.Add(obj);
-                //显示奖励
-                if (_needShowReward)
-                {
-                    GameObject rewardObj = GameObject.Instantiate(midRewardObj) as GameObject;
-                    rewardObj.transform.parent = splitterObj.transform.parent;
-                    rewardObj.transform.localScale = Vector3.one;
-                    _midRewardObjs.Add(rewardObj);
-                }
+                // Made whether shown or not (UpdateUi hides them), so the two lists stay the same length.
+                GameObject rewardObj = GameObject.Instantiate(midRewardObj) as GameObject;
+                rewardObj.transform.parent = splitterObj.transform.parent;
+                rewardObj.transform.localScale = Vector3.one;
+                _midRewardObjs.Add(rewardObj);
             }
         }
         else {
             for (int i = 0, deleteCnt = -delta; i < deleteCnt; i++) {
                 GameObject obj = _splitterObjs[_splitterObjs.Count - 1];
                 _splitterObjs.RemoveAt(_splitterObjs.Count - 1);
-                GameObject.Destroy(obj);
-                // Reward objects are removed together with splitters only while rewards are shown,
-                // so the two lists stay the same length.
-                if (_needShowReward)
-                {
-                    GameObject rewardObj = _midRewardObjs[_midRewardObjs.Count - 1];
-                    _midRewardObjs.RemoveAt(_midRewardObjs.Count - 1);
-                    GameObject.Destroy(rewardObj);
-                }
+                // The templates are only hidden, so that a later Init can clone them again.
+                if (obj == splitterObj) obj.SetActiveRecursively(false); else GameObject.Destroy(obj);
+                // Reward objects are removed together with splitters, so the two lists stay the
+                // same length.
+                GameObject rewardObj = _midRewardObjs[_midRewardObjs.Count - 1];
+                _midRewardObjs.RemoveAt(_midRewardObjs.Count - 1);
+                if (rewardObj == midRewardObj) rewardObj.SetActiveRecursively(false); else GameObject.Destroy(rewardObj);
             }
         }
 
@@ -108,13 +104,15 @@ public class UITierItem : MonoBehaviour {
             {
                 RewardItem item = this._model.MidRewards[i];
                 GameObject obj = this._midRewardObjs[i];
+                obj.SetActiveRecursively(true);
                 UISprite spr = obj.GetComponent<UISprite>();
                 SpriteName.UpdateUISpriteName_S(item.Type, item.Id, spr);
                 UiUtil.SetSpriteText(spr, "x" + item.Num);
             }
         }
         else
-            midRewardObj.SetActiveRecursively(false);
+            for (int i = 0; i < this._midRewardObjs.Count; i++)
+                this._midRewardObjs[i].SetActiveRecursively(false);
         
         //最终奖励
         SpriteName.UpdateUISpriteName_S(_model.FinalReward.Type, _model.FinalReward.Id, this.finalRewardSprite);
@@ -123,8 +121,7 @@ public class UITierItem : MonoBehaviour {
         // The fill runs from BaseProgress to MaxProgress; base 10, max 20 and progress 15 give
         // 0.5. MaxProgress equal to BaseProgress divides by zero.
         progressSprite.fillAmount = (float)(this._model.Progress - this._model.BaseProgress) / (float)(this._model.MaxProgress - this._model.BaseProgress);
-        // Shows the GameObject name, not the model's Name.
-        nameLabel.text = this.name;
+        nameLabel.text = this._model.Name;
     }
 }
 

@@ -33,6 +33,7 @@ public class UITierItemOfEvent : MonoBehaviour {
         if (_splitterObjs.Count == 0)
         {
             _splitterObjs.Add(this.splitterObj);
+            this.splitterObj.SetActiveRecursively(true);
         }
         // Keeps one splitter per mid reward, the same layout as UITierItem but without reward
         // icons.
@@ -53,7 +54,8 @@ public class UITierItemOfEvent : MonoBehaviour {
             {
                 GameObject obj = _splitterObjs[_splitterObjs.Count - 1];
                 _splitterObjs.RemoveAt(_splitterObjs.Count - 1);
-                GameObject.Destroy(obj);
+                // The template is only hidden, so that a later tier with mid rewards can clone it.
+                if (obj == splitterObj) obj.SetActiveRecursively(false); else GameObject.Destroy(obj);
             }
         }
         //整理挡位
