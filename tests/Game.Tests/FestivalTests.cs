@@ -41,6 +41,21 @@ public class FestivalTests : IDisposable
         return UIMgr2D.Instance().FestivalView;
     }
 
+    /// <summary>
+    /// The festival hamper opened from the festival's page and its round started.
+    /// </summary>
+    static FestivalHamperView StartHamper()
+    {
+        FestivalView view = OpenFestival();
+        UICamera.Click(view.hamperBtn.gameObject);
+        FestivalHamperView hamper = UIMgr2D.Instance().FestivalHamperView;
+        GameStart.RunUntil(() => hamper.gameObject.activeSelf);
+        PlayerLoop.RunFrames(120);
+        UICamera.Click(hamper.startBtn.gameObject);
+        PlayerLoop.RunFrames(240);
+        return hamper;
+    }
+
     static Transform OpenPrizes()
     {
         UICamera.Click(OpenFestival().transform.Find("prizeBtn").gameObject);
@@ -225,13 +240,7 @@ public class FestivalTests : IDisposable
     [Fact]
     public void TheFestivalHamperOpensACard()
     {
-        FestivalView view = OpenFestival();
-        UICamera.Click(view.hamperBtn.gameObject);
-        FestivalHamperView hamper = UIMgr2D.Instance().FestivalHamperView;
-        GameStart.RunUntil(() => hamper.gameObject.activeSelf);
-        PlayerLoop.RunFrames(120);
-        UICamera.Click(hamper.startBtn.gameObject);
-        PlayerLoop.RunFrames(240);
+        FestivalHamperView hamper = StartHamper();
         UICamera.Click(hamper.cards[0].gameObject);
         GameStart.RunUntil(() => Module().HamperModel.Step == 0);
         PlayerLoop.RunFrames(120);
@@ -245,13 +254,7 @@ public class FestivalTests : IDisposable
     [Fact]
     public void AfterALostOpenTheFestivalHamperResyncsHidesTheWaitAndOpensTheNextCard()
     {
-        FestivalView view = OpenFestival();
-        UICamera.Click(view.hamperBtn.gameObject);
-        FestivalHamperView hamper = UIMgr2D.Instance().FestivalHamperView;
-        GameStart.RunUntil(() => hamper.gameObject.activeSelf);
-        PlayerLoop.RunFrames(120);
-        UICamera.Click(hamper.startBtn.gameObject);
-        PlayerLoop.RunFrames(240);
+        FestivalHamperView hamper = StartHamper();
         HamperTests.LoseReplies(() => UICamera.Click(hamper.cards[0].gameObject));
         UICamera.Click(hamper.cards[1].gameObject);
         Assert.True(Dlgs().NetWaiting.gameObject.activeSelf);

@@ -75,6 +75,19 @@ public class WheelTests : IDisposable
         GameStart.RunUntil(() => Dlgs().rewardDlgCtr.gameObject.activeSelf);
     }
 
+    /// <summary>
+    /// A free spin's prize collected and closed: the paid wheel comes up.
+    /// </summary>
+    static SlotGroupPayCtr OpenPaidWheel()
+    {
+        SlotGroupCtrEx wheel = SpinFree(0.5);
+        Collect(wheel);
+        UICamera.Click(Dlgs().rewardDlgCtr.transform.Find("closeBtn").gameObject);
+        SlotGroupPayCtr pay = SlotCtr.Instance.slotGroupPayCtr;
+        GameStart.RunUntil(() => pay.gameObject.activeSelf);
+        return pay;
+    }
+
     static string[] Shown(RewardDlgCtr reward)
     {
         return new[] { reward.itemIcon_UISprite.spriteName, reward.vipRewardNumCtr.gameObject.activeInHierarchy ? reward.vipRewardNumCtr.finalNumLabel.text : null };
@@ -126,11 +139,7 @@ public class WheelTests : IDisposable
     [Fact]
     public void APaidSpinTakesItsGemsAndIsRefusedWhenTheyAreShort()
     {
-        SlotGroupCtrEx wheel = SpinFree(0.5);
-        Collect(wheel);
-        UICamera.Click(Dlgs().rewardDlgCtr.transform.Find("closeBtn").gameObject);
-        SlotGroupPayCtr pay = SlotCtr.Instance.slotGroupPayCtr;
-        GameStart.RunUntil(() => pay.gameObject.activeSelf);
+        SlotGroupPayCtr pay = OpenPaidWheel();
         UICamera.Click(pay.spinButton.gameObject);
         GameStart.RunUntil(() => Dlgs().rewardDlgCtr.gameObject.activeSelf);
 
@@ -148,11 +157,7 @@ public class WheelTests : IDisposable
     [Fact]
     public void APaidPrizeThatComesAfterTheSpinTimedOutIsShownAndTheWheelCanBeLeft()
     {
-        SlotGroupCtrEx wheel = SpinFree(0.5);
-        Collect(wheel);
-        UICamera.Click(Dlgs().rewardDlgCtr.transform.Find("closeBtn").gameObject);
-        SlotGroupPayCtr pay = SlotCtr.Instance.slotGroupPayCtr;
-        GameStart.RunUntil(() => pay.gameObject.activeSelf);
+        SlotGroupPayCtr pay = OpenPaidWheel();
         HeldRandom held = new HeldRandom();
         GameServer.random = held;
         UICamera.Click(pay.spinButton.gameObject);
